@@ -1,0 +1,26 @@
+using System;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace TELTATRO.SalesforceKit.Salesforce.Metadata
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.6.1586.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://soap.sforce.com/2006/04/metadata")]
+    public class AppActionOverride : ActionOverride {
+
+        private string pageOrSobjectTypeField;
+
+        public string pageOrSobjectType {
+            get {
+                return this.pageOrSobjectTypeField;
+            }
+            set {
+                this.pageOrSobjectTypeField = value;
+            }
+        }
+    }
+}
