@@ -83,6 +83,7 @@ namespace TELTATRO.SalesforceKit
         {
             Clear();
             JobId = job.Id;
+            JobOp = "batch";
             return Post<T, BulkBatchInfo>(data);
         }
         public BulkBatchInfo GetBatchStatus(BulkBatchInfo batch)

@@ -97,10 +97,10 @@ namespace TELTATRO.SalesforceKit
 
         public virtual R Post<I, R>(I input)
         {
-            return Post<R>(Codecs.Json.Encode(input), new ContentType { Name = "JSON", MediaType = SerializationType });
+            return Post<R>(Codecs.Json.Encode(input), new System.Net.Mime.ContentType { Name = "JSON", MediaType = SerializationType });
         }
 
-        public virtual R Post<R>(byte[] data, ContentType contentType)
+        public virtual R Post<R>(byte[] data, System.Net.Mime.ContentType contentType)
         {
             Init();
 
@@ -173,7 +173,7 @@ namespace TELTATRO.SalesforceKit
             return default(R);
         }
 
-        protected virtual R Custom<R>(byte[] data, ContentType contentType, string method)
+        protected virtual R Custom<R>(byte[] data, System.Net.Mime.ContentType contentType, string method)
         {
             Init();
 
@@ -203,7 +203,7 @@ namespace TELTATRO.SalesforceKit
 
         protected virtual R Custom<I, R>(I data, string method)
         {
-            return Custom<R>(Codecs.Json.Encode(data), new ContentType { Name = "JSON", MediaType = SerializationType }, method);
+            return Custom<R>(Codecs.Json.Encode(data), new System.Net.Mime.ContentType { Name = "JSON", MediaType = SerializationType }, method);
         }
         #endregion
 

@@ -1,0 +1,10 @@
+namespace TELTATRO.SalesforceKit
+{
+	/// <summary>
+	/// How an update mapping item changes its target.
+	/// </summary>
+	public enum UpdateItemUpdateType
+	{
+		Update
+	}
+}
