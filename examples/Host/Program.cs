@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO.Compression;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -18,7 +20,9 @@ namespace TELTATRO.Host
 			string verb = string.Join(" ", args.Take(2));
 			if (verb == "salesforce rest")
 				return SalesforceRest();
-			Console.Error.WriteLine("usage: Host.exe salesforce rest");
+			if (verb == "salesforce archive" && args.Length == 4)
+				return SalesforceArchive(args[2], args[3]);
+			Console.Error.WriteLine("usage: Host.exe salesforce rest | salesforce archive <topics folder> <zip>");
 			return 2;
 		}
 
@@ -56,6 +60,36 @@ namespace TELTATRO.Host
 					Console.WriteLine($"  {result.Id}: success {result.Success}, created {result.Created}");
 				Console.WriteLine($"job {bulk.CloseJob(job).StateLiteral}");
 			}
+			return 0;
+		}
+
+		/// <summary>
+		/// A knowledge upsert archive of the topics of a folder, as the Salesforce Connect destination builds it for publishing.
+		/// </summary>
+		static int SalesforceArchive(string topics, string zip)
+		{
+			Trace.Listeners.Add(new ConsoleTraceListener());
+			var archive = UpsertArchive.Create(Path.GetFullPath(zip));
+			archive.ArticleType = "Knowledge__kav";
+			archive.Channels = new List<string> { "Pkb", "Csp" };
+			archive.ContentRoot = Path.GetFullPath(topics);
+			var transform = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Salesforce.xslt");
+			archive.Filters = new IFilter[] { new TransformFilter { Transform = transform, ParameterProvider = Parameters.Create(new[] { new object[] { "urn:archive", archive } }) } };
+			foreach (var topic in Directory.EnumerateFiles(archive.ContentRoot, "*.htm", SearchOption.AllDirectories))
+				archive.AddFile(topic, "Body__c");
+			archive.Close();
+
+			using (var read = ZipFile.OpenRead(zip))
+			using (var reader = new StreamReader(read.GetEntry("request.txt").Open()))
+			{
+				var records = new System.Web.Script.Serialization.JavaScriptSerializer().Deserialize<List<Dictionary<string, object>>>(reader.ReadToEnd());
+				Console.WriteLine($"{archive.RecordsInserted} records in {zip} (compression ratio {archive.CompressionRatio:F2}):");
+				foreach (var record in records)
+					Console.WriteLine($"  {record["Title"]} -> /articles/Knowledge/{record["UrlName"]}: {record["Summary"]}");
+			}
+			Console.WriteLine($"{archive.EjectionMapList.Count} ejected:");
+			foreach (var ejection in archive.EjectionMapList)
+				Console.WriteLine($"  {ejection["Path"]}");
 			return 0;
 		}
 	}

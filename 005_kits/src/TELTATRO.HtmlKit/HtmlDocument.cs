@@ -1,0 +1,56 @@
+using System.Linq;
+using System.Xml;
+using TELTATRO.CoreKit;
+
+namespace TELTATRO.HtmlKit
+{
+	/// <summary>
+	/// A topic as an HTML document: XHTML as it is, plain HTML read by HtmlAgilityPack.
+	/// </summary>
+	public class HtmlDocument
+	{
+		XmlDocument mDocument = new XmlDocument();
+
+		/// <summary>
+		/// Reads the document from a file.
+		/// </summary>
+		public void Load(Url file)
+		{
+			var document = new XmlDocument();
+			try
+			{
+				document.Load(file.ToFileSystemPath());
+			}
+			catch (XmlException)
+			{
+				var html = new HtmlAgilityPack.HtmlDocument { OptionOutputAsXml = true, OptionFixNestedTags = true };
+				html.Load(file.ToFileSystemPath());
+				document.LoadXml(html.DocumentNode.OuterHtml);
+			}
+			if (document.DocumentElement != null && document.DocumentElement.NamespaceURI.Length > 0)
+			{
+				// The XHTML namespace is left out, so that paths such as /html/head/title find the elements.
+				document.LoadXml(document.OuterXml.Replace(" xmlns=\"" + document.DocumentElement.NamespaceURI + "\"", string.Empty));
+			}
+			mDocument = document;
+		}
+
+		/// <summary>
+		/// The title of the topic: its title element, else its first heading; empty when it has neither.
+		/// </summary>
+		public string GetTitle()
+		{
+			XmlNode title = mDocument.SelectSingleNode("/html/head/title[normalize-space()]")
+				?? mDocument.SelectNodes("/html/body//*").Cast<XmlNode>().FirstOrDefault(node => node.LocalName.Length == 2 && node.LocalName[0] == 'h' && char.IsDigit(node.LocalName[1]) && node.InnerText.Trim().Length > 0);
+			return title == null ? string.Empty : title.InnerText.Trim();
+		}
+
+		/// <summary>
+		/// The document as XML, its html element in no namespace.
+		/// </summary>
+		public XmlDocument ToXmlDocument()
+		{
+			return mDocument;
+		}
+	}
+}
