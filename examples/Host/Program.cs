@@ -5,8 +5,12 @@ using System.IO.Compression;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Windows.Forms;
+using TELTATRO.CommonInterfacesKit;
 using TELTATRO.CoreKit;
 using TELTATRO.SalesforceKit;
+using TELTATRO.SalesforceKit.Controls;
+using TELTATRO.SalesforceKit.Salesforce.Metadata;
 
 namespace TELTATRO.Host
 {
@@ -22,7 +26,9 @@ namespace TELTATRO.Host
 				return SalesforceRest();
 			if (verb == "salesforce archive" && args.Length == 4)
 				return SalesforceArchive(args[2], args[3]);
-			Console.Error.WriteLine("usage: Host.exe salesforce rest | salesforce archive <topics folder> <zip>");
+			if (verb == "salesforce destination")
+				return SalesforceDestination();
+			Console.Error.WriteLine("usage: Host.exe salesforce rest | salesforce archive <topics folder> <zip> | salesforce destination");
 			return 2;
 		}
 
@@ -91,6 +97,43 @@ namespace TELTATRO.Host
 			foreach (var ejection in archive.EjectionMapList)
 				Console.WriteLine($"  {ejection["Path"]}");
 			return 0;
+		}
+
+		/// <summary>
+		/// The Salesforce Connect destination as Catapult's publishing loads it: its state, its activation, and its options control.
+		/// </summary>
+		static int SalesforceDestination()
+		{
+			var provider = new SalesforceDestinationProvider();
+			Console.WriteLine($"{provider.Name} ({provider.DestinationType}): login at {provider.GetHostName()}/{provider.GetPath()}, sandbox {provider.GetHostName(true)}");
+			Console.WriteLine($"activated {provider.IsActivated}, in trial {provider.InTrial}, enabled {provider.IsEnabled}");
+			Console.WriteLine($"Activate: {provider.Activate(new ConsoleAssistant())}; enabled {provider.IsEnabled}");
+
+			var options = (SalesforceDestinationOptions)provider.CreateDestinationOptionsControl();
+			options.Dock = DockStyle.Fill;
+			options.Groups = new List<SalesforceFileTransporter.CategoryGroup> { new SalesforceFileTransporter.CategoryGroup(new DataCategoryGroup { fullName = "Products", label = "Products",
+				dataCategory = new DataCategory { name = "All", label = "All", dataCategory = new[] { new DataCategory { name = "Phones", label = "Phones" }, new DataCategory { name = "Tablets", label = "Tablets" } } } }) };
+			var window = new Form { Text = provider.Name, Width = 480, Height = 240 };
+			window.Controls.Add(options);
+			Application.Run(window);
+			Console.WriteLine($"channels {options.SelectedChannels}; categories {options.Selections}");
+			return 0;
+		}
+
+		/// <summary>
+		/// The host's user assistant: asks on the console.
+		/// </summary>
+		class ConsoleAssistant : IUserAssistant
+		{
+			public bool ConfirmYesNo(string message)
+			{
+				Console.Write(message + " [y/n] ");
+				return (Console.ReadLine() ?? "").Trim().StartsWith("y", StringComparison.OrdinalIgnoreCase);
+			}
+
+			public void ConfirmOK(string message) { Console.WriteLine(message); }
+
+			public void ReportException(string message) { Console.Error.WriteLine(message); }
 		}
 	}
 }
