@@ -11,6 +11,7 @@ using TELTATRO.CoreKit;
 using TELTATRO.SalesforceKit;
 using TELTATRO.SalesforceKit.Controls;
 using TELTATRO.SalesforceKit.Salesforce.Metadata;
+using TextAnalysisKit;
 
 namespace TELTATRO.Host
 {
@@ -28,7 +29,9 @@ namespace TELTATRO.Host
 				return SalesforceArchive(args[2], args[3]);
 			if (verb == "salesforce destination")
 				return SalesforceDestination();
-			Console.Error.WriteLine("usage: Host.exe salesforce rest | salesforce archive <topics folder> <zip> | salesforce destination");
+			if (args.Length > 1 && args[0] == "analyze")
+				return Analyze(args.Skip(1).ToArray());
+			Console.Error.WriteLine("usage: Host.exe salesforce rest | salesforce archive <topics folder> <zip> | salesforce destination | analyze <topics...> [--compare <topics...>]");
 			return 2;
 		}
 
@@ -134,6 +137,49 @@ namespace TELTATRO.Host
 			public void ConfirmOK(string message) { Console.WriteLine(message); }
 
 			public void ReportException(string message) { Console.Error.WriteLine(message); }
+		}
+
+		/// <summary>
+		/// Catapult's Analyze command on topics, optionally compared with other topics: shows the results dialog and prints its lines.
+		/// </summary>
+		static int Analyze(string[] args)
+		{
+			int compare = Array.IndexOf(args, "--compare");
+			var files = new UrlList(args.Take(compare < 0 ? args.Length : compare).Select(Path.GetFullPath));
+			var compareFiles = compare < 0 ? null : new UrlList(args.Skip(compare + 1).Select(Path.GetFullPath));
+			TELTATRO.AppKit.Application.Shared.PrimaryEditor = new TELTATRO.AppKit.Editor();
+			var command = new RunAnalysisCommand(new LinkedStylesheets());
+			var controller = command.Controller;
+			controller.PropertyChanged += (o, e) =>
+			{
+				if (e.PropertyName == "AnalysisComplete" && controller.AnalysisComplete)
+					TextAnalysisDialog.Report(controller).ForEach(Console.WriteLine);
+			};
+			System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+			var timer = new Timer { Interval = 200 };
+			timer.Tick += (o, e) =>
+			{
+				if (controller.AnalysisComplete && System.Windows.Forms.Application.OpenForms.Count == 0)
+					System.Windows.Forms.Application.ExitThread();
+			};
+			timer.Start();
+			command.Execute(files, compareFiles);
+			System.Windows.Forms.Application.Run();
+			return 0;
+		}
+
+		/// <summary>
+		/// The host's knowledge of each topic's stylesheet: the one the topic links.
+		/// </summary>
+		class LinkedStylesheets : IStylesheetProvider
+		{
+			public IUrl GetStylesheet(IUrl file)
+			{
+				var topic = new TELTATRO.HtmlKit.HtmlDocument();
+				topic.Load(file);
+				var href = topic.ToXmlDocument().SelectSingleNode("/html/head/link[@rel='stylesheet']/@href");
+				return href == null ? null : file.ToBaseUrl().AddFile(href.Value);
+			}
 		}
 	}
 }

@@ -15,7 +15,7 @@ namespace TELTATRO.CoreKit
 		/// <summary>
 		/// The bytes of a file.
 		/// </summary>
-		public byte[] ReadBytesFromDisk(Url file)
+		public byte[] ReadBytesFromDisk(IUrl file)
 		{
 			return File.ReadAllBytes(file.ToFileSystemPath());
 		}
@@ -23,7 +23,7 @@ namespace TELTATRO.CoreKit
 		/// <summary>
 		/// Tells whether the file exists.
 		/// </summary>
-		public bool DoesFileExist(Url file)
+		public bool DoesFileExist(IUrl file)
 		{
 			return File.Exists(file.ToFileSystemPath());
 		}

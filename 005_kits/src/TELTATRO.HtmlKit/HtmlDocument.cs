@@ -1,4 +1,6 @@
+using System.IO;
 using System.Linq;
+using System.Text;
 using System.Xml;
 using TELTATRO.CoreKit;
 
@@ -14,17 +16,26 @@ namespace TELTATRO.HtmlKit
 		/// <summary>
 		/// Reads the document from a file.
 		/// </summary>
-		public void Load(Url file)
+		public void Load(IUrl file)
 		{
-			var document = new XmlDocument();
+			Load(file, null);
+		}
+
+		/// <summary>
+		/// Reads the document from a file in this encoding (null: as the file declares it).
+		/// </summary>
+		public void Load(IUrl file, Encoding encoding)
+		{
+			var document = new XmlDocument { XmlResolver = null };
 			try
 			{
-				document.Load(file.ToFileSystemPath());
+				using (var reader = encoding == null ? new StreamReader(file.ToFileSystemPath(), true) : new StreamReader(file.ToFileSystemPath(), encoding))
+					document.Load(reader);
 			}
 			catch (XmlException)
 			{
 				var html = new HtmlAgilityPack.HtmlDocument { OptionOutputAsXml = true, OptionFixNestedTags = true };
-				html.Load(file.ToFileSystemPath());
+				html.Load(file.ToFileSystemPath(), encoding ?? Encoding.UTF8);
 				document.LoadXml(html.DocumentNode.OuterHtml);
 			}
 			if (document.DocumentElement != null && document.DocumentElement.NamespaceURI.Length > 0)

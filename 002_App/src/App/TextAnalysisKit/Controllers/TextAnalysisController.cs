@@ -443,6 +443,7 @@ namespace TELTATRO.TextAnalysisKit.Controllers
 				if (node.Item1 != previousLang && !string.IsNullOrEmpty(compiledText.ToString()))
 				{
 					languagesToText.Add(new Tuple<string, string>(previousLang, compiledText.ToString()));
+					compiledText.Clear();
 				}
 				previousLang = node.Item1;
 				if (node.Item2.StartsWith(" ") || compiledText.ToString().EndsWith(" "))

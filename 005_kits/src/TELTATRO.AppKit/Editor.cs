@@ -1,0 +1,31 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+using TELTATRO.CoreKit;
+
+namespace TELTATRO.AppKit
+{
+	/// <summary>
+	/// An editor window and the properties of what it edits (for the primary editor: the project's, such as <c>prop</c>/<c>xml:lang</c>).
+	/// </summary>
+	public class Editor : Form
+	{
+		readonly Dictionary<string, object> mProperties = new Dictionary<string, object>();
+
+		/// <summary>
+		/// The value of the property, or null when it is not set.
+		/// </summary>
+		public object TryGetProperty(PropertyPath path)
+		{
+			object value;
+			return mProperties.TryGetValue(path.Group + "/" + path.Name, out value) ? value : null;
+		}
+
+		/// <summary>
+		/// Sets the value of the property.
+		/// </summary>
+		public void SetProperty(PropertyPath path, object value)
+		{
+			mProperties[path.Group + "/" + path.Name] = value;
+		}
+	}
+}

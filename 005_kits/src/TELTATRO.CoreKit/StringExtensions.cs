@@ -1,0 +1,22 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Text.RegularExpressions;
+
+namespace TELTATRO.CoreKit
+{
+	/// <summary>
+	/// Helpers on strings.
+	/// </summary>
+	public static class StringExtensions
+	{
+		static readonly Regex sWord = new Regex(@"[\p{L}\p{N}]+(?:['’\-][\p{L}\p{N}]+)*");
+
+		/// <summary>
+		/// The words of a text: runs of letters and digits, with inner apostrophes and hyphens, without punctuation.
+		/// </summary>
+		public static IEnumerable<string> ToWords(this string sentence)
+		{
+			return sWord.Matches(sentence).Cast<Match>().Select(m => m.Value);
+		}
+	}
+}

@@ -1,0 +1,155 @@
+using System;
+using System.IO;
+using System.Threading;
+using TELTATRO.AppKit;
+using TELTATRO.CommonInterfacesKit;
+using TELTATRO.CoreKit;
+using TELTATRO.TextAnalysisKit.Controllers;
+using TextAnalysisKit;
+using Xunit;
+
+namespace TELTATRO.Tests
+{
+	public class TextAnalysisTests : IDisposable
+	{
+		readonly string mFolder = Path.Combine(Path.GetTempPath(), "teltatro-tests", "analysis-" + Guid.NewGuid().ToString("N"));
+
+		class Stylesheets : IStylesheetProvider
+		{
+			public IUrl Stylesheet;
+			public IUrl GetStylesheet(IUrl file) { return Stylesheet; }
+		}
+
+		public TextAnalysisTests()
+		{
+			Directory.CreateDirectory(mFolder);
+			Application.Shared.PrimaryEditor = new Editor();
+		}
+
+		public void Dispose()
+		{
+			Registry.SharedTorbeTra.SetList("SpellCheck/IgnoredStyles", new StringList());
+			Registry.SharedTorbeTra.SetList("SpellCheck/IgnoredConditions", new StringList());
+			Directory.Delete(mFolder, true);
+		}
+
+		Url Topic(string body)
+		{
+			string path = Path.Combine(mFolder, Guid.NewGuid().ToString("N") + ".htm");
+			File.WriteAllText(path, "<?xml version=\"1.0\" encoding=\"utf-8\"?><html xmlns:MadCap=\"http://www.madcapsoftware.com/Schemas/MadCap.xsd\"><body>" + body + "</body></html>");
+			return new Url(path);
+		}
+
+		static UrlList List(params Url[] topics)
+		{
+			var list = new UrlList();
+			list.AddRange(topics);
+			return list;
+		}
+
+		static TextAnalysisController Analyze(UrlList files, UrlList compareFiles = null, IStylesheetProvider styles = null)
+		{
+			var done = new ManualResetEventSlim();
+			var completed = new TextAnalysisController(styles ?? new Stylesheets(), done.Set) { RunReadingAnalysis = true, RunSentenceLengthAnalysis = true, RunPunctuationAnalysis = true, RunLexemeAnalysis = true };
+			completed.Analyze(files, compareFiles);
+			// The worker reports its completion to this thread's window messages, as on Catapult's UI thread.
+			for (int i = 0; i < 3000 && !done.IsSet; i++)
+			{
+				System.Windows.Forms.Application.DoEvents();
+				done.Wait(10);
+			}
+			Assert.True(done.IsSet);
+			Assert.True(completed.AnalysisComplete);
+			return completed;
+		}
+
+		[Fact]
+		public void AnalyzeCommandShowsTheReportsWhenTheAnalysisCompletes()
+		{
+			var command = new RunAnalysisCommand(new Stylesheets());
+			Assert.Equal("Analyze", command.MenuTitle);
+			var previous = SynchronizationContext.Current;
+			SynchronizationContext.SetSynchronizationContext(new System.Windows.Forms.WindowsFormsSynchronizationContext());
+			var shown = new System.Collections.Generic.List<string>();
+			var timer = new System.Windows.Forms.Timer { Interval = 100 };
+			int ticks = 0;
+			timer.Tick += (o, e) =>
+			{
+				foreach (var dialog in System.Windows.Forms.Application.OpenForms)
+					if (dialog is TextAnalysisDialog results)
+					{
+						foreach (var item in ((System.Windows.Forms.ListBox)results.Controls[0]).Items)
+							shown.Add((string)item);
+						results.Close();
+					}
+				if (shown.Count > 0 || ++ticks > 300)
+				{
+					timer.Stop();
+					System.Windows.Forms.Application.ExitThread();
+				}
+			};
+			timer.Start();
+			command.Execute(List(Topic("<p>The cat sat on the mat. It was warm, and it slept.</p>")));
+			System.Windows.Forms.Application.Run();
+			SynchronizationContext.SetSynchronizationContext(previous);
+			Assert.Equal(TextAnalysisDialog.Report(command.Controller), shown);
+			Assert.Equal(6, shown.Count);
+		}
+
+		[Fact]
+		public void CountsWordsSentencesAndSyllablesAndScoresThem()
+		{
+			var analysis = Analyze(List(Topic("<p>The cat sat on the mat.</p>"), Topic("<h1>The dog ran far away.</h1>"))).TextAnalysis;
+
+			Assert.Equal(11, analysis.TotalWords);
+			Assert.Equal(2, analysis.TotalSentences);
+			Assert.Equal(12, analysis.TotalSyllables);
+			Assert.Equal(Math.Round(206.835 - 1.015 * 11 / 2 - 84.6 * 12 / 11, 1), analysis.ReadingEase);
+			Assert.Equal(Math.Round(0.39 * 11 / 2 + 11.8 * 12 / 11 - 15.59, 1), analysis.ReadingLevel);
+			Assert.Equal(9, analysis.LexemeCounts.Count);
+			Assert.Equal("Reading ease score: " + analysis.ReadingEase, analysis.ReadingEaseAnalysis);
+			Assert.False(analysis.IsSignificant);
+		}
+
+		[Fact]
+		public void MarksOnlyASignificantDifference()
+		{
+			string easy = "<p>The cat sat. A dog ran. We ate jam. It is hot. I can go.</p>";
+			string hard = "<p>Notwithstanding organizational considerations, interdisciplinary collaboration necessitates comprehensive documentation. "
+				+ "Administrative responsibilities, consequently, require extraordinary institutional accountability. "
+				+ "Internationalization initiatives occasionally overcomplicate infrastructural modernization. "
+				+ "Telecommunications regulations, furthermore, predominantly characterize multinational organizations. "
+				+ "Environmental sustainability evaluations systematically underestimate revolutionary technologies.</p>";
+
+			var different = Analyze(List(Topic(easy)), List(Topic(hard)));
+			Assert.True(different.TextAnalysis.ReadingCompareStatisticallySignificant);
+			Assert.True(different.TextAnalysis.LengthCompareStatisticallySignificant);
+			Assert.EndsWith("*", different.CompareTextAnalysis.ReadingEaseAnalysis);
+			Assert.Contains(TextAnalysisDialog.Report(different), line => line.StartsWith("* "));
+
+			var same = Analyze(List(Topic(hard)), List(Topic(hard)));
+			Assert.True(same.TextAnalysis.HasComparison);
+			Assert.False(same.TextAnalysis.IsSignificant);
+		}
+
+		[Fact]
+		public void SkipsIgnoredStylesConditionsAndUnlanguagedText()
+		{
+			string css = Path.Combine(mFolder, "Styles.css");
+			File.WriteAllText(css, "/* topic styles */ p.Secret, div#box .Secret { mc-conditions: Default.Internal; color: red }\n@media print { p { color: black } }\nspan.German { mc-language: de-de }");
+			Registry.SharedTorbeTra.SetList("SpellCheck/IgnoredStyles", new StringList { "p.Code" });
+			Registry.SharedTorbeTra.SetList("SpellCheck/IgnoredConditions", new StringList { "Default.Internal" });
+
+			var topic = Topic("<p>Kept words here.</p><p class=\"Code\">Many ignored words are here.</p>"
+				+ "<p MadCap:conditions=\"Default.Internal\">Hidden by its condition.</p><div id=\"box\"><p><span class=\"Secret\">Hidden by its style.</span></p></div>"
+				+ "<p xml:lang=\"none\">Not in any language.</p><style>p { color: blue }</style>");
+			var controller = Analyze(List(topic), styles: new Stylesheets { Stylesheet = new Url(css) });
+			Assert.Equal(3, controller.TextAnalysis.TotalWords);
+			Assert.False(controller.NeedsLanguageDisclaimer);
+
+			var german = Analyze(List(Topic("<p>One English sentence.</p><p><span class=\"German\">Der Hund läuft.</span></p>")), styles: new Stylesheets { Stylesheet = new Url(css) });
+			Assert.True(german.NeedsLanguageDisclaimer);
+			Assert.Equal(6, german.TextAnalysis.TotalWords);
+		}
+	}
+}
