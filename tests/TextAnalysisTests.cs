@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using TELTATRO.AppKit;
 using TELTATRO.CommonInterfacesKit;
@@ -51,13 +53,9 @@ namespace TELTATRO.Tests
 		{
 			var done = new ManualResetEventSlim();
 			var completed = new TextAnalysisController(styles ?? new Stylesheets(), done.Set) { RunReadingAnalysis = true, RunSentenceLengthAnalysis = true, RunPunctuationAnalysis = true, RunLexemeAnalysis = true };
+			SynchronizationContext.SetSynchronizationContext(null);
 			completed.Analyze(files, compareFiles);
-			// The worker reports its completion to this thread's window messages, as on Catapult's UI thread.
-			for (int i = 0; i < 3000 && !done.IsSet; i++)
-			{
-				System.Windows.Forms.Application.DoEvents();
-				done.Wait(10);
-			}
+			done.Wait(30000);
 			Assert.True(done.IsSet);
 			Assert.True(completed.AnalysisComplete);
 			return completed;
@@ -68,32 +66,19 @@ namespace TELTATRO.Tests
 		{
 			var command = new RunAnalysisCommand(new Stylesheets());
 			Assert.Equal("Analyze", command.MenuTitle);
-			var previous = SynchronizationContext.Current;
-			SynchronizationContext.SetSynchronizationContext(new System.Windows.Forms.WindowsFormsSynchronizationContext());
-			var shown = new System.Collections.Generic.List<string>();
-			var timer = new System.Windows.Forms.Timer { Interval = 100 };
-			int ticks = 0;
-			timer.Tick += (o, e) =>
-			{
-				foreach (var dialog in System.Windows.Forms.Application.OpenForms)
-					if (dialog is TextAnalysisDialog results)
-					{
-						foreach (var item in ((System.Windows.Forms.ListBox)results.Controls[0]).Items)
-							shown.Add((string)item);
-						results.Close();
-					}
-				if (shown.Count > 0 || ++ticks > 300)
-				{
-					timer.Stop();
-					System.Windows.Forms.Application.ExitThread();
-				}
-			};
-			timer.Start();
+			SynchronizationContext.SetSynchronizationContext(null);
 			command.Execute(List(Topic("<p>The cat sat on the mat. It was warm, and it slept.</p>")));
-			System.Windows.Forms.Application.Run();
-			SynchronizationContext.SetSynchronizationContext(previous);
-			Assert.Equal(TextAnalysisDialog.Report(command.Controller), shown);
-			Assert.Equal(6, shown.Count);
+			TextAnalysisDialog shown = null;
+			for (int i = 0; i < 3000 && shown == null; i++)
+			{
+				Thread.Sleep(10);
+				shown = System.Windows.Forms.Application.OpenForms.OfType<TextAnalysisDialog>().FirstOrDefault();
+			}
+			Assert.NotNull(shown);
+			var lines = (List<string>)shown.Invoke(new Func<List<string>>(() => ((System.Windows.Forms.ListBox)shown.Controls[0]).Items.Cast<string>().ToList()));
+			shown.Invoke(new Action(shown.Close));
+			Assert.Equal(TextAnalysisDialog.Report(command.Controller), lines);
+			Assert.Equal(6, lines.Count);
 		}
 
 		[Fact]

@@ -17,11 +17,11 @@ namespace TELTATRO.CatapultMsExcelImportUserInterfaceKit {
       this.AddList(sync_attribute_WorksheetImportType, "topic", LocalizedStrings.Get(4, "Topics"));
       this.AddList(sync_attribute_WorksheetImportType, "snippet", LocalizedStrings.Get(5, "Snippets"));
       this.SetDefaultValue(sync_attribute_SaveChartsAsType, "topic");
-      this.AddList(sync_attribute_SaveChartsAsType, MsExcelInteropWrapper.ShapeStorageTypes.Bitmap.ToString(), LocalizedStrings.Get(36, "Bitmaps (*.bmp)"));
-      this.AddList(sync_attribute_SaveChartsAsType, MsExcelInteropWrapper.ShapeStorageTypes.PNG.ToString(), LocalizedStrings.Get(37, "Portable Network Graphics (*.png)"));
-      this.AddList(sync_attribute_SaveChartsAsType, MsExcelInteropWrapper.ShapeStorageTypes.JPEG.ToString(), LocalizedStrings.Get(38, "JPEG image format (*.jpg)"));
-      this.AddList(sync_attribute_SaveChartsAsType, MsExcelInteropWrapper.ShapeStorageTypes.GIF.ToString(), LocalizedStrings.Get(39, "Graphic Interchange Format (*.gif)"));
-      this.SetDefaultValue(sync_attribute_SaveChartsAsType, MsExcelInteropWrapper.ShapeStorageTypes.PNG.ToString());
+      this.AddList(sync_attribute_SaveChartsAsType, MsExcelInteropWrapper.ShapeStorageTypes.Bmp.ToString(), LocalizedStrings.Get(36, "Bitmaps (*.bmp)"));
+      this.AddList(sync_attribute_SaveChartsAsType, MsExcelInteropWrapper.ShapeStorageTypes.Png.ToString(), LocalizedStrings.Get(37, "Portable Network Graphics (*.png)"));
+      this.AddList(sync_attribute_SaveChartsAsType, MsExcelInteropWrapper.ShapeStorageTypes.Jpeg.ToString(), LocalizedStrings.Get(38, "JPEG image format (*.jpg)"));
+      this.AddList(sync_attribute_SaveChartsAsType, MsExcelInteropWrapper.ShapeStorageTypes.Gif.ToString(), LocalizedStrings.Get(39, "Graphic Interchange Format (*.gif)"));
+      this.SetDefaultValue(sync_attribute_SaveChartsAsType, MsExcelInteropWrapper.ShapeStorageTypes.Png.ToString());
       this.SetDefaultValue(sync_attribute_SaveChartsAs, true);      
       sync_attribute_LimitRowsCount.Minimum = 1;
       sync_attribute_LimitRowsCount.Maximum = Decimal.MaxValue;

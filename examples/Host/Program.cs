@@ -31,7 +31,9 @@ namespace TELTATRO.Host
 				return SalesforceDestination();
 			if (args.Length > 1 && args[0] == "analyze")
 				return Analyze(args.Skip(1).ToArray());
-			Console.Error.WriteLine("usage: Host.exe salesforce rest | salesforce archive <topics folder> <zip> | salesforce destination | analyze <topics...> [--compare <topics...>]");
+			if (args.Length == 2 && args[0] == "excel-text" || args.Length == 4 && args[0] == "excel-text" && args[2] == "--restore")
+				return ExcelText(args[1], args.Length == 4 ? args[3] : null);
+			Console.Error.WriteLine("usage: Host.exe salesforce rest | salesforce archive <topics folder> <zip> | salesforce destination | analyze <topics...> [--compare <topics...>] | excel-text <workbook> [--restore <translations>]");
 			return 2;
 		}
 
@@ -180,6 +182,40 @@ namespace TELTATRO.Host
 				var href = topic.ToXmlDocument().SelectSingleNode("/html/head/link[@rel='stylesheet']/@href");
 				return href == null ? null : file.ToBaseUrl().AddFile(href.Value);
 			}
+		}
+
+		/// <summary>
+		/// The MS Excel kit's text for translation: prints each unit as "number, type, text"; with a file of translations
+		/// ("number, tab, text" per line) writes them back and saves a copy beside the workbook.
+		/// </summary>
+		static int ExcelText(string workbook, string translations)
+		{
+			var url = new Url(Path.GetFullPath(workbook));
+			var wrapper = new TELTATRO.MsExcelKit.MsExcelWrapper();
+			if (url.HasExtensionIn("csv"))
+				wrapper.ImportCSV(url);
+			else
+				wrapper.OpenWorkbook(url);
+			var units = new List<string>();
+			wrapper.FindFormattedRuns(false, (text, type, count) =>
+			{
+				units.Add(text.ToString());
+				Console.WriteLine($"{count + 1}\t{type}\t{text}");
+				return text;
+			}, number => number);
+			if (translations == null)
+				return 0;
+
+			var translated = File.ReadAllLines(translations).Select(line => line.Split(new[] { '\t' }, 2)).Where(parts => parts.Length == 2).ToDictionary(parts => parts[0], parts => parts[1]);
+			wrapper.FindFormattedRuns(true, (text, type, count) => text, number =>
+			{
+				string key = System.Text.RegularExpressions.Regex.Replace(number, "<[^>]+>", string.Empty).Trim();
+				return translated.TryGetValue(key, out string text) ? text : units[int.Parse(key) - 1];
+			});
+			var copy = url.ToFolder().AddFile(url.NameWithoutExtension + ".translated", url.Extension);
+			wrapper.CloseAndSave(copy);
+			Console.WriteLine($"saved {copy.ToFileSystemPath()}");
+			return 0;
 		}
 	}
 }

@@ -461,7 +461,7 @@ namespace TELTATRO.MsExcelKit
         }
         #endregion
 
-        public static object[] OpaqueImageTypes { get; private set; } = { "BMP", "GIF", "PNG", "JPEG", "EPS", "TIFF", null };
+        public static object[] OpaqueImageTypes { get; private set; } = { "BMP", "GIF", "PNG", "JPEG", "EPS", null, "TIFF" };
 
         protected virtual ShapesData GetEquations(IUrl src)
         {
@@ -559,7 +559,7 @@ namespace TELTATRO.MsExcelKit
             }
         }
 
-        public ExecContext ExecContext { get; set; }
+        public ExecContext ExecContext { get; set; } = new ExecContext();
 
         public Exception LastException => ExecContext.LastException;
 

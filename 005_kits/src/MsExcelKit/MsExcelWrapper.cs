@@ -67,8 +67,8 @@ namespace TELTATRO.MsExcelKit
                     var astsd = new AsposeTableStyleData();
                     foreach (Aspose.Cells.Tables.TableStyleElementType tset in new[] { 
                         Aspose.Cells.Tables.TableStyleElementType.WholeTable,
-                        Aspose.Cells.Tables.TableStyleElementType.FirstHeaderCell,
-                        Aspose.Cells.Tables.TableStyleElementType.LastHeaderCell,
+                        Aspose.Cells.Tables.TableStyleElementType.HeaderRow,
+                        Aspose.Cells.Tables.TableStyleElementType.TotalRow,
                         Aspose.Cells.Tables.TableStyleElementType.FirstRowStripe,
                         Aspose.Cells.Tables.TableStyleElementType.SecondRowStripe,
                         Aspose.Cells.Tables.TableStyleElementType.FirstColumnStripe,
@@ -115,7 +115,7 @@ namespace TELTATRO.MsExcelKit
                 Color pc = c;
                 var tsid = new AsposeTableStyleItemData();
                 tsid.Color = c.A == Color.Transparent.A ? Color.White : c;
-                tsid.Pattern = s.Pattern;
+                tsid.Pattern = (PatternType)s.Pattern;
                 tsid.PatternColor = pc;
                 tsid.Borders = AsposeBordersData.Create(s.Borders);
                 var fc = new System.Drawing.FontConverter();
@@ -240,7 +240,7 @@ namespace TELTATRO.MsExcelKit
                 return new AsposeBorderData()
                 {
                     Color = border.Color,
-                    LineStyle = border.LineStyle,
+                    LineStyle = (LineStyle)border.LineStyle,
                     ThemeColor = Color.Transparent,
                     TintAndShade = 0,
                     BorderWeight = BorderWeight.Medium

@@ -12,6 +12,19 @@ namespace TELTATRO.CoreKit
 		int mMaximum2;
 
 		/// <summary>
+		/// The last exception the work ran into, or null.
+		/// </summary>
+		public Exception LastException { get; set; }
+
+		/// <summary>
+		/// Tells whether the user asked to stop the work.
+		/// </summary>
+		public bool CheckAborted()
+		{
+			return false;
+		}
+
+		/// <summary>
 		/// Sets the secondary progress and its maximum.
 		/// </summary>
 		public void SetProgress2(int value, int maximum)

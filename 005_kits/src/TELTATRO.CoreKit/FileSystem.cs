@@ -21,6 +21,31 @@ namespace TELTATRO.CoreKit
 		}
 
 		/// <summary>
+		/// The text of a file, in the encoding its byte order mark gives, else UTF-8.
+		/// </summary>
+		public string ReadStringFromDisk(IUrl file)
+		{
+			return File.ReadAllText(file.ToFileSystemPath());
+		}
+
+		/// <summary>
+		/// Creates an empty file, and the folders it is in; an existing file is emptied.
+		/// </summary>
+		public void CreateFile(IUrl file)
+		{
+			Directory.CreateDirectory(Path.GetDirectoryName(file.ToFileSystemPath()));
+			File.WriteAllBytes(file.ToFileSystemPath(), new byte[0]);
+		}
+
+		/// <summary>
+		/// The size of a file in bytes.
+		/// </summary>
+		public long GetByteSize(IUrl file)
+		{
+			return new FileInfo(file.ToFileSystemPath()).Length;
+		}
+
+		/// <summary>
 		/// Tells whether the file exists.
 		/// </summary>
 		public bool DoesFileExist(IUrl file)

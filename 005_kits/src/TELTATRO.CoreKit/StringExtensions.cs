@@ -18,5 +18,13 @@ namespace TELTATRO.CoreKit
 		{
 			return sWord.Matches(sentence).Cast<Match>().Select(m => m.Value);
 		}
+
+		/// <summary>
+		/// The text escaped for XML content.
+		/// </summary>
+		public static string ToXmlText(this string text)
+		{
+			return System.Security.SecurityElement.Escape(text);
+		}
 	}
 }

@@ -225,43 +225,43 @@ namespace TELTATRO.CatapultMsExcelImportKit
 				var temp = new Dictionary<MsExcelInteropWrapper.TableStyleItemType, Tuple<XmlNode, Dictionary<string, string>>>();
 				Dictionary<MsExcelInteropWrapper.TableStyleItemType, string> names = new Dictionary<MsExcelInteropWrapper.TableStyleItemType, string>();
 				Dictionary<MsExcelInteropWrapper.TableStyleItemType, string> ids = new Dictionary<MsExcelInteropWrapper.TableStyleItemType, string>();
-				names[MsExcelInteropWrapper.TableStyleItemType.None] = d.Name;
-				names[MsExcelInteropWrapper.TableStyleItemType.Head] = "Header1";
-				names[MsExcelInteropWrapper.TableStyleItemType.Foot] = "Footer1";
-				names[MsExcelInteropWrapper.TableStyleItemType.Column] = "Column1";
-				names[MsExcelInteropWrapper.TableStyleItemType.Row] = "Body1";
-				names[MsExcelInteropWrapper.TableStyleItemType.RowAlt] = "Body2";
-				ids[MsExcelInteropWrapper.TableStyleItemType.Head] = "1";
-				ids[MsExcelInteropWrapper.TableStyleItemType.Foot] = "1";
-				ids[MsExcelInteropWrapper.TableStyleItemType.Column] = "1";
-				ids[MsExcelInteropWrapper.TableStyleItemType.Row] = "1";
-				ids[MsExcelInteropWrapper.TableStyleItemType.RowAlt] = "2";
+				names[MsExcelInteropWrapper.TableStyleItemType.WholeTable] = d.Name;
+				names[MsExcelInteropWrapper.TableStyleItemType.HeaderRow] = "Header1";
+				names[MsExcelInteropWrapper.TableStyleItemType.TotalRow] = "Footer1";
+				names[MsExcelInteropWrapper.TableStyleItemType.ColumnStripe1] = "Column1";
+				names[MsExcelInteropWrapper.TableStyleItemType.RowStripe1] = "Body1";
+				names[MsExcelInteropWrapper.TableStyleItemType.RowStripe2] = "Body2";
+				ids[MsExcelInteropWrapper.TableStyleItemType.HeaderRow] = "1";
+				ids[MsExcelInteropWrapper.TableStyleItemType.TotalRow] = "1";
+				ids[MsExcelInteropWrapper.TableStyleItemType.ColumnStripe1] = "1";
+				ids[MsExcelInteropWrapper.TableStyleItemType.RowStripe1] = "1";
+				ids[MsExcelInteropWrapper.TableStyleItemType.RowStripe2] = "2";
 
-				Color whole = d.StyleData[MsExcelInteropWrapper.TableStyleItemType.None].Color;
-				Color fcolor = d.StyleData[MsExcelInteropWrapper.TableStyleItemType.None].FontColor;
-				Font font = d.StyleData[MsExcelInteropWrapper.TableStyleItemType.None].Font;
-				FontStyle style = d.StyleData[MsExcelInteropWrapper.TableStyleItemType.None].FontStyle;
+				Color whole = d.StyleData[MsExcelInteropWrapper.TableStyleItemType.WholeTable].Color;
+				Color fcolor = d.StyleData[MsExcelInteropWrapper.TableStyleItemType.WholeTable].FontColor;
+				Font font = d.StyleData[MsExcelInteropWrapper.TableStyleItemType.WholeTable].Font;
+				FontStyle style = d.StyleData[MsExcelInteropWrapper.TableStyleItemType.WholeTable].FontStyle;
 
-				foreach (MsExcelInteropWrapper.TableStyleItemType t in new MsExcelInteropWrapper.TableStyleItemType[] { MsExcelInteropWrapper.TableStyleItemType.None, MsExcelInteropWrapper.TableStyleItemType.Head, MsExcelInteropWrapper.TableStyleItemType.Foot, MsExcelInteropWrapper.TableStyleItemType.Column, MsExcelInteropWrapper.TableStyleItemType.Row, MsExcelInteropWrapper.TableStyleItemType.RowAlt })
+				foreach (MsExcelInteropWrapper.TableStyleItemType t in new MsExcelInteropWrapper.TableStyleItemType[] { MsExcelInteropWrapper.TableStyleItemType.WholeTable, MsExcelInteropWrapper.TableStyleItemType.HeaderRow, MsExcelInteropWrapper.TableStyleItemType.TotalRow, MsExcelInteropWrapper.TableStyleItemType.ColumnStripe1, MsExcelInteropWrapper.TableStyleItemType.RowStripe1, MsExcelInteropWrapper.TableStyleItemType.RowStripe2 })
 				{
 					XmlNode root = null;
-					if (t == MsExcelInteropWrapper.TableStyleItemType.None)
+					if (t == MsExcelInteropWrapper.TableStyleItemType.WholeTable)
 					{
 						root = table.RootNode;
 					}
-					if (t == MsExcelInteropWrapper.TableStyleItemType.Head)
+					if (t == MsExcelInteropWrapper.TableStyleItemType.HeaderRow)
 					{
 						root = table.HeadStyles;
 					}
-					if (t == MsExcelInteropWrapper.TableStyleItemType.Foot)
+					if (t == MsExcelInteropWrapper.TableStyleItemType.TotalRow)
 					{
 						root = table.FootStyles;
 					}
-					if (t == MsExcelInteropWrapper.TableStyleItemType.Column)
+					if (t == MsExcelInteropWrapper.TableStyleItemType.ColumnStripe1)
 					{
 						root = table.ColumnStyles;
 					}
-					if (t == MsExcelInteropWrapper.TableStyleItemType.Row || t == MsExcelInteropWrapper.TableStyleItemType.RowAlt)
+					if (t == MsExcelInteropWrapper.TableStyleItemType.RowStripe1 || t == MsExcelInteropWrapper.TableStyleItemType.RowStripe2)
 					{
 						root = table.BodyStyles;
 					}
@@ -279,21 +279,21 @@ namespace TELTATRO.CatapultMsExcelImportKit
 
 					// Start bamming out some data...
 					var data = d.StyleData[t];
-					if (data.HasFormat || t == MsExcelInteropWrapper.TableStyleItemType.Row || t == MsExcelInteropWrapper.TableStyleItemType.RowAlt)
+					if (data.HasFormat || t == MsExcelInteropWrapper.TableStyleItemType.RowStripe1 || t == MsExcelInteropWrapper.TableStyleItemType.RowStripe2)
 					{
 						// Clean up data that's missing...
-						if (t == MsExcelInteropWrapper.TableStyleItemType.Row && !data.HasFormat)
+						if (t == MsExcelInteropWrapper.TableStyleItemType.RowStripe1 && !data.HasFormat)
 						{
-							data = d.StyleData[MsExcelInteropWrapper.TableStyleItemType.RowAlt];
+							data = d.StyleData[MsExcelInteropWrapper.TableStyleItemType.RowStripe2];
 						}
-						if (t == MsExcelInteropWrapper.TableStyleItemType.RowAlt && !data.HasFormat)
+						if (t == MsExcelInteropWrapper.TableStyleItemType.RowStripe2 && !data.HasFormat)
 						{
-							data = d.StyleData[MsExcelInteropWrapper.TableStyleItemType.None];
+							data = d.StyleData[MsExcelInteropWrapper.TableStyleItemType.WholeTable];
 						}
 
 						// Adjust a few things...
 						Color c = Color.Transparent.Equals(data.Color) ? whole : data.Color;
-						if (!(t == MsExcelInteropWrapper.TableStyleItemType.Column && data.HasFormat))
+						if (!(t == MsExcelInteropWrapper.TableStyleItemType.ColumnStripe1 && data.HasFormat))
 						{
 							if (Color.Transparent != data.Color)
 							{
@@ -305,7 +305,7 @@ namespace TELTATRO.CatapultMsExcelImportKit
 							}
 						}
 
-						if (t != MsExcelInteropWrapper.TableStyleItemType.None) { temp[t].Item2["Span"] = "1"; }
+						if (t != MsExcelInteropWrapper.TableStyleItemType.WholeTable) { temp[t].Item2["Span"] = "1"; }
 
 						if (data.Font != null)
 						{
@@ -346,7 +346,7 @@ namespace TELTATRO.CatapultMsExcelImportKit
 						// Possibly do a column separator
 						if (d.StyleData[t].HasFormat)
 						{
-							if (t == MsExcelInteropWrapper.TableStyleItemType.Head || t == MsExcelInteropWrapper.TableStyleItemType.Foot || t == MsExcelInteropWrapper.TableStyleItemType.Row || t == MsExcelInteropWrapper.TableStyleItemType.RowAlt)
+							if (t == MsExcelInteropWrapper.TableStyleItemType.HeaderRow || t == MsExcelInteropWrapper.TableStyleItemType.TotalRow || t == MsExcelInteropWrapper.TableStyleItemType.RowStripe1 || t == MsExcelInteropWrapper.TableStyleItemType.RowStripe2)
 							{
 								foreach (MsExcelInteropWrapper.BorderType b in new MsExcelInteropWrapper.BorderType[] { MsExcelInteropWrapper.BorderType.Top, MsExcelInteropWrapper.BorderType.Bottom })
 								{
@@ -359,7 +359,7 @@ namespace TELTATRO.CatapultMsExcelImportKit
 								}
 							}
 
-							if (t == MsExcelInteropWrapper.TableStyleItemType.Column)
+							if (t == MsExcelInteropWrapper.TableStyleItemType.ColumnStripe1)
 							{
 								foreach (MsExcelInteropWrapper.BorderType b in new MsExcelInteropWrapper.BorderType[] { MsExcelInteropWrapper.BorderType.Right, MsExcelInteropWrapper.BorderType.Left })
 								{
@@ -373,7 +373,7 @@ namespace TELTATRO.CatapultMsExcelImportKit
 							}
 						}
 
-						if (t == MsExcelInteropWrapper.TableStyleItemType.None)
+						if (t == MsExcelInteropWrapper.TableStyleItemType.WholeTable)
 						{
 							temp[t].Item2["MaxId"] = "1";
 
@@ -390,21 +390,21 @@ namespace TELTATRO.CatapultMsExcelImportKit
 
 							// Now lets look for inside and inside column to see if we need
 							// to add some metadata for RPE Tables
-							foreach (MsExcelInteropWrapper.BorderType b in new MsExcelInteropWrapper.BorderType[] { MsExcelInteropWrapper.BorderType.InsideRow, MsExcelInteropWrapper.BorderType.InsideColumn })
+							foreach (MsExcelInteropWrapper.BorderType b in new MsExcelInteropWrapper.BorderType[] { MsExcelInteropWrapper.BorderType.InsideHorizontal, MsExcelInteropWrapper.BorderType.InsideVertical })
 							{
 								if (Color.Transparent != data.Borders[b].Color)
 								{
 									XmlNode node = null;
 									MsExcelInteropWrapper.TableStyleItemType[] applyTo = null;
-									if (b == MsExcelInteropWrapper.BorderType.InsideColumn)
+									if (b == MsExcelInteropWrapper.BorderType.InsideVertical)
 									{
 										node = table.ColumnStyles;
-										applyTo = new MsExcelInteropWrapper.TableStyleItemType[] { MsExcelInteropWrapper.TableStyleItemType.Column };
+										applyTo = new MsExcelInteropWrapper.TableStyleItemType[] { MsExcelInteropWrapper.TableStyleItemType.ColumnStripe1 };
 									}
-									if (b == MsExcelInteropWrapper.BorderType.InsideRow)
+									if (b == MsExcelInteropWrapper.BorderType.InsideHorizontal)
 									{
 										node = table.BodyStyles;
-										applyTo = new MsExcelInteropWrapper.TableStyleItemType[] { MsExcelInteropWrapper.TableStyleItemType.Row, MsExcelInteropWrapper.TableStyleItemType.RowAlt };
+										applyTo = new MsExcelInteropWrapper.TableStyleItemType[] { MsExcelInteropWrapper.TableStyleItemType.RowStripe1, MsExcelInteropWrapper.TableStyleItemType.RowStripe2 };
 									}
 
 									foreach (MsExcelInteropWrapper.TableStyleItemType t1 in applyTo)
@@ -424,7 +424,7 @@ namespace TELTATRO.CatapultMsExcelImportKit
 				{
 					XmlNode root = temp[t].Item1;
 					XmlNode rt = root;
-					if (t != MsExcelInteropWrapper.TableStyleItemType.None)
+					if (t != MsExcelInteropWrapper.TableStyleItemType.WholeTable)
 					{
 						root = XmlDocumentWrapper.CreateElement(root.OwnerDocument, "Style");
 						rt.AppendChild(root);

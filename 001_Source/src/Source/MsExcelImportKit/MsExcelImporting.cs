@@ -260,14 +260,14 @@ namespace TELTATRO.CatapultMsExcelImportKit
 						string eq = $@"<?xml version=""1.0"" encoding=""utf-8""?><html xmlns:MadCap=""http://www.madcapsoftware.com/Schemas/MadCap.xsd"" {sourceDocument}><head></head><body><p><MadCap:equation>" + "{0}</MadCap:equation></p></body></html>";
 
 						ExecContext.LogOutput(ImportStrings.Get(6, "Gathering shape information."));
-						foreach (MsExcelInteropWrapper.ShapeData msi in excel.GetShapesData(CurrentInputFileOrigin, MsExcelInteropWrapper.ShapeTypes.Shape, shapeType))
+						foreach (MsExcelInteropWrapper.ShapeData msi in excel.GetShapesData(CurrentInputFileOrigin, MsExcelInteropWrapper.ShapeTypes.Equation, shapeType))
 						{
 							if (!Excluded(msi.Sheet))
 							{
 								IUrl media = TemporaryProject.ImagesFolder.AddFolder(CurrentImportName);
 								IUrl shape = media.AddFile(string.Format("{0}.{1}", msi.Name, msi.ExportType.ToString().ToLower()));
 
-								if (msi.ExportType == MsExcelInteropWrapper.ShapeStorageTypes.Mathml)
+								if (msi.ExportType == MsExcelInteropWrapper.ShapeStorageTypes.MathML)
 								{
 									shape = TemporaryProject.SnippetFolder.AddFolder(CurrentImportName).AddFile(string.Format("{0}.{1}", msi.Name, "flsnp"));
 								}
@@ -277,7 +277,7 @@ namespace TELTATRO.CatapultMsExcelImportKit
 								msi.Stream.Read(buffer, 0, buffer.Length);
 
 								// Wraps the MathML in a snippet
-								if (msi.ExportType == MsExcelInteropWrapper.ShapeStorageTypes.Mathml)
+								if (msi.ExportType == MsExcelInteropWrapper.ShapeStorageTypes.MathML)
 								{
 									string temp = Encoding.UTF8.GetString(buffer);
 									string orig = string.Format(eq, temp);
