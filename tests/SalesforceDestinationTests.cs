@@ -22,6 +22,9 @@ namespace TELTATRO.Tests
 			public bool ConfirmYesNo(string message) { Asked.Add(message); return Yes; }
 			public void ConfirmOK(string message) { Asked.Add(message); }
 			public void ReportException(string message) { Asked.Add(message); }
+			string mMessage;
+			public void Format(string format, params object[] args) { mMessage = args.Length == 0 ? format : string.Format(format, args); }
+			public void ReportException() { Asked.Add(mMessage); }
 		}
 
 		[Fact]

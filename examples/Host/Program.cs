@@ -33,7 +33,9 @@ namespace TELTATRO.Host
 				return Analyze(args.Skip(1).ToArray());
 			if (args.Length == 2 && args[0] == "excel-text" || args.Length == 4 && args[0] == "excel-text" && args[2] == "--restore")
 				return ExcelText(args[1], args.Length == 4 ? args[3] : null);
-			Console.Error.WriteLine("usage: Host.exe salesforce rest | salesforce archive <topics folder> <zip> | salesforce destination | analyze <topics...> [--compare <topics...>] | excel-text <workbook> [--restore <translations>]");
+			if (args.Length >= 3 && args[0] == "reimport")
+				return Reimport(args[1], args[2], args.Contains("--without-office"));
+			Console.Error.WriteLine("usage: Host.exe reimport <import file> <project folder> [--without-office] | salesforce rest | salesforce archive <topics folder> <zip> | salesforce destination | analyze <topics...> [--compare <topics...>] | excel-text <workbook> [--restore <translations>]");
 			return 2;
 		}
 
@@ -139,6 +141,9 @@ namespace TELTATRO.Host
 			public void ConfirmOK(string message) { Console.WriteLine(message); }
 
 			public void ReportException(string message) { Console.Error.WriteLine(message); }
+			string mMessage;
+			public void Format(string format, params object[] args) { mMessage = args.Length == 0 ? format : string.Format(format, args); }
+			public void ReportException() { ReportException(mMessage); }
 		}
 
 		/// <summary>
@@ -215,6 +220,51 @@ namespace TELTATRO.Host
 			var copy = url.ToFolder().AddFile(url.NameWithoutExtension + ".translated", url.Extension);
 			wrapper.CloseAndSave(copy);
 			Console.WriteLine($"saved {copy.ToFileSystemPath()}");
+			return 0;
+		}
+
+		/// <summary>
+		/// The automatic re-import Catapult runs before it generates output: the import file's workbooks imported again
+		/// into the project, with no user interface.
+		/// </summary>
+		static int Reimport(string importFile, string projectFolder, bool withoutOffice)
+		{
+			Trace.Listeners.Add(new ConsoleTraceListener());
+			if (withoutOffice)
+				Registry.Shared.SetList("Office/DontUseExcel", new StringList { "True" });
+			var folder = new Url(Path.GetFullPath(projectFolder) + Path.DirectorySeparatorChar);
+			var project = new TELTATRO.CatapultProjectKit.CatapultProject();
+			string projectFile = Directory.Exists(projectFolder) ? Directory.GetFiles(projectFolder, "*." + TELTATRO.CatapultProjectKit.CatapultProject.Extension).FirstOrDefault() : null;
+			if (projectFile != null)
+				project.Load(new Url(projectFile));
+			else
+				project.Save(folder.AddFile(Path.GetFileName(Path.GetFullPath(projectFolder)), TELTATRO.CatapultProjectKit.CatapultProject.Extension));
+			var import = new TELTATRO.CatapultProjectKit.CatapultImportExcelFile(project);
+			import.Load(new Url(Path.GetFullPath(importFile)));
+
+			var temp = Url.GenerateTemporaryDirectory("MsExcelImport");
+			var controller = new TELTATRO.CatapultMsExcelImportUserInterfaceKit.ImporterController(null)
+			{
+				RunWithoutUI = true,
+				CatapultProject = project,
+				Project = new TELTATRO.CatapultProjectKit.CatapultProject { SourceUrl = temp.AddFile(project.SourceUrl.Name) },
+				ImportDocument = import,
+				SourceFiles = import.Files,
+				OutputFiles = import.GeneratedFiles,
+				DeleteOld = true,
+				TempFolder = project.TempFolder,
+				TempTargetFolder = temp,
+				RealTargetFolder = project.BaseUrl,
+			};
+			bool imported = controller.Import();
+			controller.CleanUp();
+			if (!imported)
+			{
+				Console.Error.WriteLine("The re-import failed.");
+				return 1;
+			}
+			foreach (var file in controller.OutputFiles)
+				Console.WriteLine(file.Url.ToRelative(project.BaseUrl));
 			return 0;
 		}
 	}

@@ -21,6 +21,18 @@ namespace TELTATRO.AppKit
 		}
 
 		/// <summary>
+		/// Makes the files writable before they are changed; Cancel when one of them is read-only (this product has no
+		/// source control to check files out from).
+		/// </summary>
+		public DialogAllResult TryCheckOut(UrlList files, CheckOutAction action)
+		{
+			foreach (var file in files)
+				if (FileSystem.Shared.IsReadOnly(file))
+					return DialogAllResult.Cancel;
+			return DialogAllResult.OK;
+		}
+
+		/// <summary>
 		/// Sets the value of the property.
 		/// </summary>
 		public void SetProperty(PropertyPath path, object value)

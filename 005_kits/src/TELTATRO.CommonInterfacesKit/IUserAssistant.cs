@@ -19,5 +19,16 @@ namespace TELTATRO.CommonInterfacesKit
 		/// Tells the user that something failed.
 		/// </summary>
 		void ReportException(string message);
+
+		/// <summary>
+		/// Composes the message (as <see cref="string.Format(string, object[])"/> does) that the next
+		/// <see cref="ReportException()"/> tells.
+		/// </summary>
+		void Format(string format, params object[] args);
+
+		/// <summary>
+		/// Tells the user that something failed, with the message composed by <see cref="Format"/>.
+		/// </summary>
+		void ReportException();
 	}
 }

@@ -18,5 +18,14 @@ namespace TELTATRO.CoreKit
 		public string Group { get; private set; }
 		/// <summary>The name of the property.</summary>
 		public string Name { get; private set; }
+
+		/// <summary>
+		/// The key of the property in a <see cref="PropertyBag"/> with this delimiter: group, delimiter, name (the name
+		/// alone when there is no group).
+		/// </summary>
+		internal string ToKey(char delimiter)
+		{
+			return string.IsNullOrEmpty(Group) ? Name : Group + delimiter + Name;
+		}
 	}
 }

@@ -61,6 +61,16 @@ namespace TELTATRO.CoreKit
 		}
 
 		/// <summary>
+		/// The setting as a truth value ("True"/"False"); the default when it is not set.
+		/// </summary>
+		public bool GetBool(string key, bool defaultValue)
+		{
+			StringList values;
+			bool value;
+			return mValues.TryGetValue(key, out values) && values.Count > 0 && bool.TryParse(values[0], out value) ? value : defaultValue;
+		}
+
+		/// <summary>
 		/// Sets the values of the setting and saves the settings.
 		/// </summary>
 		public void SetList(string key, StringList value)

@@ -20,6 +20,23 @@ namespace TELTATRO.CoreKit
 		}
 
 		/// <summary>
+		/// Tells whether two strings are equal, ignoring case.
+		/// </summary>
+		public static bool EqualsIgnoreCase(this string a, string b)
+		{
+			return string.Equals(a, b, System.StringComparison.OrdinalIgnoreCase);
+		}
+
+		/// <summary>
+		/// Adds the item unless the list holds an equal one.
+		/// </summary>
+		public static void AddUnique<T>(this List<T> list, T item)
+		{
+			if (!list.Contains(item))
+				list.Add(item);
+		}
+
+		/// <summary>
 		/// The text escaped for XML content.
 		/// </summary>
 		public static string ToXmlText(this string text)

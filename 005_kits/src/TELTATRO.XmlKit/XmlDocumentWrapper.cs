@@ -21,5 +21,26 @@ namespace TELTATRO.XmlKit
 			doc.XmlResolver = null;
 			doc.Load(file.ToFileSystemPath());
 		}
+
+		/// <summary>
+		/// Writes the document to a file, creating its folder when needed.
+		/// </summary>
+		public static void Save(XmlDocument doc, IUrl file)
+		{
+			System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(file.ToFileSystemPath()));
+			doc.Save(file.ToFileSystemPath());
+		}
+
+		/// <summary>
+		/// A new element of this name, in the namespace of its prefix ("MadCap:" is the product's namespace) or else in the
+		/// document element's namespace.
+		/// </summary>
+		public static XmlElement CreateElement(XmlDocument doc, string name)
+		{
+			int colon = name.IndexOf(':');
+			string namespaceUri = colon < 0 ? doc.DocumentElement?.NamespaceURI ?? string.Empty
+				: name.StartsWith("MadCap:") ? MadCapURI : doc.DocumentElement?.GetNamespaceOfPrefix(name.Substring(0, colon));
+			return doc.CreateElement(name, namespaceUri);
+		}
 	}
 }

@@ -542,7 +542,7 @@ namespace TELTATRO.CatapultMsExcelImportKit
 						}
 						else
 						{
-							format = Formats[sheet][(row - row / LimitRowsCount)][col];
+							format = Formats[sheet][(row - (row - 1) / LimitRowsCount)][col];
 						}
 					}
 					else

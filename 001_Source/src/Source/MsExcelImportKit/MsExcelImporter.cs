@@ -560,7 +560,7 @@ namespace TELTATRO.CatapultMsExcelImportKit
 
 					int skip = 0;
 
-					while ((bContinueLoop && rows != 0) || mCommonFunctions.UniqueRows.Count < rows - 1)
+					while ((bContinueLoop && rows != 0) || mCommonFunctions.UniqueRows.Count < rows - (mCommonFunctions.PersistFirstRowAsHeader ? 1 : 0))
 					{
 						bContinueLoop = false;
 
@@ -826,7 +826,7 @@ namespace TELTATRO.CatapultMsExcelImportKit
 				{
 					XmlElement attachmentElement =
 						attachment.HasExtensionIn(CatapultSnippetFile.ExtensionList) ?
-							CurrentDoc.CreateElement("MadCap:snippetText") : CurrentDoc.CreateElement("img");
+							CurrentDoc.CreateElement("MadCap:snippetText", XmlDocumentWrapper.MadCapURI) : CurrentDoc.CreateElement("img");
 
 					XmlAttribute srcAttribute = CurrentDoc.CreateAttribute("src");
 					srcAttribute.Value = (attachment.ToRelative(CurrentTopicUrl.ToBaseUrl())).ToString();
@@ -887,7 +887,7 @@ namespace TELTATRO.CatapultMsExcelImportKit
 					XmlNamespaceManager nsmgr = new XmlNamespaceManager(ws.NameTable);
 					nsmgr.AddNamespace("ss", "urn:schemas-microsoft-com:office:spreadsheet");
 					XmlAttribute attribute_hidden = ws.SelectNodes("ss:Table/ss:Row", nsmgr)[pos - 1].Attributes["ss:Hidden"];
-					hiddenColumn = attribute_hidden != null && attribute_hidden.Value != "1";
+					hiddenColumn = attribute_hidden != null && attribute_hidden.Value == "1";
 				}
 
 				if (!ExcludeRow(mCommonFunctions.CurrentWorksheet, r))

@@ -373,9 +373,9 @@ namespace TELTATRO.CatapultMsExcelImportUserInterfaceKit
 							return;
 						}
 					};
-					if(Application.Shared.PrimaryEditor != null)
+					if(TELTATRO.AppKit.Application.Shared.PrimaryEditor != null)
 					{
-						Application.Shared.PrimaryEditor.Invoke(delete);
+						TELTATRO.AppKit.Application.Shared.PrimaryEditor.Invoke(delete);
 					}
 					else
 					{

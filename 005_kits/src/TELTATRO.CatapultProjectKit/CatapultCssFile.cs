@@ -1,0 +1,21 @@
+namespace TELTATRO.CatapultProjectKit
+{
+	/// <summary>
+	/// A stylesheet of a project.
+	/// </summary>
+	public abstract class CatapultCssFile : CatapultFile
+	{
+		/// <summary>
+		/// The file patterns of stylesheets, ';'-separated.
+		/// </summary>
+		public const string FilePatterns = "*.css";
+
+		/// <summary>
+		/// Creates a stylesheet of a project (null when it belongs to none).
+		/// </summary>
+		protected CatapultCssFile(CatapultProject project)
+			: base(project)
+		{
+		}
+	}
+}
