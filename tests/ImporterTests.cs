@@ -14,6 +14,7 @@ using Xunit;
 
 namespace TELTATRO.Tests
 {
+	[Collection("Application")]
 	public class ImporterTests : IDisposable
 	{
 		readonly string mFolder = Path.Combine(Path.GetTempPath(), "teltatro-tests", "import-" + Guid.NewGuid().ToString("N"));

@@ -12,6 +12,13 @@ using Xunit;
 
 namespace TELTATRO.Tests
 {
+	/// <summary>Tests that set or rely on the application's shared editor run one after another.</summary>
+	[CollectionDefinition("Application")]
+	public class ApplicationCollection
+	{
+	}
+
+	[Collection("Application")]
 	public class TextAnalysisTests : IDisposable
 	{
 		readonly string mFolder = Path.Combine(Path.GetTempPath(), "teltatro-tests", "analysis-" + Guid.NewGuid().ToString("N"));
@@ -30,6 +37,7 @@ namespace TELTATRO.Tests
 
 		public void Dispose()
 		{
+			Application.Shared.PrimaryEditor = null;
 			Registry.SharedTorbeTra.SetList("SpellCheck/IgnoredStyles", new StringList());
 			Registry.SharedTorbeTra.SetList("SpellCheck/IgnoredConditions", new StringList());
 			Directory.Delete(mFolder, true);

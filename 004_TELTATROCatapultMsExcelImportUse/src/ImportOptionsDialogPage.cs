@@ -16,7 +16,7 @@ namespace TELTATRO.CatapultMsExcelImportUserInterfaceKit {
       InitializeComponent();
       this.AddList(sync_attribute_WorksheetImportType, "topic", LocalizedStrings.Get(4, "Topics"));
       this.AddList(sync_attribute_WorksheetImportType, "snippet", LocalizedStrings.Get(5, "Snippets"));
-      this.SetDefaultValue(sync_attribute_SaveChartsAsType, "topic");
+      this.SetDefaultValue(sync_attribute_WorksheetImportType, "topic");
       this.AddList(sync_attribute_SaveChartsAsType, MsExcelInteropWrapper.ShapeStorageTypes.Bmp.ToString(), LocalizedStrings.Get(36, "Bitmaps (*.bmp)"));
       this.AddList(sync_attribute_SaveChartsAsType, MsExcelInteropWrapper.ShapeStorageTypes.Png.ToString(), LocalizedStrings.Get(37, "Portable Network Graphics (*.png)"));
       this.AddList(sync_attribute_SaveChartsAsType, MsExcelInteropWrapper.ShapeStorageTypes.Jpeg.ToString(), LocalizedStrings.Get(38, "JPEG image format (*.jpg)"));

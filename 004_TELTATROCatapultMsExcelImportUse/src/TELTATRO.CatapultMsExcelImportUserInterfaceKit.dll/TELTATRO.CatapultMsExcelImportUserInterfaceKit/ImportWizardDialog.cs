@@ -86,8 +86,8 @@ namespace TELTATRO.CatapultMsExcelImportUserInterfaceKit
             this.PropertyBag["attribute_LimitRows"] = this.ImportDocument.LimitRows;
             this.PropertyBag["attribute_LimitRowsCount"]
                 = this.ImportDocument.LimitRowsCount;
-            this.PropertyBag["attribute_SaveChartAs"] = this.ImportDocument.SaveChartsAs;
-            this.PropertyBag["attribute_SaveChartAsType"]
+            this.PropertyBag["attribute_SaveChartsAs"] = this.ImportDocument.SaveChartsAs;
+            this.PropertyBag["attribute_SaveChartsAsType"]
                 = this.ImportDocument.SaveChartsAsType;
             this.PropertyBag["attribute_ConvertEquations"]
                 = this.ImportDocument.ConvertEquations;

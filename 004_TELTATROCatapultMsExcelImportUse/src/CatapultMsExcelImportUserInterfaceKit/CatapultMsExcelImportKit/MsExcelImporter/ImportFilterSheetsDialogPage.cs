@@ -622,7 +622,7 @@ namespace TELTATRO.CatapultMsExcelImportUserInterfaceKit
                             select url;
 
 
-                if (check.Count(url => string.IsNullOrEmpty(url.GetArgument("Worksheet", string.Empty))) == 1)
+                if (exclusions.Count(url => url.ToFileSystemPath().Equals(currentFile.ToFileSystemPath()) && string.IsNullOrEmpty(url.GetArgument("Worksheet", string.Empty))) == 1)
                 {
 
                     urlList.Add(currentFile); //In this case this is the right thing to do.
