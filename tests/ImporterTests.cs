@@ -196,7 +196,7 @@ namespace TELTATRO.Tests
 				var sheet = wb.CreateSheet("Figures");
 				var row = sheet.CreateRow(0);
 				var formats = wb.CreateDataFormat();
-				foreach (var (column, value, format) in new[] { (0, 45658.0, "d-mmm-yy"), (1, 0.25, "0%"), (2, 1.25, "# ?/?") })
+				foreach (var (column, value, format) in new[] { (0, 45658.0, "yyyy-mm-dd"), (1, 0.25, "0%"), (2, 1.25, "# ?/?") })
 				{
 					var style = wb.CreateCellStyle();
 					style.DataFormat = formats.GetFormat(format);
@@ -212,7 +212,7 @@ namespace TELTATRO.Tests
 				Rows(wb.CreateSheet("Notes"), "Note");
 			}));
 			var topic = Xml(imported.Text(imported.Files.Single(f => f.EndsWith("Figures.htm"))));
-			Assert.Equal(new[] { "1-Jan-25", "25%", "1 1/4" }, Cells(topic).Take(3));
+			Assert.Equal(new[] { "2025-01-01", "25%", "1 1/4" }, Cells(topic).Take(3));
 			Assert.Equal("3", topic.SelectSingleNode("//*[local-name()='td' and normalize-space()='Wide']/@colspan").Value);
 			Assert.Equal("Notes.htm", Path.GetFileName(topic.SelectSingleNode("//*[local-name()='a' and normalize-space()='See notes']/@href").Value));
 		}

@@ -33,9 +33,11 @@ namespace TELTATRO.Host
 				return Analyze(args.Skip(1).ToArray());
 			if (args.Length == 2 && args[0] == "excel-text" || args.Length == 4 && args[0] == "excel-text" && args[2] == "--restore")
 				return ExcelText(args[1], args.Length == 4 ? args[3] : null);
+			if (args.Length >= 1 && args[0] == "import-excel")
+				return ImportExcel(args.Skip(1).FirstOrDefault(a => a != "--without-office"), args.Contains("--without-office"));
 			if (args.Length >= 3 && args[0] == "reimport")
 				return Reimport(args[1], args[2], args.Contains("--without-office"));
-			Console.Error.WriteLine("usage: Host.exe reimport <import file> <project folder> [--without-office] | salesforce rest | salesforce archive <topics folder> <zip> | salesforce destination | analyze <topics...> [--compare <topics...>] | excel-text <workbook> [--restore <translations>]");
+			Console.Error.WriteLine("usage: Host.exe import-excel [workbook] [--without-office] | reimport <import file> <project folder> [--without-office] | salesforce rest | salesforce archive <topics folder> <zip> | salesforce destination | analyze <topics...> [--compare <topics...>] | excel-text <workbook> [--restore <translations>]");
 			return 2;
 		}
 
@@ -265,6 +267,25 @@ namespace TELTATRO.Host
 			}
 			foreach (var file in controller.OutputFiles)
 				Console.WriteLine(file.Url.ToRelative(project.BaseUrl));
+			return 0;
+		}
+
+		/// <summary>
+		/// Catapult's Import > MS Excel: the import wizard, started with a workbook when one is given. The host's option
+		/// "Import Excel files without MS Office" is set when asked.
+		/// </summary>
+		static int ImportExcel(string workbook, bool withoutOffice)
+		{
+			if (withoutOffice)
+				Registry.Shared.SetList("Office/DontUseExcel", new StringList { "True" });
+			using (var wizard = new TELTATRO.CatapultMsExcelImportUserInterfaceKit.ImportWizardDialog(true))
+			{
+				if (workbook != null)
+					wizard.StartupUrl = new Url(Path.GetFullPath(workbook));
+				if (wizard.Run(null) != DialogResult.OK)
+					return 1;
+				Console.WriteLine(wizard.NewProjectFileUrl.ToFileSystemPath());
+			}
 			return 0;
 		}
 	}

@@ -4,8 +4,9 @@
 	Workbook.xslt). Input: the workbook. urn:importer = the MsExcelImporter (CurrentTopicUrl = this topic, CurrentStyleUrl = the
 	workbook CSS), urn:common = its CommonTableFunctions.
 	Output: a topic with the workbook's title and one MadCap:snippetBlock per snippet written for the workbook, in order (every chunk of
-	every sheet that was not excluded), from the queue common:PopWorksheets(). The queued paths are relative to Content/x/, the same
-	depth as this topic's folder Content/<Import>/, so they are used as they are.
+	every sheet that was not excluded), from the queue common:PopWorksheets(). No heading per block: the snippets carry their
+	sheet titles as h1 when IncludeWorksheetTitlesAsHeadings is set, and have none when it is not. The queued paths are relative
+	to Content/x/, the same depth as this topic's folder Content/<Import>/, so they are used as they are.
 -->
 <xsl:stylesheet version="1.0"
 	xmlns:xsl="http://www.w3.org/1999/XSL/Transform"
@@ -36,15 +37,7 @@
 				<h1>
 					<xsl:value-of select="common:get_CurrentTopicTitle()"/>
 				</h1>
-				<xsl:variable name="headings" select="not(importer:get_IncludeWorksheetTitlesAsHeadings())"/>
-				<xsl:variable name="topic" select="string(importer:get_CurrentTopicPath())"/>
 				<xsl:for-each select="common:PopWorksheets()">
-					<!-- The snippets have no h1 of their own: a heading per snippet (its file name). -->
-					<xsl:if test="$headings">
-						<h2>
-							<xsl:value-of select="common:GetSnippetTitle($topic, string(.))"/>
-						</h2>
-					</xsl:if>
 					<MadCap:snippetBlock src="{.}"/>
 				</xsl:for-each>
 			</body>

@@ -11,7 +11,13 @@
 
 	Row protocol (must hold for the C# chunk loop to end and to lose or repeat no row): every row position r = 1..MaxRows, present,
 	absent, hidden or excluded, in order: unless common:SkipRow(), push key = common:NextRow() with its visibility, and emit the row
-	only when the push is accepted and the row is visible. Columns: common:PushColumn(hidden) once per column (first chunk only).
+	only when the push is accepted and the row is visible. Columns: common:PushColumn(hidden) once per column (first chunk only);
+	common:HiddenColumn then tells which columns are written.
+	Numbers: rows and columns are 1-based Excel numbers for ExcludeRow/ExcludeColumn, PushMerge/SkipCell; common:Format gets key + 1.
+	Merged cells: colspan counts the written columns of the merge, rowspan the written rows of the merge that fall in this chunk;
+	PushMerge records that area, and a position without a Cell is left out only when a merge of this sheet covers it and SkipCell
+	says its origin was written (the merge list of CommonTableFunctions is not cleared between the sheets of a workbook).
+	Body rows alternate Body1/Body2 by their place among the visible rows of the chunk (VisiblePushedRows).
 -->
 <xsl:stylesheet version="1.0"
 	xmlns:xsl="http://www.w3.org/1999/XSL/Transform"
@@ -22,7 +28,8 @@
 	xmlns:MadCap="http://www.madcapsoftware.com/Schemas/MadCap.xsd"
 	exclude-result-prefixes="ss msxsl importer common">
 
-	<xsl:output method="xml" encoding="utf-8" indent="yes"/>
+	<!-- Not indented: whitespace added inside a cell would show in cells styled white-space: pre-wrap (wrapped text). -->
+	<xsl:output method="xml" encoding="utf-8" indent="no"/>
 
 	<xsl:variable name="table" select="/ss:Worksheet/ss:Table[1]"/>
 	<xsl:variable name="sheet" select="string(/ss:Worksheet/@ss:Name)"/>
@@ -352,8 +359,8 @@
 					<xsl:with-param name="row" select="$row"/>
 					<xsl:with-param name="head" select="$head"/>
 					<xsl:with-param name="columns" select="$columns"/>
-					<!-- the key just pushed -->
-					<xsl:with-param name="key" select="common:NextRow() - 1"/>
+					<!-- the key just pushed (keys run 0, 1, 2, ... without gaps, so it is the last of UniqueRows) -->
+					<xsl:with-param name="key" select="common:UniqueRow() - 1"/>
 				</xsl:call-template>
 			</xsl:if>
 		</xsl:if>
@@ -365,17 +372,6 @@
 		<xsl:param name="head"/>
 		<xsl:param name="columns"/>
 		<xsl:param name="key"/>
-		<!-- Visible rows so far in this chunk, this one included (every chunk but the last holds LimitRowsCount visible rows). -->
-		<xsl:variable name="inChunk">
-			<xsl:choose>
-				<xsl:when test="$limit &gt; 0">
-					<xsl:value-of select="((common:VisiblePushedRows() - 1) mod $limit) + 1"/>
-				</xsl:when>
-				<xsl:otherwise>
-					<xsl:value-of select="common:VisiblePushedRows()"/>
-				</xsl:otherwise>
-			</xsl:choose>
-		</xsl:variable>
 		<!-- A cell of a complex row (ss:Index or ss:MergeAcross) is found through the columns of its cells. -->
 		<xsl:variable name="simple" select="not($row/ss:Cell[@ss:Index or @ss:MergeAcross])"/>
 		<xsl:variable name="placesTree">
@@ -402,14 +398,15 @@
 							<xsl:value-of select="concat($tableClass, '-Head-Header1')"/>
 						</xsl:when>
 						<xsl:otherwise>
-							<!-- Body1/Body2 alternate from the first body row of the chunk. -->
+							<!-- Body1/Body2 alternate from the first body row of the chunk: the 0-based place of this row among the
+							     visible rows of the chunk (every chunk but the last holds LimitRowsCount visible rows). -->
 							<xsl:variable name="display">
 								<xsl:choose>
 									<xsl:when test="$limit &gt; 0">
-										<xsl:value-of select="importer:DisplayIndex() mod $limit"/>
+										<xsl:value-of select="(common:VisiblePushedRows() - 1) mod $limit"/>
 									</xsl:when>
 									<xsl:otherwise>
-										<xsl:value-of select="importer:DisplayIndex()"/>
+										<xsl:value-of select="common:VisiblePushedRows() - 1"/>
 									</xsl:otherwise>
 								</xsl:choose>
 							</xsl:variable>
@@ -451,7 +448,6 @@
 								<xsl:with-param name="r" select="$r"/>
 								<xsl:with-param name="c" select="$c"/>
 								<xsl:with-param name="key" select="$key"/>
-								<xsl:with-param name="inChunk" select="number($inChunk)"/>
 								<xsl:with-param name="fallbackStyle" select="string($row/@ss:StyleID)"/>
 								<xsl:with-param name="columnStyle" select="$columnStyle"/>
 								<xsl:with-param name="columns" select="$columns"/>
@@ -481,7 +477,6 @@
 		<xsl:param name="r"/>
 		<xsl:param name="c"/>
 		<xsl:param name="key"/>
-		<xsl:param name="inChunk"/>
 		<xsl:param name="fallbackStyle"/>
 		<xsl:param name="columnStyle"/>
 		<xsl:param name="columns"/>
@@ -494,7 +489,8 @@
 					<xsl:call-template name="vertical-span">
 						<xsl:with-param name="r" select="$r"/>
 						<xsl:with-param name="down" select="$down"/>
-						<xsl:with-param name="inChunk" select="$inChunk"/>
+						<!-- visible rows in this chunk so far, this one included (every chunk but the last holds LimitRowsCount of them) -->
+						<xsl:with-param name="inChunk" select="((common:VisiblePushedRows() - 1) mod $limit) + 1"/>
 						<xsl:with-param name="i" select="1"/>
 						<xsl:with-param name="visible" select="0"/>
 					</xsl:call-template>

@@ -22,7 +22,8 @@ namespace TELTATRO.AppKit
 			FlatAppearance.BorderSize = 0;
 			Font = new Font(SystemFonts.DefaultFont, FontStyle.Bold);
 			ForeColor = SystemColors.HotTrack;
-			Size = new Size(18, 18);
+			// room for the text inside the flat border
+			Size = new Size(Font.Height + 10, Font.Height + 10);
 			Padding = Padding.Empty;
 			Margin = Padding.Empty;
 			TabStop = false;

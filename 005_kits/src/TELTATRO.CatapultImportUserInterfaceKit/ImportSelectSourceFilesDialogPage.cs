@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -19,7 +18,7 @@ namespace TELTATRO.CatapultImportUserInterfaceKit
 	{
 		readonly string mImportType;
 		readonly Label mLabel = new Label { Dock = DockStyle.Top, Height = 24, Padding = new Padding(0, 4, 0, 0) };
-		readonly ListBox mFiles = new ListBox { Name = "sync_attribute_SourceFiles", Dock = DockStyle.Fill, IntegralHeight = false, SelectionMode = SelectionMode.MultiExtended, HorizontalScrollbar = true, AllowDrop = true };
+		readonly ListBox mFiles = new ListBox { Name = "sync_attribute_SourceFiles", BackColor = SystemColors.Window, Dock = DockStyle.Fill, IntegralHeight = false, SelectionMode = SelectionMode.MultiExtended, HorizontalScrollbar = true, AllowDrop = true };
 		readonly FlowLayoutPanel mButtons = new FlowLayoutPanel { Dock = DockStyle.Right, FlowDirection = FlowDirection.TopDown, AutoSize = true, Padding = new Padding(6, 0, 0, 0) };
 		readonly Button mAdd = new Button { AutoSize = true, MinimumSize = new Size(90, 0) };
 		readonly Button mRemove = new Button { AutoSize = true, MinimumSize = new Size(90, 0) };
@@ -167,26 +166,6 @@ namespace TELTATRO.CatapultImportUserInterfaceKit
 				}
 			}
 			return true;
-		}
-
-		/// <inheritdoc/>
-		protected override void OnValidateInput(CancelEventArgs e)
-		{
-			base.OnValidateInput(e);
-			if (e.Cancel || InClosing || (WizardDialog != null && WizardDialog.IsGoingBack))
-				return;
-			if (mFiles.Items.Count == 0)
-			{
-				UA.ReportException(string.Format(StringManager.Get(typeof(ImportSelectSourceFilesDialogPage), 8, "Select at least one {0} file to import."), mImportType));
-				e.Cancel = true;
-				return;
-			}
-			string[] missing = mFiles.Items.Cast<string>().Where(f => !File.Exists(f)).ToArray();
-			if (missing.Length > 0)
-			{
-				UA.ReportException(StringManager.Get(typeof(ImportSelectSourceFilesDialogPage), 9, "These files do not exist:") + "\n\n" + string.Join("\n", missing));
-				e.Cancel = true;
-			}
 		}
 
 		void ListChanged()

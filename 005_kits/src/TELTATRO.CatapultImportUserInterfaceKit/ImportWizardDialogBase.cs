@@ -48,6 +48,11 @@ namespace TELTATRO.CatapultImportUserInterfaceKit
 		public IUrl StartupUrl { get; set; }
 
 		/// <summary>
+		/// After Finish, the file of the project the import went into, which the host opens.
+		/// </summary>
+		public IUrl NewProjectFileUrl { get; private set; }
+
+		/// <summary>
 		/// A folder for intermediate transformation files; a new temporary folder (deleted with the wizard) unless set.
 		/// </summary>
 		public IUrl TempUrl
@@ -191,8 +196,7 @@ namespace TELTATRO.CatapultImportUserInterfaceKit
 		/// <inheritdoc/>
 		internal override bool CanFinish()
 		{
-			string selection = Selection();
-			return selection.Length > 0 && selection != mFailedSelection;
+			return Selection() != mFailedSelection;
 		}
 
 		/// <inheritdoc/>
@@ -236,30 +240,38 @@ namespace TELTATRO.CatapultImportUserInterfaceKit
 			string importFolder = new Url(targetFolder).AddFolder(CatapultProject.ProjectDataFolderName).AddFolder(CatapultImportFile.TypeFolder).ToFileSystemPath();
 			bool createdProjectFolder = !Directory.Exists(targetFolder);
 			var oldImportFiles = new HashSet<string>(Directory.Exists(importFolder) ? Directory.GetFiles(importFolder) : new string[0]);
-			Directory.CreateDirectory(importFolder);
 			bool imported = false;
+			IImporterController controller = null;
 			try
 			{
+				Directory.CreateDirectory(importFolder);
 				WriteImportDocument(importFolder);
 
 				// 5.4 - 5.7 the controller imports
-				IImporterController controller = CreateImporterController(this);
+				controller = CreateImporterController(this);
 				if (controller == null)
 					return false;
-				try
-				{
-					imported = SetImporterSettings(controller, targetName, targetFolder, isNewProject) && controller.Import();
-				}
-				finally
-				{
-					controller.CleanUp();
-					// the import deletes the scanned files: a new try scans again
-					mScannedSelection = null;
-				}
+				imported = SetImporterSettings(controller, targetName, targetFolder, isNewProject) && controller.Import();
+				if (imported)
+					NewProjectFileUrl = (controller as BaseImportController)?.NewProjectFileUrl;
 				return imported;
+			}
+			catch (Exception ex)
+			{
+				UA.ReportException(string.Format(StringManager.Get(typeof(ImportWizardDialogBase), 3, "The import failed:\n\n{0}"), ex.Message));
+				return false;
 			}
 			finally
 			{
+				if (controller != null)
+				{
+					controller.CleanUp();
+					var settings = controller as BaseImportController;
+					if (settings != null && settings.TempTargetFolder != null && IsInTemporaryFolder(settings.TempTargetFolder))
+						FileSystem.Shared.TryDeleteFolder(settings.TempTargetFolder);
+				}
+				// the import deletes the scanned files: a new try scans again
+				mScannedSelection = null;
 				if (!imported)
 				{
 					if (createdProjectFolder)
@@ -292,7 +304,11 @@ namespace TELTATRO.CatapultImportUserInterfaceKit
 			string selection = Selection();
 			if (selection.Length > 0 && selection == mScannedSelection)
 				return true;
+			IUrl oldTempFolder = TempFolder;
 			bool scanned = ScanSourceFiles();
+			// a scan may make a new temporary folder: the last one is no longer used
+			if (oldTempFolder != null && TempFolder != oldTempFolder && IsInTemporaryFolder(oldTempFolder))
+				FileSystem.Shared.TryDeleteFolder(oldTempFolder);
 			mScannedSelection = scanned ? selection : null;
 			mFailedSelection = scanned ? null : selection;
 			UpdateButtons();

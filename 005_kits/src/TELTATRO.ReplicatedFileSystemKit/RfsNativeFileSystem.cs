@@ -65,9 +65,16 @@ namespace TELTATRO.ReplicatedFileSystemKit
 		public void DeleteFile(IUrl file, bool recycle)
 		{
 			if (recycle && System.Environment.OSVersion.Platform == System.PlatformID.Win32NT)
-				Microsoft.VisualBasic.FileIO.FileSystem.DeleteFile(file.ToFileSystemPath(), UIOption.OnlyErrorDialogs, RecycleOption.SendToRecycleBin);
+				Recycle(file.ToFileSystemPath());
 			else
 				File.Delete(file.ToFileSystemPath());
+		}
+
+		// Apart, so that Microsoft.VisualBasic (Windows' recycle bin; Mono has no such assembly) loads only when it is used.
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		static void Recycle(string path)
+		{
+			Microsoft.VisualBasic.FileIO.FileSystem.DeleteFile(path, UIOption.OnlyErrorDialogs, RecycleOption.SendToRecycleBin);
 		}
 
 		static UrlList ReadFolder(IUrl folder, Func<string, FileSystemInfo[]> read)

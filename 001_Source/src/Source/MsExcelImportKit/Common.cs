@@ -570,7 +570,7 @@ namespace TELTATRO.CatapultMsExcelImportKit
 						}
 
 						// Look for uncapitable time items
-						foreach (string p in new[] { "mmmmm", "mmmm", "mmm", "mm/", "mm\\-", "m/", "m\\-" })
+						foreach (string p in new[] { "mmmmm", "mmmm", "mmm", "mm/", "mm-", "m/", "m-" })
 						{
 							if (f.IndexOf(p) > -1)
 							{

@@ -343,7 +343,7 @@ namespace TELTATRO.CatapultMsExcelImportUserInterfaceKit
                             mExcludedRowsAndColumns.AddUnique(GetUrl(GetExcelRowID(i + 1)));
                     }
 
-                    this.mWebBrowser.Navigate(this.mWebBrowser.Url);
+                    if (this.mWebBrowser.Url != null) this.mWebBrowser.Navigate(this.mWebBrowser.Url);
 
                     //Get the selected nodes in a background thread. Checking all rows and columns in a worksheet will stall the UI for a while.
                     BackgroundWorker bg = new CustomBackgroundWorker(this.ExecContext);
