@@ -9,13 +9,5 @@ namespace TELTATRO.CatapultProjectKit
 		/// The file patterns of stylesheets, ';'-separated.
 		/// </summary>
 		public const string FilePatterns = "*.css";
-
-		/// <summary>
-		/// Creates a stylesheet of a project (null when it belongs to none).
-		/// </summary>
-		protected CatapultCssFile(CatapultProject project)
-			: base(project)
-		{
-		}
 	}
 }

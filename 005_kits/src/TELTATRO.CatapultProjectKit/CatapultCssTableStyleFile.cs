@@ -13,7 +13,6 @@ namespace TELTATRO.CatapultProjectKit
 		/// Creates a table stylesheet of a project (null when it belongs to none); load it to read its rules.
 		/// </summary>
 		public CatapultCssTableStyleFile(CatapultProject project)
-			: base(project)
 		{
 		}
 

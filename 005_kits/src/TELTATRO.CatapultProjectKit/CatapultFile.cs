@@ -19,19 +19,6 @@ namespace TELTATRO.CatapultProjectKit
 		}
 
 		/// <summary>
-		/// Creates a file of a project (null when it belongs to none).
-		/// </summary>
-		protected CatapultFile(CatapultProject project)
-		{
-			Project = project;
-		}
-
-		/// <summary>
-		/// The project the file belongs to; null when it belongs to none.
-		/// </summary>
-		public CatapultProject Project { get; }
-
-		/// <summary>
 		/// Where the file was last read from or written to; it may also be set before the file is first written.
 		/// </summary>
 		public IUrl SourceUrl { get; set; }

@@ -34,7 +34,6 @@ namespace TELTATRO.CatapultProjectKit
 		/// workbooks and no generated files.
 		/// </summary>
 		public CatapultImportExcelFile(CatapultProject project)
-			: base(project)
 		{
 			SetDefaults();
 		}

@@ -9,13 +9,5 @@ namespace TELTATRO.CatapultProjectKit
 		/// The folder of import files in the project's data folder (<see cref="CatapultProject.ProjectDataFolderName"/>).
 		/// </summary>
 		public const string TypeFolder = "Imports";
-
-		/// <summary>
-		/// Creates an import file of a project (null when it belongs to none yet).
-		/// </summary>
-		protected CatapultImportFile(CatapultProject project)
-			: base(project)
-		{
-		}
 	}
 }

@@ -12,12 +12,6 @@ namespace TELTATRO.CoreKit
 		/// </summary>
 		public CustomBackgroundWorker(ExecContext context)
 		{
-			ExecContext = context;
 		}
-
-		/// <summary>
-		/// The context the work reports to.
-		/// </summary>
-		public ExecContext ExecContext { get; private set; }
 	}
 }

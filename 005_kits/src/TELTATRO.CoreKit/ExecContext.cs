@@ -23,14 +23,11 @@ namespace TELTATRO.CoreKit
 		/// </summary>
 		public ExecContext(object owner)
 		{
-			Owner = owner;
 		}
 
 		/// <summary>Raised when the progress or the status changes.</summary>
 		public event EventHandler Changed;
 
-		/// <summary>What shows the work, or null.</summary>
-		public object Owner { get; private set; }
 		/// <summary>The main progress.</summary>
 		public int Progress { get; private set; }
 		/// <summary>The maximum of the main progress.</summary>

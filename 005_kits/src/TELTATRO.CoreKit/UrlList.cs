@@ -44,17 +44,6 @@ namespace TELTATRO.CoreKit
 		}
 
 		/// <summary>
-		/// Adds the address unless the list already holds an equal one.
-		/// </summary>
-		public void AddUnique(Url url)
-		{
-			if (!Contains(url))
-			{
-				Add(url);
-			}
-		}
-
-		/// <summary>
 		/// Adds each of the other addresses that the list does not hold yet.
 		/// </summary>
 		public void AppendUnique(IEnumerable<IUrl> other)
@@ -63,7 +52,7 @@ namespace TELTATRO.CoreKit
 			{
 				foreach (IUrl url in other.ToList())
 				{
-					AddUnique(url.ToUrl());
+					this.AddUnique(url.ToUrl());
 				}
 			}
 		}

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Xml;
@@ -14,8 +13,7 @@ namespace TELTATRO.CssKit
 	/// </summary>
 	public class CssComputedStylesheet
 	{
-		static readonly Regex sComment = new Regex(@"/\*.*?\*/", RegexOptions.Singleline);
-		static readonly Regex sImport = new Regex(@"@import\s+(?:url\(\s*)?['""]?([^'"")\s;]+)['""]?\s*\)?[^;]*;");
+		static readonly Regex sImport = new Regex(@"^@import\s+(?:url\(\s*)?['""]?([^'"")\s;]+)");
 		static readonly Regex sCompound = new Regex(@"^(?<element>[\w\-|*]*)(?<part>[.#][\w\-]+)*$");
 
 		readonly List<Rule> mRules = new List<Rule>();
@@ -30,38 +28,25 @@ namespace TELTATRO.CssKit
 
 		void Read(IUrl stylesheet, bool loadImports)
 		{
-			string text = sComment.Replace(File.ReadAllText(stylesheet.ToFileSystemPath()), string.Empty);
-			foreach (Match import in sImport.Matches(text))
-				if (loadImports)
-					Read(stylesheet.ToBaseUrl().AddFile(import.Groups[1].Value), true);
-			text = sImport.Replace(text, string.Empty);
-			int position = 0;
-			while (position < text.Length)
+			var sheet = new CssStylesheet();
+			sheet.Load(stylesheet, false);
+			foreach (CssItem item in sheet.Items)
 			{
-				int open = text.IndexOf('{', position);
-				if (open < 0)
-					break;
-				int close = open, depth = 0;
-				do
-				{
-					if (text[close] == '{') depth++;
-					else if (text[close] == '}') depth--;
-					close++;
-				} while (depth > 0 && close < text.Length);
-				string prelude = text.Substring(position, open - position).Trim();
-				if (!prelude.StartsWith("@"))
-					AddRule(prelude, text.Substring(open + 1, close - open - 2));
-				position = close;
+				Match import = sImport.Match((item as CssAtRuleItem)?.Prelude ?? string.Empty);
+				if (import.Success && loadImports)
+					Read(stylesheet.ToBaseUrl().AddFile(import.Groups[1].Value), true);
+				if (item is CssRulesetItem rule)
+					AddRule(rule.SelectorString, rule.Declarations);
 			}
 		}
 
-		void AddRule(string selectors, string declarations)
+		void AddRule(string selectors, IEnumerable<string> declarations)
 		{
 			var values = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-			foreach (string declaration in declarations.Split(';'))
+			foreach (string declaration in declarations)
 			{
 				int colon = declaration.IndexOf(':');
-				if (colon > 0)
+				if (colon > 0 && !declaration.StartsWith("/*"))
 					values[declaration.Substring(0, colon).Trim()] = declaration.Substring(colon + 1).Replace("!important", string.Empty).Trim();
 			}
 			foreach (string selector in selectors.Split(','))

@@ -420,6 +420,12 @@ namespace TELTATRO.CssKit
 		/// </summary>
 		public string SelectorString { get; }
 
+		/// <summary>The declarations of the block, such as <c>color: red</c>, and the comments in it.</summary>
+		internal IReadOnlyList<string> Declarations
+		{
+			get { return mDeclarations; }
+		}
+
 		internal override void Write(StringBuilder builder, bool compact)
 		{
 			if (compact)
@@ -476,6 +482,12 @@ namespace TELTATRO.CssKit
 		{
 			mPrelude = prelude;
 			mBlock = block;
+		}
+
+		/// <summary>The at-rule before its block or ';', such as <c>@import url("a.css")</c>.</summary>
+		internal string Prelude
+		{
+			get { return mPrelude; }
 		}
 
 		internal override void Write(StringBuilder builder, bool compact)
