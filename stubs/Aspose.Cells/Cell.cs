@@ -38,11 +38,11 @@ namespace Aspose.Cells
 			return row.GetCell(Column) ?? row.CreateCell(Column);
 		}
 
-		/// <summary>The cell, emptied of a formula: a value written to a formula cell replaces the formula.</summary>
+		/// <summary>The cell, emptied of a formula or a string (NPOI keeps an inline string's text under a new value): a written value replaces it.</summary>
 		private ICell MakeForValue()
 		{
 			ICell c = Make();
-			if (c.CellType == CellType.Formula) c.SetBlank();
+			if (c.CellType == CellType.Formula || c.CellType == CellType.String) c.SetBlank();
 			return c;
 		}
 

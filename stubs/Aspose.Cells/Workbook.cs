@@ -7,9 +7,11 @@ using System.IO;
 using System.Linq;
 using Aspose.Cells.Tables;
 using NPOI.HSSF.UserModel;
+using NPOI.OpenXmlFormats.Spreadsheet;
 using NPOI.SS.UserModel;
 using NPOI.SS.Util;
 using NPOI.XSSF.UserModel;
+using NPOI.XSSF.UserModel.Extensions;
 
 namespace Aspose.Cells
 {
@@ -66,6 +68,12 @@ namespace Aspose.Cells
 			if (ole2 || zip)
 			{
 				Inner = WorkbookFactory.Create(new MemoryStream(data));
+				// A pattern fill without its optional patternType (as other tools than Excel write it) means none; NPOI would throw on it.
+				foreach (XSSFCellFill fill in (IEnumerable<XSSFCellFill>)(Inner as XSSFWorkbook)?.GetStylesSource().GetFills() ?? new XSSFCellFill[0])
+				{
+					CT_PatternFill pattern = fill.GetCTFill().patternFill;
+					if (pattern != null && pattern.patternType == null) pattern.patternType = ST_PatternType.none;
+				}
 			}
 			else if (ext == ".csv" || ext == ".txt" || ext == ".tsv")
 			{
