@@ -147,12 +147,22 @@ namespace TELTATRO.Tests
 		[Fact]
 		public void LimitedRowsSplitTheSheetWithoutLosingOrRepeatingARow()
 		{
-			string book = Book(wb => Rows(wb.CreateSheet("Long"), "Head", "r1", "r2", "r3", "r4"));
+			// r3 is hidden: the row after it keeps its number format in its chunk.
+			string book = Book(wb =>
+			{
+				var sheet = wb.CreateSheet("Long");
+				Rows(sheet, "Head", "r1", "r2", "r3", "r4|10");
+				sheet.GetRow(3).ZeroHeight = true;
+				var price = sheet.GetRow(4).GetCell(1);
+				price.SetCellValue(10);
+				price.CellStyle = wb.CreateCellStyle();
+				price.CellStyle.DataFormat = wb.CreateDataFormat().GetFormat("\"$\"#,##0.00");
+			});
 			foreach (bool header in new[] { false, true })
 			{
 				var imported = Import(book, o => { o.LimitRows = true; o.LimitRowsCount = 2; o.PersistFirstRowAsHeader = header; });
 				var cells = imported.Files.Where(f => f.EndsWith(".htm")).OrderBy(f => f).SelectMany(f => Cells(Xml(imported.Text(f)))).ToList();
-				Assert.Equal(new[] { "r1", "r2", "r3", "r4" }, cells.Where(c => c != "Head"));
+				Assert.Equal(new[] { "r1", "r2", "r4", "$10.00" }, cells.Where(c => c != "Head" && c != ""));
 				Assert.Equal(header ? imported.Files.Count(f => f.EndsWith(".htm")) : 1, cells.Count(c => c == "Head"));
 				Directory.Delete(imported.Root, true);
 			}

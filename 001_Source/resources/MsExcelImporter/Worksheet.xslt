@@ -13,7 +13,7 @@
 	absent, hidden or excluded, in order: unless common:SkipRow(), push key = common:NextRow() with its visibility, and emit the row
 	only when the push is accepted and the row is visible. Columns: common:PushColumn(hidden) once per column (first chunk only);
 	common:HiddenColumn then tells which columns are written.
-	Numbers: rows and columns are 1-based Excel numbers for ExcludeRow/ExcludeColumn, PushMerge/SkipCell; common:Format gets key + 1.
+	Numbers: rows and columns are 1-based Excel numbers for ExcludeRow/ExcludeColumn, PushMerge/SkipCell and common:Format.
 	Merged cells: colspan counts the written columns of the merge, rowspan the written rows of the merge that fall in this chunk;
 	PushMerge records that area, and a position without a Cell is left out only when a merge of this sheet covers it and SkipCell
 	says its origin was written (the merge list of CommonTableFunctions is not cleared between the sheets of a workbook).
@@ -359,8 +359,6 @@
 					<xsl:with-param name="row" select="$row"/>
 					<xsl:with-param name="head" select="$head"/>
 					<xsl:with-param name="columns" select="$columns"/>
-					<!-- the key just pushed (keys run 0, 1, 2, ... without gaps, so it is the last of UniqueRows) -->
-					<xsl:with-param name="key" select="common:UniqueRow() - 1"/>
 				</xsl:call-template>
 			</xsl:if>
 		</xsl:if>
@@ -371,7 +369,6 @@
 		<xsl:param name="row"/>
 		<xsl:param name="head"/>
 		<xsl:param name="columns"/>
-		<xsl:param name="key"/>
 		<!-- A cell of a complex row (ss:Index or ss:MergeAcross) is found through the columns of its cells. -->
 		<xsl:variable name="simple" select="not($row/ss:Cell[@ss:Index or @ss:MergeAcross])"/>
 		<xsl:variable name="placesTree">
@@ -447,7 +444,6 @@
 								<xsl:with-param name="name" select="string($cellName)"/>
 								<xsl:with-param name="r" select="$r"/>
 								<xsl:with-param name="c" select="$c"/>
-								<xsl:with-param name="key" select="$key"/>
 								<xsl:with-param name="fallbackStyle" select="string($row/@ss:StyleID)"/>
 								<xsl:with-param name="columnStyle" select="$columnStyle"/>
 								<xsl:with-param name="columns" select="$columns"/>
@@ -476,7 +472,6 @@
 		<xsl:param name="name"/>
 		<xsl:param name="r"/>
 		<xsl:param name="c"/>
-		<xsl:param name="key"/>
 		<xsl:param name="fallbackStyle"/>
 		<xsl:param name="columnStyle"/>
 		<xsl:param name="columns"/>
@@ -540,7 +535,19 @@
 						</xsl:choose>
 					</xsl:when>
 					<xsl:otherwise>
-						<xsl:value-of select="common:Format($type, $sheet, $key + 1, $c, string(ss:Data))"/>
+						<!-- Where a split sheet repeats its header, Format counts LimitRowsCount numbers a chunk, the header first, and maps
+						     n back to the row n - (n - 1) div LimitRowsCount; hidden rows lengthen a chunk, so n is worked out from the row. -->
+						<xsl:variable name="n">
+							<xsl:choose>
+								<xsl:when test="$header and $limit &gt; 1 and $r &gt; 1">
+									<xsl:value-of select="$r + floor(($r - 2) div ($limit - 1))"/>
+								</xsl:when>
+								<xsl:otherwise>
+									<xsl:value-of select="$r"/>
+								</xsl:otherwise>
+							</xsl:choose>
+						</xsl:variable>
+						<xsl:value-of select="common:Format($type, $sheet, number($n), $c, string(ss:Data))"/>
 					</xsl:otherwise>
 				</xsl:choose>
 			</xsl:variable>
