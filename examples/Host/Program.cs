@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
+using System.Xml.Serialization;
 using TELTATRO.CommonInterfacesKit;
 using TELTATRO.CoreKit;
 using TELTATRO.SalesforceKit;
@@ -28,7 +29,7 @@ namespace TELTATRO.Host
 			if (verb == "salesforce archive" && args.Length == 4)
 				return SalesforceArchive(args[2], args[3]);
 			if (verb == "salesforce destination")
-				return SalesforceDestination();
+				return SalesforceDestination(args.Skip(2).ToArray());
 			if (args.Length > 1 && args[0] == "analyze")
 				return Analyze(args.Skip(1).ToArray());
 			if (args.Length == 2 && args[0] == "excel-text" || args.Length == 4 && args[0] == "excel-text" && args[2] == "--restore")
@@ -37,7 +38,7 @@ namespace TELTATRO.Host
 				return ImportExcel(args.Skip(1).FirstOrDefault(a => a != "--without-office"), args.Contains("--without-office"));
 			if (args.Length >= 3 && args[0] == "reimport")
 				return Reimport(args[1], args[2], args.Contains("--without-office"));
-			Console.Error.WriteLine("usage: Host.exe import-excel [workbook] [--without-office] | reimport <import file> <project folder> [--without-office] | salesforce rest | salesforce archive <topics folder> <zip> | salesforce destination | analyze <topics...> [--compare <topics...>] | excel-text <workbook> [--restore <translations>]");
+			Console.Error.WriteLine("usage: Host.exe import-excel [workbook] [--without-office] | reimport <import file> <project folder> [--without-office] | salesforce rest | salesforce archive <topics folder> <zip> | salesforce destination [data category groups...] | analyze <topics...> [--compare <topics...>] | excel-text <workbook> [--restore <translations>]");
 			return 2;
 		}
 
@@ -88,6 +89,7 @@ namespace TELTATRO.Host
 			archive.ArticleType = "Knowledge__kav";
 			archive.Channels = new List<string> { "Pkb", "Csp" };
 			archive.ContentRoot = Path.GetFullPath(topics);
+			archive.AllIds = new List<string>(); // the ids of the org's articles: none yet
 			var transform = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Salesforce.xslt");
 			archive.Filters = new IFilter[] { new TransformFilter { Transform = transform, ParameterProvider = Parameters.Create(new[] { new object[] { "urn:archive", archive } }) } };
 			foreach (var topic in Directory.EnumerateFiles(archive.ContentRoot, "*.htm", SearchOption.AllDirectories))
@@ -109,9 +111,11 @@ namespace TELTATRO.Host
 		}
 
 		/// <summary>
-		/// The Salesforce Connect destination as Catapult's publishing loads it: its state, its activation, and its options control.
+		/// The Salesforce Connect destination as Catapult's publishing loads it: its state, its activation, and its options control,
+		/// offering the data category groups of Metadata API documents as retrieved (a group's name is its file's name): the files
+		/// given, else Products.datacategorygroup beside the host.
 		/// </summary>
-		static int SalesforceDestination()
+		static int SalesforceDestination(string[] groupFiles)
 		{
 			var provider = new SalesforceDestinationProvider();
 			Console.WriteLine($"{provider.Name} ({provider.DestinationType}): login at {provider.GetHostName()}/{provider.GetPath()}, sandbox {provider.GetHostName(true)}");
@@ -120,8 +124,19 @@ namespace TELTATRO.Host
 
 			var options = (SalesforceDestinationOptions)provider.CreateDestinationOptionsControl();
 			options.Dock = DockStyle.Fill;
-			options.Groups = new List<SalesforceFileTransporter.CategoryGroup> { new SalesforceFileTransporter.CategoryGroup(new DataCategoryGroup { fullName = "Products", label = "Products",
-				dataCategory = new DataCategory { name = "All", label = "All", dataCategory = new[] { new DataCategory { name = "Phones", label = "Phones" }, new DataCategory { name = "Tablets", label = "Tablets" } } } }) };
+			options.Groups = new List<SalesforceFileTransporter.CategoryGroup>();
+			var serializer = new XmlSerializer(typeof(DataCategoryGroup), "http://soap.sforce.com/2006/04/metadata");
+			string Tree(SalesforceFileTransporter.Category c) => c.Categories.Count == 0 ? c.FullName : $"{c.FullName} ({string.Join(", ", c.Categories.Select(Tree))})";
+			foreach (var file in groupFiles.Length > 0 ? groupFiles : new[] { Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Products.datacategorygroup") })
+			{
+				DataCategoryGroup group;
+				using (var reader = File.OpenText(file))
+					group = (DataCategoryGroup)serializer.Deserialize(reader);
+				group.fullName = group.fullName ?? Path.GetFileNameWithoutExtension(file);
+				var categories = new SalesforceFileTransporter.CategoryGroup(group);
+				Console.WriteLine($"category group {categories.FullName} ({categories.Name}): {Tree(categories.Category)}");
+				options.Groups.Add(categories);
+			}
 			var window = new Form { Text = provider.Name, Width = 480, Height = 240 };
 			window.Controls.Add(options);
 			Application.Run(window);
