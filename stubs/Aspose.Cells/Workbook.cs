@@ -69,10 +69,13 @@ namespace Aspose.Cells
 			{
 				Inner = WorkbookFactory.Create(new MemoryStream(data));
 				// A pattern fill without its optional patternType (as other tools than Excel write it) means none; NPOI would throw on it.
-				foreach (XSSFCellFill fill in (IEnumerable<XSSFCellFill>)(Inner as XSSFWorkbook)?.GetStylesSource().GetFills() ?? new XSSFCellFill[0])
+				if (Inner is XSSFWorkbook xssf)
 				{
-					CT_PatternFill pattern = fill.GetCTFill().patternFill;
-					if (pattern != null && pattern.patternType == null) pattern.patternType = ST_PatternType.none;
+					foreach (XSSFCellFill fill in xssf.GetStylesSource().GetFills())
+					{
+						CT_PatternFill pattern = fill.GetCTFill().patternFill;
+						if (pattern != null && pattern.patternType == null) pattern.patternType = ST_PatternType.none;
+					}
 				}
 			}
 			else if (ext == ".csv" || ext == ".txt" || ext == ".tsv")
