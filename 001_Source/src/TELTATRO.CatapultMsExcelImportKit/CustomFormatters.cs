@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Linq;
 using System.Text.RegularExpressions;
 
 namespace TELTATRO.CatapultMsExcelImportKit
@@ -21,7 +22,7 @@ namespace TELTATRO.CatapultMsExcelImportKit
             if (result.Contains("MMMMM"))
             {
                 hasMonths = true;
-                result = result.Replace("MMMMM", ((DateTime)arg).ToString("M").Substring(0, 1));
+                result = result.Replace("MMMMM", "\\" + ((DateTime)arg).ToString("MMMM", CultureInfo.InvariantCulture).Substring(0, 1));
             }
 
             if (result.Length == 1 && hasMonths)
@@ -57,23 +58,8 @@ namespace TELTATRO.CatapultMsExcelImportKit
 
             if (denominator == -1)
             {
-                double fraction = 1 / remainder;
-                denominator = (int)Math.Floor(Math.Floor(fraction) / remainder);
-                var last_digit = denominator / fraction - Math.Floor(denominator / fraction);
-
-                if (String.Format("{0}", denominator).Length == match.Groups["denominator"].Length)
-                {
-                    denominator = denominator;
-                }
-                else if (match.Groups["denominator"].Length == 1)
-                {
-                    denominator /= (int)fraction;
-                    denominator = last_digit >= 0.5 ? denominator + 1 : denominator;
-                }
-                else
-                {
-                    denominator = 100;
-                }
+                // The denominator of no more digits than the format asks for that comes nearest the remainder, the smallest of equals.
+                denominator = Enumerable.Range(1, (int)Math.Pow(10, match.Groups["denominator"].Length) - 1).OrderBy(d => Math.Abs(remainder - Math.Round(remainder * d) / d)).First();
             }
 
             if (denominator != -1)
@@ -83,7 +69,7 @@ namespace TELTATRO.CatapultMsExcelImportKit
             }
 
             if (numerator > 0)
-                return $"{integer} {numerator}/{denominator}";
+                return $"{((double)arg < 0 && integer == 0 ? "-" : string.Empty)}{integer} {numerator}/{denominator}";
 
             return String.Format("{0}", integer);
         }

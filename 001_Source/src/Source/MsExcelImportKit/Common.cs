@@ -602,7 +602,7 @@ namespace TELTATRO.CatapultMsExcelImportKit
 						}
 						else if (type == "Number" && FractionFormatter.IsFraction(format))
 						{
-							result = string.Format(new FractionFormatter(), "{0:" + $"{format}" + "}", double.Parse(value));
+							result = string.Format(new FractionFormatter(), "{0:" + $"{format}" + "}", double.Parse(value, System.Globalization.CultureInfo.InvariantCulture));
 						}
 						else if (type == "Number")
 						{

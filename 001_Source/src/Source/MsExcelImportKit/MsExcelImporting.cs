@@ -93,7 +93,7 @@ namespace TELTATRO.CatapultMsExcelImportKit
 							var result = numbers.Match(intitle).Groups["number"].Value;
 							if (!string.IsNullOrEmpty(result))
 							{
-								intitle = intitle.Replace(result, string.Empty);
+								intitle = intitle.Substring(0, intitle.Length - result.Length);
 							}
 						}
 
@@ -256,7 +256,7 @@ namespace TELTATRO.CatapultMsExcelImportKit
 					// Z3 - Import equations
 					if ((ImportDocument as CatapultImportExcelFile).ConvertEquations)
 					{
-						string sourceDocument = (mCommonFunctions.KeepSourceLinks) ? $@"sourceDocument=""{CurrentInputPath}""" : string.Empty;
+						string sourceDocument = (mCommonFunctions.KeepSourceLinks) ? $@"sourceDocument=""{HttpUtility.HtmlEncode(CurrentInputPath).Replace("{", "{{").Replace("}", "}}")}""" : string.Empty;
 						string eq = $@"<?xml version=""1.0"" encoding=""utf-8""?><html xmlns:MadCap=""http://www.madcapsoftware.com/Schemas/MadCap.xsd"" {sourceDocument}><head></head><body><p><MadCap:equation>" + "{0}</MadCap:equation></p></body></html>";
 
 						ExecContext.LogOutput(ImportStrings.Get(6, "Gathering shape information."));
@@ -353,7 +353,7 @@ namespace TELTATRO.CatapultMsExcelImportKit
 							}
 							if (styleFiles.Count > 0)
 							{
-								CurrentStyleUrl = styleFiles.Where(item => item.NameWithoutExtension.StartsWith(CurrentStyleUrl.NameWithoutExtension)).First();
+								CurrentStyleUrl = styleFiles.Where(item => item.NameWithoutExtension.StartsWith(CurrentStyleUrl.NameWithoutExtension)).FirstOrDefault() ?? CurrentStyleUrl;
 							}
 						}
 
