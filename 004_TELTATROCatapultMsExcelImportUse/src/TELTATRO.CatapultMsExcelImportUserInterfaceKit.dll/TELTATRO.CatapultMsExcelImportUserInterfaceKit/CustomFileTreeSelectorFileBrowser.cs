@@ -354,9 +354,8 @@ namespace TELTATRO.CatapultMsExcelImportUserInterfaceKit
             finally
             {
                 EndUpdate();
+                TreeView.EndUpdate();
             }
-
-            TreeView.EndUpdate();
         }
 
 

@@ -145,9 +145,9 @@ namespace TELTATRO.CatapultMsExcelImportUserInterfaceKit
 							{
 								TELTATRO.CommonInterfacesKit.IMsExcelWrapper witner = 
 									TELTATRO.CommonInterfacesKit.ComponentLoader.TryLoadMsExcelWrapper(Registry.Shared.GetBool("Office/DontUseExcel", false));
-								(witner as IController).ExecContext		= tpd.ExecContext;
 								if(witner != null)
 								{
+									(witner as IController).ExecContext		= tpd.ExecContext;
 									if(newUrl.DoesFileExist() && !file.Equals(newUrl))
 									{
 										FileSystem.Shared.DeleteFile(newUrl);
@@ -381,6 +381,7 @@ namespace TELTATRO.CatapultMsExcelImportUserInterfaceKit
 					{
 						delete();
 					}
+					if(returnVal == false) return;
 				}
 				
 				ExecContext.LogStandard(LocalizedStrings.Get(25, "Copying generated files..."));

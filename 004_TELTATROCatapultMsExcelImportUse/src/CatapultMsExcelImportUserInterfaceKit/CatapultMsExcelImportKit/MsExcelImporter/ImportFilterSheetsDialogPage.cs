@@ -154,7 +154,7 @@ namespace TELTATRO.CatapultMsExcelImportUserInterfaceKit
             //If there is no url, show default page and return
             if (nodeUrl == null)
             {
-                if (!this.mWebBrowser.Url.Equals(defaultPage.ToSystemUri()))
+                if (this.mWebBrowser.Url == null || !this.mWebBrowser.Url.Equals(defaultPage.ToSystemUri()))
                 {
                     this.mWebBrowser.Navigate(defaultPage.ToSystemUri());
                     this.mWebBrowser.Tag = defaultPage;
@@ -249,7 +249,7 @@ namespace TELTATRO.CatapultMsExcelImportUserInterfaceKit
                     IUrl url = mGeneratedPages[cacheNodeUrlPath][workSheet];
 
                     //Change the url shown in the web browser, unless we're trying to browse to the page we're already looking at
-                    if (this.mWebBrowser.Url != null && !this.mWebBrowser.Url.Equals(url.ToSystemUri()))
+                    if (this.mWebBrowser.Url == null || !this.mWebBrowser.Url.Equals(url.ToSystemUri()))
                     {                        
                         this.mWebBrowser.Navigate(url.ToSystemUri());
                         this.mWebBrowser.Tag = nodeUrl;
@@ -296,6 +296,7 @@ namespace TELTATRO.CatapultMsExcelImportUserInterfaceKit
                 });
                 Browser.TreeView.AfterSelect += new TreeViewEventHandler((o, tve) =>
                 {
+                    tve.Node.TreeView.ContextMenuStrip.Opening -= ceh;
                     tve.Node.TreeView.ContextMenuStrip.Opening += ceh;
                 });
                 mInitEvent = false;
@@ -413,8 +414,12 @@ namespace TELTATRO.CatapultMsExcelImportUserInterfaceKit
                     toDo();
                     this.mWebBrowser.DocumentCompleted -= completed;
                 };
+                object shown = this.mWebBrowser.Tag;
                 this.mWebBrowser.DocumentCompleted += completed;
                 Browser.SelectNode(e.Node as TELTATRO.FileBrowserKit.FileBrowserNode);
+                //the selection navigates only to a page not shown yet: else there is nothing to wait for
+                if (this.mWebBrowser.Tag == shown)
+                    completed(this, null);
                 return;
             }
             
