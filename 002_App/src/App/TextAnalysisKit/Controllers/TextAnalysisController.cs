@@ -593,7 +593,7 @@ namespace TELTATRO.TextAnalysisKit.Controllers
             //Set Vars For Counting
 			var proposedSyllables = 0;
 			var vowels = new char[] { 'a', 'e', 'i', 'o', 'u', 'y' };
-			var tword = word;
+			var tword = word.ToLowerInvariant();
 
             //Determine Word
 			var addSyllableLock = false;
