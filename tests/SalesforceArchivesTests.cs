@@ -46,10 +46,11 @@ namespace TELTATRO.Tests
 			+ "</xsl:stylesheet>";
 
 		[Fact]
-		public void UpsertArchiveWritesTheRecordsWithSmartLinksAndEjectsTopicsOverTheLimit()
+		public void UpsertArchiveWritesTheRecordsWithSmartLinksAndEjectsTopicsOverTheLimitOrNotWellFormed()
 		{
 			string install = Write("Content/Install.htm", Topic("Install", "<meta name=\"description\" content=\"How to install\" />", "<p>See <a href=\"Big.htm#top\">the reference</a>.</p>"));
 			string big = Write("Content/Big.htm", Topic("Reference", "", "<p>" + new string('x', UpsertArchive._MAX_FIELD_SIZE) + "</p>"));
+			string broken = Write("Content/Broken.htm", "<html><head><title>Broken</title></head><body><p>one<br>two</p></body></html>");
 			string zip = Path.Combine(mFolder, "upsert.zip");
 
 			var archive = UpsertArchive.Create(zip);
@@ -60,6 +61,7 @@ namespace TELTATRO.Tests
 			archive.Filters = new IFilter[] { new TransformFilter { Transform = Write("patch.xslt", PatchLinks), ParameterProvider = Parameters.Create(new[] { new object[] { "urn:archive", archive }, new object[] { "product", "Flare" } }) } };
 			archive.AddFile(install, "Body__c");
 			archive.AddFile(big, "Body__c");
+			archive.AddFile(broken, "Body__c");
 			archive.Close();
 
 			string text;
@@ -76,7 +78,7 @@ namespace TELTATRO.Tests
 			Assert.Equal("ka0000000000001", record["Id"]);
 			Assert.Equal(new object[] { 1, 1, 0 }, new[] { record["IsVisibleInPkb"], record["IsVisibleInCsp"], record["IsVisibleInPrm"] });
 			Assert.Equal(1, archive.RecordsInserted);
-			Assert.Equal(big, Assert.Single(archive.EjectionMapList)["Path"]);
+			Assert.Equal(new object[] { big, broken }, archive.EjectionMapList.Select(e => e["Path"]));
 			Assert.StartsWith("Install-", archive.GetUrlName(install));
 		}
 

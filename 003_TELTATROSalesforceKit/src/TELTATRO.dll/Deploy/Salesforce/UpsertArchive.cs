@@ -114,7 +114,7 @@ namespace TELTATRO.SalesforceKit
                         {
                             xd.Load(stream);
                         } catch(XmlException) {
-                            // Ignore
+                            hasData = false;
                         }
 
                         var xn = xd.SelectSingleNode("/html/body");
@@ -162,7 +162,7 @@ namespace TELTATRO.SalesforceKit
                     requests.Add(request);
                     RecordsInserted++;
                     /**
-                     * Eject in the event doc too large, or missing.
+                     * Eject in the event doc too large, missing or not well-formed.
                      */ 
                 }
                 else
