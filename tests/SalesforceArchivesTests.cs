@@ -79,6 +79,12 @@ namespace TELTATRO.Tests
 			Assert.Equal(new object[] { 1, 1, 0 }, new[] { record["IsVisibleInPkb"], record["IsVisibleInCsp"], record["IsVisibleInPrm"] });
 			Assert.Equal(1, archive.RecordsInserted);
 			Assert.Equal(new object[] { big, broken }, archive.EjectionMapList.Select(e => e["Path"]));
+			var page = File.ReadAllBytes(broken);
+			var inline = new MemoryStream();
+			inline.Write(page, 0, page.Length);
+			inline.Seek(0, SeekOrigin.Begin);
+			archive.Filters[0].FilterInline(inline);
+			Assert.Equal(page, inline.ToArray());
 			Assert.StartsWith("Install-", archive.GetUrlName(install));
 		}
 

@@ -91,6 +91,10 @@ namespace TELTATRO.SalesforceKit
 				}
 				catch (XmlException)
 				{
+					// Not well-formed: give the content back as it was, for the caller to meet the error.
+					stream.SetLength(0);
+					toFilter.Seek(0, SeekOrigin.Begin);
+					toFilter.CopyTo(stream);
 				}
 			}
 
