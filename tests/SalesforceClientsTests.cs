@@ -58,12 +58,15 @@ namespace TELTATRO.Tests
 		}
 
 		[Fact]
-		public void BadRequestOnAnIdentityBasedClientReachesItsThrow()
+		public void BadRequestAndNotFoundOnAnIdentityBasedClientReachItsThrow()
 		{
 			var objects = new SalesforceRestObjects { Identity = mIdentity, Session = mToken.AccessToken, ObjectType = "Account" };
 
 			var error = Assert.Throws<Exception>(() => objects.Post<Dictionary<string, object>, KnowledgeBaseResult>(new Dictionary<string, object> { { "No Such Field", "x" } }));
 			Assert.StartsWith("INVALID_FIELD : ", error.Message);
+
+			objects.Id = "001000000000000AAA";
+			Assert.StartsWith("NOT_FOUND : ", Assert.Throws<Exception>(() => objects.Get<Dictionary<string, object>>()).Message);
 		}
 
 		[Fact]

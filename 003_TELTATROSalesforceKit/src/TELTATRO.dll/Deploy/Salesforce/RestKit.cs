@@ -119,7 +119,7 @@ namespace TELTATRO.SalesforceKit
                     return Codecs.Probe(result).Decode<R>(result);
                 }
             }
-            else if (response.StatusCode == HttpStatusCode.BadRequest)
+            else
             {
                 Throw(response.Content.ReadAsByteArrayAsync().Result);
             }
@@ -142,7 +142,7 @@ namespace TELTATRO.SalesforceKit
                     return Codecs.Probe(result).Decode<R>(result);
                 }
             }
-            else if (response.StatusCode == HttpStatusCode.BadRequest)
+            else
             {
                 Throw(response.Content.ReadAsByteArrayAsync().Result);
             }
@@ -165,7 +165,7 @@ namespace TELTATRO.SalesforceKit
                     return Codecs.Probe(result).Decode<R>(result);
                 }
             }
-            else if (response.StatusCode == HttpStatusCode.BadRequest || response.StatusCode == HttpStatusCode.Forbidden)
+            else
             {
                 Throw(response.Content.ReadAsByteArrayAsync().Result);
             }
@@ -193,7 +193,7 @@ namespace TELTATRO.SalesforceKit
                     return Codecs.Probe(result).Decode<R>(result);
                 }
             }
-            else if (response.StatusCode == HttpStatusCode.BadRequest || response.StatusCode == HttpStatusCode.Forbidden)
+            else
             {
                 Throw(response.Content.ReadAsByteArrayAsync().Result);
             }
