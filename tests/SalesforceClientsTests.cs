@@ -51,6 +51,8 @@ namespace TELTATRO.Tests
 			var created = objects.Post<Dictionary<string, object>, KnowledgeBaseResult>(new Dictionary<string, object> { { "Name", "Flare docs" } });
 			objects.Id = created.Id;
 			var read = objects.Get<Dictionary<string, object>>();
+			objects.Session = mSalesforce.Login().AccessToken;
+			Assert.Equal("Flare docs", objects.Get<Dictionary<string, object>>()["Name"]);
 
 			Assert.True(created.Success);
 			Assert.Equal("Flare docs", read["Name"]);
@@ -144,6 +146,7 @@ namespace TELTATRO.Tests
 			var batch = bulk.CreateBatch(job, zip.ToArray(), ContentType.ZippedJson);
 			var status = bulk.GetBatchStatus(batch);
 			var results = bulk.GetBatchResults(batch);
+			bulk.Session = mSalesforce.Login().AccessToken;
 			var closed = bulk.CloseJob(job);
 
 			Assert.Equal(OperationEnum.Insert, job.Operation);

@@ -47,7 +47,7 @@ namespace TELTATRO.SalesforceKit
             foreach (HttpRequestHeader header in RequestHeaders.Keys)
             {
                 string literal = HyphenateLiteral(DataContractEnumExtension.GetLiteral(header));
-                if (mHttpClient.DefaultRequestHeaders.Contains(literal) && mHttpClient.DefaultRequestHeaders.GetValues(literal).First().Equals(RequestHeaders[header]))
+                if (mHttpClient.DefaultRequestHeaders.Contains(literal))
                 {
                     mHttpClient.DefaultRequestHeaders.Remove(literal);
                 }
@@ -57,7 +57,7 @@ namespace TELTATRO.SalesforceKit
 
             foreach (string literal in CustomRequestHeaders.Keys)
             {
-                if (mHttpClient.DefaultRequestHeaders.Contains(literal) && mHttpClient.DefaultRequestHeaders.GetValues(literal).First().Equals(CustomRequestHeaders[literal]))
+                if (mHttpClient.DefaultRequestHeaders.Contains(literal))
                 {
                     mHttpClient.DefaultRequestHeaders.Remove(literal);
                 }
