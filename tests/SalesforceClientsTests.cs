@@ -155,6 +155,9 @@ namespace TELTATRO.Tests
 			Assert.Equal(new[] { true, false }, results.Select(r => r.Success));
 			Assert.Equal(1, status.NumberRecordsFailed);
 			Assert.Equal(JobStateEnum.Closed, closed.State);
+			var jobCopy = Codecs.Json.Decode<BulkJobInfo>(Codecs.Json.Encode(closed));
+			var batchCopy = Codecs.Xml.Decode<BulkBatchInfo>(Codecs.Xml.Encode(status));
+			Assert.Equal(new[] { closed.CreatedDate, closed.SystemModStamp, status.CreatedDate, status.SystemModStamp }, new[] { jobCopy.CreatedDate, jobCopy.SystemModStamp, batchCopy.CreatedDate, batchCopy.SystemModStamp });
 
 			var error = Assert.Throws<Exception>(() => bulk.CreateBatch(job, zip.ToArray(), ContentType.ZippedJson));
 			Assert.StartsWith("InvalidJobState : ", error.Message);

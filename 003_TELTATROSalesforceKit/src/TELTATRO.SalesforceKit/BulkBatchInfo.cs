@@ -28,7 +28,7 @@ namespace TELTATRO.SalesforceKit
         [DataMember(Name = "createdDate")]
         public string CreatedDateLiteral
         {
-            get { return CreatedDate.ToString("%K"); }
+            get { return CreatedDate.ToString("o"); }
             set { CreatedDate = DateTime.Parse(value); }
         }
 
@@ -38,7 +38,7 @@ namespace TELTATRO.SalesforceKit
         [DataMember(Name = "systemModStamp")]
         public string SystemModStampLiteral
         {
-            get { return SystemModStamp.ToString("%K"); }
+            get { return SystemModStamp.ToString("o"); }
             set { SystemModStamp = DateTime.Parse(value); }
         }
         
