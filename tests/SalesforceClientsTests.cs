@@ -29,6 +29,7 @@ namespace TELTATRO.Tests
 		public void RefreshTokenGivesAnAccessTokenAndTheIdentityWithItsUrls()
 		{
 			Assert.False(string.IsNullOrEmpty(mToken.AccessToken));
+			Assert.InRange(mToken.IssuedAt, DateTime.UtcNow.AddHours(-1), DateTime.UtcNow.AddMinutes(1));
 			Assert.Equal(mToken.IdLiteral, mIdentity.Id);
 			Assert.StartsWith(mToken.InstanceUrlLiteral, mIdentity.Urls.SObjects);
 			Assert.Equal(mIdentity.Id, SalesforceRest.GetIdentity(mToken.AccessToken, mToken.IdLiteral).Id);

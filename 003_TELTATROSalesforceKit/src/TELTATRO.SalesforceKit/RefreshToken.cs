@@ -21,7 +21,7 @@ namespace TELTATRO.SalesforceKit
         [IgnoreDataMember]
         public DateTime IssuedAt
         {
-            get { return DateTime.FromFileTimeUtc(long.Parse(IssuedAtLiteral)); }
+            get { return DateTimeOffset.FromUnixTimeMilliseconds(long.Parse(IssuedAtLiteral)).UtcDateTime; }
         }
 
         [DataMember(Name="instance_url")]
