@@ -32,6 +32,7 @@ namespace TELTATRO.Tests
 			Assert.InRange(mToken.IssuedAt, DateTime.UtcNow.AddHours(-1), DateTime.UtcNow.AddMinutes(1));
 			Assert.Equal(mToken.IdLiteral, mIdentity.Id);
 			Assert.StartsWith(mToken.InstanceUrlLiteral, mIdentity.Urls.SObjects);
+			Assert.Equal("en-US", mIdentity.Locale.Name);
 			Assert.Equal(mIdentity.Id, SalesforceRest.GetIdentity(mToken.AccessToken, mToken.IdLiteral).Id);
 		}
 

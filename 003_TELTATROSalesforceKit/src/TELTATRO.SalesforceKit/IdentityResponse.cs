@@ -64,7 +64,7 @@ namespace TELTATRO.SalesforceKit
         [IgnoreDataMember]
         public CultureInfo Locale
         {
-            get { return new CultureInfo(LocaleLiteral); }
+            get { return LocaleLiteral == null ? null : new CultureInfo(LocaleLiteral.Replace('_', '-')); }
         }
 
         [DataMember(Name="utcOffset")]
