@@ -76,7 +76,7 @@ namespace TELTATRO.Tests
 			var groups = new List<CategoryGroup> { Products() };
 			using (var d = new CategoriesDialog { Groups = groups })
 			{
-				d.Selections = "Products:Tablets,Products:Unknown";
+				d.Selections = "Retired:Old,Products:Tablets,Products:Unknown";
 				Assert.Equal("Products:Tablets", d.Selections);
 
 				d.Show();

@@ -69,7 +69,7 @@ namespace TELTATRO.SalesforceKit
                 foreach (var item in selectedItems)
                 {
                     string[] groupAndCatgory = item.Split(new string[] { ":" }, StringSplitOptions.RemoveEmptyEntries);
-                    var group = Groups.Where(c => groupAndCatgory[0] == c.FullName).First();
+                    var group = Groups.Where(c => groupAndCatgory[0] == c.FullName).FirstOrDefault();
                     try
                     {
                         recursiveSelect(group[groupAndCatgory[1]]);
