@@ -25,7 +25,7 @@ namespace TELTATRO.SalesforceKit
 
 		public bool Relevant(Uri src)
 		{
-			return (src.IsFile && src.LocalPath.EndsWith(".htm") || src.LocalPath.EndsWith("html"));
+			return (src.IsFile && (src.LocalPath.EndsWith(".htm") || src.LocalPath.EndsWith("html")));
 		}
 
 		public Stream Filter(Stream toFilter)
