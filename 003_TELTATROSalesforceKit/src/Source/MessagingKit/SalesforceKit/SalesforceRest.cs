@@ -6,7 +6,7 @@ namespace TELTATRO.SalesforceKit
     {
         protected class SalesforceInformationClient : SalesforceRest
         {
-            protected override string Endpoint { get { return Arbitrary.Replace("{version}", string.Format("{0:F1}", Version)); } }
+            protected override string Endpoint { get { return Arbitrary.Replace("{version}", string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:F1}", Version)); } }
             protected override string RootEndpointTemplate { get; } = string.Empty;
             protected double Version { get; } = 37.0;
             public string Arbitrary { get; set; } = string.Empty;
