@@ -195,6 +195,7 @@ namespace TELTATRO.SalesforceKit
 				
 				d.VisibleChanged += (o, ea) =>
 				{
+					if (!d.Visible) return;
 					var clientid = isSandbox ? "YOUR_SANDBOX_CLIENT_ID" : "YOUR_PRODUCTION_CLIENT_ID";
 					control.Navigate(string.Format("https://{0}/{1}?response_type=token&scope=api%20refresh_token&client_id={2}&redirect_uri={3}&state=goodtogo", 
                         host, 
