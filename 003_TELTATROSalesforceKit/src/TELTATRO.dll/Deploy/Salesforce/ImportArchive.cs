@@ -150,10 +150,10 @@ namespace TELTATRO.SalesforceKit
                 }
             }
 
+            Archive.Dispose();
+
             var actual = new FileInfo(ArchivePath).Length;
             CompressionRatio = (actual / (double)total);
-
-            Archive.Dispose();
         }
     }
 }

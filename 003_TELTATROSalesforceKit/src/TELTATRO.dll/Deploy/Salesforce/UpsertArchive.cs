@@ -201,10 +201,10 @@ namespace TELTATRO.SalesforceKit
                 }
             }
 
+            Archive.Dispose();
+
             var actual = new FileInfo(ArchivePath).Length;
             CompressionRatio = (actual / (double)total);
-
-            Archive.Dispose();
         }
 
         protected static Dictionary<string, string> SmartLinks { get; } = new Dictionary<string, string>();
