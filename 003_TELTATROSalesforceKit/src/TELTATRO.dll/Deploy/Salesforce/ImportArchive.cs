@@ -141,6 +141,7 @@ namespace TELTATRO.SalesforceKit
                         }
                     }
 
+                    total += new FileInfo(file).Length;
                     Archive.CreateEntryFromFile(file, xref[file]);
                 }
                 catch (Exception ex)
