@@ -136,6 +136,7 @@ namespace TELTATRO.SalesforceKit
                             }
 
                             Archive.CreateEntryFromFile(tmp, xref[file]);
+                            File.Delete(tmp);
 
                             continue;
                         }
