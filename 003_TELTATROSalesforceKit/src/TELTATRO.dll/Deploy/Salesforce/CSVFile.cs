@@ -72,7 +72,7 @@ namespace TELTATRO.SalesforceKit
             var tmp = Path.GetTempFileName();
             Save(data, tmp);
 
-            using (var stream = File.OpenRead(tmp))
+            using (var stream = new FileStream(tmp, FileMode.Open, FileAccess.Read, FileShare.Read, 4096, FileOptions.DeleteOnClose))
             {
                 var bytes = new byte[stream.Length];
                 stream.Read(bytes, 0, bytes.Length);
