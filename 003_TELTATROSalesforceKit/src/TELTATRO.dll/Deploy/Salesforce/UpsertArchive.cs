@@ -178,7 +178,7 @@ namespace TELTATRO.SalesforceKit
 
                     if (UpsertMap != null)
                     {
-                        if (UpsertMap.ContainsKey(key) || AllIds.Contains(key))
+                        if (UpsertMap.ContainsKey(key) && AllIds.Contains(UpsertMap[key]))
                         {
                             ejection["Id"] = UpsertMap[key];
                         }
