@@ -278,7 +278,7 @@ namespace TELTATRO.SalesforceKit
 
             if (IsValidPathName(rel))
             {
-                return new FileInfo(System.IO.Path.Combine(new FileInfo(CurrentPath).DirectoryName, rel)).FullName + anchor;
+                return new FileInfo(System.IO.Path.Combine(new FileInfo(CurrentPath).DirectoryName, rel.Substring(0, rel.Length - anchor.Length))).FullName;
             }
 
             // Catch sentences
