@@ -59,7 +59,7 @@ namespace TELTATRO.SalesforceKit
 
         protected string GetTitle(string topic)
         {
-            var doc = new HtmlDocument();
+            var doc = File.Exists(topic) ? new HtmlDocument() : null;
 
             try
             {
@@ -70,7 +70,7 @@ namespace TELTATRO.SalesforceKit
             }
             catch (Exception)
             {
-                
+                doc = null;
             }
 
             return GetTitle(doc, topic);
@@ -127,7 +127,7 @@ namespace TELTATRO.SalesforceKit
             }
             else
             {
-                rslt = GetTitle(hdoc, topic);
+                rslt = GetTitle(topic);
             }
 
             return rslt;
