@@ -105,7 +105,8 @@ namespace TELTATRO.SalesforceKit
                 }
                 catch (Exception)
                 {
-
+                    doc = new XmlDocument();
+                    hdoc = null;
                 }
 
                 if (doc != null)
