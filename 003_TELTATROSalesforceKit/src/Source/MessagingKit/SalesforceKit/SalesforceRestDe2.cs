@@ -127,7 +127,7 @@ namespace TELTATRO.SalesforceKit
                 catch (KeyNotFoundException) { ok = false; break; }
             }
             Id = tmp;
-            if (ok) CurrentEndpoint = next.CurrentEndpoint;
+            if (ok) { CurrentEndpoint = next.CurrentEndpoint; Backer = null; }
             return ok;
         }
 
