@@ -12,11 +12,11 @@ namespace TELTATRO.SalesforceKit
 
         protected override void Throw(byte[] content)
         {
-            var ex = Codecs.Probe(content).Decode<List<Dictionary<string, object>>>(content);
+            var ex = Codecs.Probe(content)?.Decode<List<Dictionary<string, object>>>(content)?.FirstOrDefault() ?? new Dictionary<string, object>();
             string ec = string.Empty;
             string msg = string.Empty;
-            if (ex.First().ContainsKey("message")) msg = ex.First()["message"].ToString();
-            if (ex.First().ContainsKey("errorCode")) ec = string.Format("{0} : ", ex.First()["errorCode"]);
+            if (ex.ContainsKey("message")) msg = ex["message"].ToString();
+            if (ex.ContainsKey("errorCode")) ec = string.Format("{0} : ", ex["errorCode"]);
             throw new Exception(string.Format("{0}{1}", ec, msg));
         }
     }
