@@ -29,8 +29,10 @@ namespace TELTATRO.Tests
 		public void RefreshTokenGivesAnAccessTokenAndTheIdentityWithItsUrls()
 		{
 			Assert.False(string.IsNullOrEmpty(mToken.AccessToken));
+			Assert.InRange(mToken.IssuedAt, DateTime.UtcNow.AddHours(-1), DateTime.UtcNow.AddMinutes(1));
 			Assert.Equal(mToken.IdLiteral, mIdentity.Id);
 			Assert.StartsWith(mToken.InstanceUrlLiteral, mIdentity.Urls.SObjects);
+			Assert.Equal("en-US", mIdentity.Locale.Name);
 			Assert.Equal(mIdentity.Id, SalesforceRest.GetIdentity(mToken.AccessToken, mToken.IdLiteral).Id);
 		}
 
@@ -51,6 +53,8 @@ namespace TELTATRO.Tests
 			var created = objects.Post<Dictionary<string, object>, KnowledgeBaseResult>(new Dictionary<string, object> { { "Name", "Flare docs" } });
 			objects.Id = created.Id;
 			var read = objects.Get<Dictionary<string, object>>();
+			objects.Session = mSalesforce.Login().AccessToken;
+			Assert.Equal("Flare docs", objects.Get<Dictionary<string, object>>()["Name"]);
 
 			Assert.True(created.Success);
 			Assert.Equal("Flare docs", read["Name"]);
@@ -58,12 +62,15 @@ namespace TELTATRO.Tests
 		}
 
 		[Fact]
-		public void BadRequestOnAnIdentityBasedClientReachesItsThrow()
+		public void BadRequestAndNotFoundOnAnIdentityBasedClientReachItsThrow()
 		{
 			var objects = new SalesforceRestObjects { Identity = mIdentity, Session = mToken.AccessToken, ObjectType = "Account" };
 
 			var error = Assert.Throws<Exception>(() => objects.Post<Dictionary<string, object>, KnowledgeBaseResult>(new Dictionary<string, object> { { "No Such Field", "x" } }));
 			Assert.StartsWith("INVALID_FIELD : ", error.Message);
+
+			objects.Id = "001000000000000AAA";
+			Assert.StartsWith("NOT_FOUND : ", Assert.Throws<Exception>(() => objects.Get<Dictionary<string, object>>()).Message);
 		}
 
 		[Fact]
@@ -141,6 +148,7 @@ namespace TELTATRO.Tests
 			var batch = bulk.CreateBatch(job, zip.ToArray(), ContentType.ZippedJson);
 			var status = bulk.GetBatchStatus(batch);
 			var results = bulk.GetBatchResults(batch);
+			bulk.Session = mSalesforce.Login().AccessToken;
 			var closed = bulk.CloseJob(job);
 
 			Assert.Equal(OperationEnum.Insert, job.Operation);
@@ -149,6 +157,9 @@ namespace TELTATRO.Tests
 			Assert.Equal(new[] { true, false }, results.Select(r => r.Success));
 			Assert.Equal(1, status.NumberRecordsFailed);
 			Assert.Equal(JobStateEnum.Closed, closed.State);
+			var jobCopy = Codecs.Json.Decode<BulkJobInfo>(Codecs.Json.Encode(closed));
+			var batchCopy = Codecs.Xml.Decode<BulkBatchInfo>(Codecs.Xml.Encode(status));
+			Assert.Equal(new[] { closed.CreatedDate, closed.SystemModStamp, status.CreatedDate, status.SystemModStamp }, new[] { jobCopy.CreatedDate, jobCopy.SystemModStamp, batchCopy.CreatedDate, batchCopy.SystemModStamp });
 
 			var error = Assert.Throws<Exception>(() => bulk.CreateBatch(job, zip.ToArray(), ContentType.ZippedJson));
 			Assert.StartsWith("InvalidJobState : ", error.Message);

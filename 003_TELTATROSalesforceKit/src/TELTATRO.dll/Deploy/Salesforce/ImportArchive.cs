@@ -136,11 +136,13 @@ namespace TELTATRO.SalesforceKit
                             }
 
                             Archive.CreateEntryFromFile(tmp, xref[file]);
+                            File.Delete(tmp);
 
                             continue;
                         }
                     }
 
+                    total += new FileInfo(file).Length;
                     Archive.CreateEntryFromFile(file, xref[file]);
                 }
                 catch (Exception ex)
@@ -150,10 +152,10 @@ namespace TELTATRO.SalesforceKit
                 }
             }
 
+            Archive.Dispose();
+
             var actual = new FileInfo(ArchivePath).Length;
             CompressionRatio = (actual / (double)total);
-
-            Archive.Dispose();
         }
     }
 }

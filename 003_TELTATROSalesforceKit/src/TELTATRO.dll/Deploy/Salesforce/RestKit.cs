@@ -47,7 +47,7 @@ namespace TELTATRO.SalesforceKit
             foreach (HttpRequestHeader header in RequestHeaders.Keys)
             {
                 string literal = HyphenateLiteral(DataContractEnumExtension.GetLiteral(header));
-                if (mHttpClient.DefaultRequestHeaders.Contains(literal) && mHttpClient.DefaultRequestHeaders.GetValues(literal).First().Equals(RequestHeaders[header]))
+                if (mHttpClient.DefaultRequestHeaders.Contains(literal))
                 {
                     mHttpClient.DefaultRequestHeaders.Remove(literal);
                 }
@@ -57,7 +57,7 @@ namespace TELTATRO.SalesforceKit
 
             foreach (string literal in CustomRequestHeaders.Keys)
             {
-                if (mHttpClient.DefaultRequestHeaders.Contains(literal) && mHttpClient.DefaultRequestHeaders.GetValues(literal).First().Equals(CustomRequestHeaders[literal]))
+                if (mHttpClient.DefaultRequestHeaders.Contains(literal))
                 {
                     mHttpClient.DefaultRequestHeaders.Remove(literal);
                 }
@@ -119,7 +119,7 @@ namespace TELTATRO.SalesforceKit
                     return Codecs.Probe(result).Decode<R>(result);
                 }
             }
-            else if (response.StatusCode == HttpStatusCode.BadRequest)
+            else
             {
                 Throw(response.Content.ReadAsByteArrayAsync().Result);
             }
@@ -142,7 +142,7 @@ namespace TELTATRO.SalesforceKit
                     return Codecs.Probe(result).Decode<R>(result);
                 }
             }
-            else if (response.StatusCode == HttpStatusCode.BadRequest)
+            else
             {
                 Throw(response.Content.ReadAsByteArrayAsync().Result);
             }
@@ -165,7 +165,7 @@ namespace TELTATRO.SalesforceKit
                     return Codecs.Probe(result).Decode<R>(result);
                 }
             }
-            else if (response.StatusCode == HttpStatusCode.BadRequest || response.StatusCode == HttpStatusCode.Forbidden)
+            else
             {
                 Throw(response.Content.ReadAsByteArrayAsync().Result);
             }
@@ -193,7 +193,7 @@ namespace TELTATRO.SalesforceKit
                     return Codecs.Probe(result).Decode<R>(result);
                 }
             }
-            else if (response.StatusCode == HttpStatusCode.BadRequest || response.StatusCode == HttpStatusCode.Forbidden)
+            else
             {
                 Throw(response.Content.ReadAsByteArrayAsync().Result);
             }

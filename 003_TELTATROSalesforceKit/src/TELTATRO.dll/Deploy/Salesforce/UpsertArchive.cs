@@ -114,7 +114,7 @@ namespace TELTATRO.SalesforceKit
                         {
                             xd.Load(stream);
                         } catch(XmlException) {
-                            // Ignore
+                            hasData = false;
                         }
 
                         var xn = xd.SelectSingleNode("/html/body");
@@ -162,7 +162,7 @@ namespace TELTATRO.SalesforceKit
                     requests.Add(request);
                     RecordsInserted++;
                     /**
-                     * Eject in the event doc too large, or missing.
+                     * Eject in the event doc too large, missing or not well-formed.
                      */ 
                 }
                 else
@@ -178,7 +178,7 @@ namespace TELTATRO.SalesforceKit
 
                     if (UpsertMap != null)
                     {
-                        if (UpsertMap.ContainsKey(key) || AllIds.Contains(key))
+                        if (UpsertMap.ContainsKey(key) && AllIds.Contains(UpsertMap[key]))
                         {
                             ejection["Id"] = UpsertMap[key];
                         }
@@ -201,10 +201,10 @@ namespace TELTATRO.SalesforceKit
                 }
             }
 
+            Archive.Dispose();
+
             var actual = new FileInfo(ArchivePath).Length;
             CompressionRatio = (actual / (double)total);
-
-            Archive.Dispose();
         }
 
         protected static Dictionary<string, string> SmartLinks { get; } = new Dictionary<string, string>();
@@ -278,7 +278,7 @@ namespace TELTATRO.SalesforceKit
 
             if (IsValidPathName(rel))
             {
-                return new FileInfo(System.IO.Path.Combine(new FileInfo(CurrentPath).DirectoryName, rel)).FullName + anchor;
+                return new FileInfo(System.IO.Path.Combine(new FileInfo(CurrentPath).DirectoryName, rel.Substring(0, rel.Length - anchor.Length))).FullName;
             }
 
             // Catch sentences
