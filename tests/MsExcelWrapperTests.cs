@@ -127,6 +127,31 @@ namespace TELTATRO.Tests
 		}
 
 		[Fact]
+		public void ChosenColumnsGiveEachTargetItsOwnSourcesNumber()
+		{
+			var wb = new XSSFWorkbook();
+			var sheet = wb.CreateSheet("Terms");
+			var house = sheet.CreateRow(0).CreateCell(0);
+			house.SetCellValue("House");
+			sheet.GetRow(0).CreateCell(1).SetCellValue("Haus");
+			var comment = sheet.CreateDrawingPatriarch().CreateCellComment(new XSSFClientAnchor(0, 0, 0, 0, 2, 0, 4, 3));
+			comment.String = new XSSFRichTextString("A noun");
+			house.CellComment = comment;
+			sheet.CreateRow(1).CreateCell(1).SetCellValue("Auto");
+			var filters = Filters(true, false);
+			filters["Direction"] = MsExcelWrapper.GetStringForCellDirection(CellDirection.ColumnChoice);
+			filters["sourceColumn"] = "A";
+			filters["targetColumn"] = "B";
+
+			var wrapper = new MsExcelWrapper(filters);
+			wrapper.OpenWorkbook(Save(wb, "Terms.xlsx"));
+			Assert.Equal(new[] { "cell: House", "comment: A noun", "cell: Terms" }, Units(wrapper).Select(u => Regex.Replace(u, "<[^>]+>", string.Empty)));
+			var cells = wrapper.CurrentWorkBook.Worksheets[0].Cells;
+			Assert.Equal("1", cells[0, 1].StringValue);
+			Assert.Equal("Auto", cells[1, 1].StringValue);
+		}
+
+		[Fact]
 		public void SpreadsheetMLHoldsWhatTheImporterReads()
 		{
 			var wb = new XSSFWorkbook();

@@ -715,7 +715,8 @@ namespace TELTATRO.MsExcelKit
         {
             for (int row = 0; row <= ws.Cells.MaxDataRow; row++)
             {
-                bool sourceIsEmpty = false;
+                bool sourceIsEmpty = true;
+                int sourceUnit = 0;
                 for (int doughnut = 0; doughnut < 2; doughnut++)
                 {
                     bool sourceBool = doughnut == 0;
@@ -751,10 +752,12 @@ namespace TELTATRO.MsExcelKit
                                     continue;
                                 }
                                 results.Add(create(tu, "cell", results.Count));
+                                sourceIsEmpty = false;
+                                sourceUnit = results.Count;
                             }
                             else if (!sourceBool && (restore || !sourceIsEmpty))
                             {
-                                AssignSpecificCell(sci, ws, replace(restore ? sci.StringValue : results.Count.ToString()));
+                                AssignSpecificCell(sci, ws, replace(restore ? sci.StringValue : sourceUnit.ToString()));
                                 var sciSource = ws.Cells[row, ExcelTermMappingDialog.GetColNumberFromName(mFilterSettings["sourceColumn"]) - 1];
                                 sci.SetStyle(sciSource.GetStyle());
                             }
@@ -769,7 +772,7 @@ namespace TELTATRO.MsExcelKit
                             {
                                 if (restore || !sourceIsEmpty)
                                 {
-                                    AssignSpecificCell(sci, ws, replace(restore ? sci.StringValue : results.Count.ToString()));
+                                    AssignSpecificCell(sci, ws, replace(restore ? sci.StringValue : sourceUnit.ToString()));
                                 }
                             }
                         }
