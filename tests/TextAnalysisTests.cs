@@ -129,7 +129,8 @@ namespace TELTATRO.Tests
 		public void SkipsIgnoredStylesConditionsAndUnlanguagedText()
 		{
 			string css = Path.Combine(mFolder, "Styles.css");
-			File.WriteAllText(css, "/* topic styles */ p.Secret, div#box .Secret { mc-conditions: Default.Internal; color: red }\n@media print { p { color: black } }\nspan.German { mc-language: de-de }");
+			File.WriteAllText(Path.Combine(mFolder, "Print.css"), "@import 'Styles.css';");
+			File.WriteAllText(css, "@import url(Print.css);\n/* topic styles */ p.Secret, div#box .Secret { mc-conditions: Default.Internal; color: red }\n@media print { p { color: black } }\nspan.German { mc-language: de-de }");
 			Registry.SharedTorbeTra.SetList("SpellCheck/IgnoredStyles", new StringList { "p.Code" });
 			Registry.SharedTorbeTra.SetList("SpellCheck/IgnoredConditions", new StringList { "Default.Internal" });
 

@@ -17,6 +17,7 @@ namespace TELTATRO.CssKit
 		static readonly Regex sCompound = new Regex(@"^(?<element>[\w\-|*]*)(?<part>[.#][\w\-]+)*$");
 
 		readonly List<Rule> mRules = new List<Rule>();
+		readonly HashSet<IUrl> mReading = new HashSet<IUrl>();
 
 		/// <summary>
 		/// Reads the stylesheet, with the stylesheets it imports when <paramref name="loadImports"/> is set.
@@ -28,6 +29,8 @@ namespace TELTATRO.CssKit
 
 		void Read(IUrl stylesheet, bool loadImports)
 		{
+			if (!mReading.Add(stylesheet))
+				return;
 			var sheet = new CssStylesheet();
 			sheet.Load(stylesheet, false);
 			foreach (CssItem item in sheet.Items)
@@ -38,6 +41,7 @@ namespace TELTATRO.CssKit
 				if (item is CssRulesetItem rule)
 					AddRule(rule.SelectorString, rule.Declarations);
 			}
+			mReading.Remove(stylesheet);
 		}
 
 		void AddRule(string selectors, IEnumerable<string> declarations)
