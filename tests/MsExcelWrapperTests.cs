@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
+using System.Threading;
 using System.Text.RegularExpressions;
 using System.Xml;
 using NPOI.SS.UserModel;
@@ -206,6 +209,32 @@ namespace TELTATRO.Tests
 			Assert.Equal(new[] { "Costs", "Notes" }, wrapper.GetWorksheetNames(source));
 			Assert.Equal("0%", wrapper.GetTablesFormats(source)["Costs"][3][2]);
 			Assert.Empty(wrapper.GetTablesData(source));
+
+			// A table style's fonts keep their size where numbers are written with a decimal comma (NPOI writes no table style: it is added to the styles part).
+			var styled = new XSSFWorkbook();
+			styled.CreateSheet("Styled");
+			var styledUrl = Save(styled, "Styled.xlsx");
+			using (var zip = ZipFile.Open(styledUrl.ToFileSystemPath(), ZipArchiveMode.Update))
+			{
+				string xml;
+				using (var reader = new StreamReader(zip.GetEntry("xl/styles.xml").Open()))
+					xml = reader.ReadToEnd();
+				zip.GetEntry("xl/styles.xml").Delete();
+				using (var writer = new StreamWriter(zip.CreateEntry("xl/styles.xml").Open()))
+					writer.Write(xml.Replace("</styleSheet>", "<dxfs count=\"1\"><dxf><font><b/></font></dxf></dxfs><tableStyles count=\"1\"><tableStyle name=\"Mine\" count=\"1\"><tableStyleElement type=\"headerRow\" dxfId=\"0\"/></tableStyle></tableStyles></styleSheet>"));
+			}
+			var culture = Thread.CurrentThread.CurrentCulture;
+			Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+			try
+			{
+				var styles = Assert.Single(wrapper.GetTablesData(styledUrl)).StyleData;
+				Assert.Equal(11, styles[MsExcelInteropWrapper.TableStyleItemType.HeaderRow].Font.Size);
+				Assert.Equal(11, styles[MsExcelInteropWrapper.TableStyleItemType.WholeTable].Font.Size);
+			}
+			finally
+			{
+				Thread.CurrentThread.CurrentCulture = culture;
+			}
 		}
 
 		[Fact]

@@ -337,7 +337,7 @@ namespace TELTATRO.MsExcelKit
                     if (!(tse.Font.Underline is DBNull) && tse.Font.Underline != XlUnderlineStyle.xlUnderlineStyleNone)
                         fontStyle |= FontStyle.Underline;
 
-                    tseClassData.Font = !(tse.Font.Name is DBNull) ? converter.ConvertFromInvariantString($"{tse.Font.Name}, {tse.Font.Size:F1}pt") as Font : converter.ConvertFromInvariantString($"{(tse.Application as Microsoft.Office.Interop.Excel.Application).StandardFont}, {(tse.Application as Microsoft.Office.Interop.Excel.Application).StandardFontSize:F1}pt") as Font;
+                    tseClassData.Font = !(tse.Font.Name is DBNull) ? converter.ConvertFromInvariantString(FormattableString.Invariant($"{tse.Font.Name}, {tse.Font.Size:F1}pt")) as Font : converter.ConvertFromInvariantString(FormattableString.Invariant($"{(tse.Application as Microsoft.Office.Interop.Excel.Application).StandardFont}, {(tse.Application as Microsoft.Office.Interop.Excel.Application).StandardFontSize:F1}pt")) as Font;
                     tseClassData.FontColor = tse.Font.Color is DBNull ? Color.Transparent : ((double) tse.Font.Color).ToABGRColor(0);
                     tseClassData.FontSuperscript = tse.Font.Superscript is DBNull ? (bool?) false : tse.Font.Superscript;
                     tseClassData.FontSubscript = tse.Font.Subscript is DBNull ? (bool?) false : tse.Font.Subscript;
@@ -345,7 +345,7 @@ namespace TELTATRO.MsExcelKit
                 }
                 catch (Exception)
                 {
-                    tseClassData.Font = converter.ConvertFromInvariantString($"{(tse.Application as Microsoft.Office.Interop.Excel.Application).StandardFont}, {(tse.Application as Microsoft.Office.Interop.Excel.Application).StandardFontSize:F1}pt") as Font;
+                    tseClassData.Font = converter.ConvertFromInvariantString(FormattableString.Invariant($"{(tse.Application as Microsoft.Office.Interop.Excel.Application).StandardFont}, {(tse.Application as Microsoft.Office.Interop.Excel.Application).StandardFontSize:F1}pt")) as Font;
                     tseClassData.FontColor = Color.Transparent;
                     tseClassData.FontSuperscript = false;
                     tseClassData.FontSubscript = false;

@@ -135,7 +135,7 @@ namespace TELTATRO.MsExcelKit
                 {
                     fs |= FontStyle.Underline;
                 }   
-                tsid.Font = (Font)(fc.ConvertFromInvariantString(string.Format("{0}, {1:F1}pt", s.Font.Name, s.Font.Size)));
+                tsid.Font = (Font)(fc.ConvertFromInvariantString(string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}, {1:F1}pt", s.Font.Name, s.Font.Size)));
                 tsid.FontColor = s.Font.Color;
                 tsid.FontStyle = fs;
                 tsid.FontSuperscript = s.Font.IsSuperscript;
@@ -178,7 +178,7 @@ namespace TELTATRO.MsExcelKit
                         Pattern = PatternType.PatternNone,
                         PatternColor = Color.White,
                         Borders = AsposeBordersData.Default,
-                        Font = (Font)fc.ConvertFromInvariantString(string.Format("{0}, {1:F1}pt", f.Name, f.Size)),
+                        Font = (Font)fc.ConvertFromInvariantString(string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}, {1:F1}pt", f.Name, f.Size)),
                         FontColor = Color.Black,
                         FontSubscript = false,
                         FontSuperscript = false
