@@ -210,7 +210,8 @@ namespace TELTATRO.Tests
 			Assert.Equal("0%", wrapper.GetTablesFormats(source)["Costs"][3][2]);
 			Assert.Empty(wrapper.GetTablesData(source));
 
-			// A table style's fonts keep their size where numbers are written with a decimal comma (NPOI writes no table style: it is added to the styles part).
+			// A table style's fonts keep their size where numbers are written with a decimal comma, and a bold struck-out font is
+			// a line-through decoration (NPOI writes no table style: it is added to the styles part).
 			var styled = new XSSFWorkbook();
 			styled.CreateSheet("Styled");
 			var styledUrl = Save(styled, "Styled.xlsx");
@@ -221,7 +222,7 @@ namespace TELTATRO.Tests
 					xml = reader.ReadToEnd();
 				zip.GetEntry("xl/styles.xml").Delete();
 				using (var writer = new StreamWriter(zip.CreateEntry("xl/styles.xml").Open()))
-					writer.Write(xml.Replace("</styleSheet>", "<dxfs count=\"1\"><dxf><font><b/></font></dxf></dxfs><tableStyles count=\"1\"><tableStyle name=\"Mine\" count=\"1\"><tableStyleElement type=\"headerRow\" dxfId=\"0\"/></tableStyle></tableStyles></styleSheet>"));
+					writer.Write(xml.Replace("</styleSheet>", "<dxfs count=\"1\"><dxf><font><b/><strike/></font></dxf></dxfs><tableStyles count=\"1\"><tableStyle name=\"Mine\" count=\"1\"><tableStyleElement type=\"headerRow\" dxfId=\"0\"/></tableStyle></tableStyles></styleSheet>"));
 			}
 			var culture = Thread.CurrentThread.CurrentCulture;
 			Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
@@ -230,6 +231,7 @@ namespace TELTATRO.Tests
 				var styles = Assert.Single(wrapper.GetTablesData(styledUrl)).StyleData;
 				Assert.Equal(11, styles[MsExcelInteropWrapper.TableStyleItemType.HeaderRow].Font.Size);
 				Assert.Equal(11, styles[MsExcelInteropWrapper.TableStyleItemType.WholeTable].Font.Size);
+				Assert.Equal("line-through", styles[MsExcelInteropWrapper.TableStyleItemType.HeaderRow].FontStyle.ToTableTextDecorationString());
 			}
 			finally
 			{

@@ -26,8 +26,9 @@ namespace TELTATRO.MsExcelKit
 
 			//text-decoration
 			mTextDecorationDict[FontStyle.Regular] = "normal";
-			mTextDecorationDict[FontStyle.Strikeout] = "strikethough";
+			mTextDecorationDict[FontStyle.Strikeout] = "line-through";
 			mTextDecorationDict[FontStyle.Underline] = "underline";
+			mTextDecorationDict[FontStyle.Underline | FontStyle.Strikeout] = "underline line-through";
 		}
 
 
@@ -78,6 +79,7 @@ namespace TELTATRO.MsExcelKit
 
 		public static string ToTableTextDecorationString(this FontStyle style)
 		{
+			style &= FontStyle.Underline | FontStyle.Strikeout;
 			if(mTextDecorationDict.ContainsKey(style))
 			{
 				return mTextDecorationDict[style];
