@@ -250,8 +250,10 @@ namespace TELTATRO.Tests
 			Assert.Empty(wrapper.GetTablesData(source));
 			Assert.Empty(wrapper.GetTablesFormats(source));
 			var xml = new Url(Path.Combine(mFolder, "Book.xml"));
+			wrapper.ExecContext = new ExecContext();
 			wrapper.SaveToXml(source, xml);
 			Assert.False(xml.DoesFileExist());
+			Assert.NotNull(wrapper.LastException);
 		}
 	}
 }

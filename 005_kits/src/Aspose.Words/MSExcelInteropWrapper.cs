@@ -528,8 +528,9 @@ namespace TELTATRO.MsExcelKit
 
                     wb.Close(false);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    ExecContext.LastException = ex;
                     wb.Close(false);
                 }
             }
@@ -604,8 +605,9 @@ namespace TELTATRO.MsExcelKit
                         if (chart != null) result.Add(chart.Name);
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    ExecContext.LastException = ex;
                 }
                 finally
                 {
@@ -712,8 +714,9 @@ namespace TELTATRO.MsExcelKit
 
                         closeWb();
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        ExecContext.LastException = ex;
                         closeWb();
                     }
                 }
@@ -745,8 +748,9 @@ namespace TELTATRO.MsExcelKit
 
                     wb.Close(false);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    ExecContext.LastException = ex;
                     wb?.Close(false);
                 }
             }
@@ -793,8 +797,9 @@ namespace TELTATRO.MsExcelKit
                         }
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    ExecContext.LastException = ex;
                     closeWb();
                 }
                 finally
@@ -832,8 +837,9 @@ namespace TELTATRO.MsExcelKit
 
                     wb.Close(false);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    ExecContext.LastException = ex;
                     wb?.Close(false);
                 }
             }

@@ -1000,9 +1000,9 @@ namespace TELTATRO.MsExcelKit
                         wb = new Workbook(sourceUrl.ToFileSystemPath());
                         wb.Save(targetUrl.ToFileSystemPath(), Aspose.Cells.SaveFormat.SpreadsheetML);
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
-                        // ignore
+                        ExecContext.LastException = ex;
                     }
                 }));
                 t.Start();
@@ -1088,8 +1088,9 @@ namespace TELTATRO.MsExcelKit
                 var wb = new Workbook(wbUrl.ToFileSystemPath());
                 td = AsposeTablesData.Create(wb);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                ExecContext.LastException = ex;
             }
             return td;
         }
@@ -1167,8 +1168,9 @@ namespace TELTATRO.MsExcelKit
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                ExecContext.LastException = ex;
             }
             return sd;
         }
