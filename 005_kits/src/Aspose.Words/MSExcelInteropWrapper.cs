@@ -214,9 +214,10 @@ namespace TELTATRO.MsExcelKit
 
             public static BorderData Create(Border border, MsExcelApplicationHandle mah)
             {
+                XlLineStyle lineStyle = XlLineStyle.xlLineStyleNone;
                 try
                 {
-                    int test = border.LineStyle;
+                    lineStyle = border.LineStyle is DBNull ? XlLineStyle.xlLineStyleNone : (XlLineStyle) border.LineStyle;
                 }
                 catch (COMException)
                 {
@@ -234,7 +235,6 @@ namespace TELTATRO.MsExcelKit
                     BorderWeight = BorderWeight.Thin
                 };
 
-                XlLineStyle lineStyle = border.LineStyle is DBNull ? XlLineStyle.xlLineStyleNone : (XlLineStyle) border.LineStyle;
                 var defaultColor = lineStyle == XlLineStyle.xlLineStyleNone ? -1 : 0;
 
                 try
@@ -365,9 +365,9 @@ namespace TELTATRO.MsExcelKit
 
             public static TableStyleData Create(TableStyle ts, MsExcelApplicationHandle mah)
             {
-                mah.References.Add(ts);
-
                 if (ts == null) return null;
+
+                mah.References.Add(ts);
 
                 var retval = new TableStyleData();
 
@@ -508,7 +508,7 @@ namespace TELTATRO.MsExcelKit
                                     var clipData = string.Empty;
                                     TELTATRO.AppKit.Application.Shared.PrimaryEditor.Invoke(new Action(() => clipData = Clipboard.GetText()));
 
-                                    if (!Clipboard.GetText().Contains("<mml:"))
+                                    if (!clipData.Contains("<mml:") || !clipData.Contains("</mml:math>"))
                                         continue;
 
                                     clipData = clipData.Substring(0, clipData.IndexOf("</mml:math>") + "</mml:math>".Length);
@@ -660,7 +660,7 @@ namespace TELTATRO.MsExcelKit
                             var tempUrl = Url.GenerateTemporary(bmpFilePath);
                             chart.Export(tempUrl.ToFileSystemPath(), bmpFilePath, false);
 
-                            string sheetName = sheet == null ? chart.Parent.Name : sheet.Name;
+                            string sheetName = sheet == null ? chart.Name : sheet.Name;
 
                             if (tempUrl.DoesFileExist() && FileSystem.Shared.GetByteSize(tempUrl) > 0)
                             {
