@@ -380,6 +380,10 @@ namespace TELTATRO.MsExcelKit
             foreach (Worksheet ws in CurrentWorkBook.Worksheets)
             {
                 var rang = ws.Cells.MaxDisplayRange;
+                if (rang == null)
+                {
+                    continue;
+                }
                 CurrentWorkBook.Worksheets[0].Cells.CreateRange(rang.FirstRow + pos, rang.FirstColumn, rang.RowCount, rang.ColumnCount).Copy(rang);
                 pos += rang.RowCount + 1;
             }
@@ -1136,6 +1140,7 @@ namespace TELTATRO.MsExcelKit
                                 if (bmp != null)
                                 {
                                     bmp.Save(url.ToFileSystemPath(), iFormat);
+                                    bmp.Dispose();
                                 }
                             }
                             if (shape is TextBox)
@@ -1146,6 +1151,7 @@ namespace TELTATRO.MsExcelKit
                                     var bmp = shape.ToImage(new ImageOrPrintOptions() {ImageFormat = System.Drawing.Imaging.ImageFormat.Tiff});
                                     url = new Url(url.ToBaseUrl(), url.GetFileNameAndExtension().Replace(fmt, "png"));
                                     bmp.Save(url.ToFileSystemPath(), System.Drawing.Imaging.ImageFormat.Png);
+                                    bmp.Dispose();
                                     format = ShapeStorageTypes.Png;
                                 }
                             }
