@@ -105,6 +105,20 @@ namespace TELTATRO.Tests
 		}
 
 		[Fact]
+		public void TopicTitlesAreReadInTheEncodingTheTopicDeclares()
+		{
+			var latin = Encoding.GetEncoding("windows-1252");
+			File.WriteAllText(Path.Combine(mFolder, "Cafe.htm"), "<?xml version=\"1.0\" encoding=\"windows-1252\"?><html><head><title>Café</title></head></html>", latin);
+			File.WriteAllText(Path.Combine(mFolder, "Menu.htm"), "<html><head><meta charset=\"windows-1252\"></head><body><h1>Menü</h1><p>Soup<br></body></html>", latin);
+			var xhtml = new TELTATRO.HtmlKit.HtmlDocument();
+			xhtml.Load(new Url(Path.Combine(mFolder, "Cafe.htm")));
+			Assert.Equal("Café", xhtml.GetTitle());
+			var html = new TELTATRO.HtmlKit.HtmlDocument();
+			html.Load(new Url(Path.Combine(mFolder, "Menu.htm")));
+			Assert.Equal("Menü", html.GetTitle());
+		}
+
+		[Fact]
 		public void CsvFileQuotesEveryValueAndDoublesQuotes()
 		{
 			var data = CSVFile.Create(new[] { "Title", "Body" });

@@ -29,12 +29,19 @@ namespace TELTATRO.HtmlKit
 			var document = new XmlDocument { XmlResolver = null };
 			try
 			{
-				using (var reader = encoding == null ? new StreamReader(file.ToFileSystemPath(), true) : new StreamReader(file.ToFileSystemPath(), encoding))
-					document.Load(reader);
+				if (encoding == null)
+					using (var stream = File.OpenRead(file.ToFileSystemPath()))
+						document.Load(stream);
+				else
+					using (var reader = new StreamReader(file.ToFileSystemPath(), encoding))
+						document.Load(reader);
 			}
 			catch (XmlException)
 			{
 				var html = new HtmlAgilityPack.HtmlDocument { OptionOutputAsXml = true, OptionFixNestedTags = true };
+				if (encoding == null)
+					using (var stream = File.OpenRead(file.ToFileSystemPath()))
+						encoding = html.DetectEncoding(stream, true);
 				html.Load(file.ToFileSystemPath(), encoding ?? Encoding.UTF8);
 				document.LoadXml(html.DocumentNode.OuterHtml);
 			}
