@@ -238,12 +238,16 @@ namespace TELTATRO.CoreKit
 		{
 			try
 			{
+				string root = targetFolder.ToFileSystemPath();
+				var existing = folderMode == FolderCopy.Skip && Directory.Exists(root) ? Directory.GetDirectories(root, "*", SearchOption.AllDirectories).Select(Path.GetFullPath).ToArray() : new string[0];
 				foreach (Url file in CollectFiles(sourceFolder, patterns, op))
 				{
 					IUrl target = file.ToRelative(sourceFolder).ToAbsolute(targetFolder);
 					if (exclusions != null && exclusions.Contains(file.ToRelative(sourceFolder).ToString()))
 						continue;
 					string path = target.ToFileSystemPath();
+					if (existing.Contains(Path.GetFullPath(Path.GetDirectoryName(path))))
+						continue;
 					if (File.Exists(path))
 					{
 						if (fileMode == FileCopy.Skip)
