@@ -426,7 +426,7 @@ namespace TELTATRO.FileBrowserKit
 				return;
 			try
 			{
-				Process.Start(new ProcessStartInfo(node.Url.ToFileSystemPath()) { UseShellExecute = true });
+				Process.Start(new ProcessStartInfo(node.Url.ToFileSystemPath()) { UseShellExecute = true })?.Dispose();
 			}
 			catch (Exception e)
 			{
