@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
+using System.Threading;
 using System.Text.RegularExpressions;
 using System.Xml;
 using NPOI.SS.UserModel;
@@ -127,6 +130,31 @@ namespace TELTATRO.Tests
 		}
 
 		[Fact]
+		public void ChosenColumnsGiveEachTargetItsOwnSourcesNumber()
+		{
+			var wb = new XSSFWorkbook();
+			var sheet = wb.CreateSheet("Terms");
+			var house = sheet.CreateRow(0).CreateCell(0);
+			house.SetCellValue("House");
+			sheet.GetRow(0).CreateCell(1).SetCellValue("Haus");
+			var comment = sheet.CreateDrawingPatriarch().CreateCellComment(new XSSFClientAnchor(0, 0, 0, 0, 2, 0, 4, 3));
+			comment.String = new XSSFRichTextString("A noun");
+			house.CellComment = comment;
+			sheet.CreateRow(1).CreateCell(1).SetCellValue("Auto");
+			var filters = Filters(true, false);
+			filters["Direction"] = MsExcelWrapper.GetStringForCellDirection(CellDirection.ColumnChoice);
+			filters["sourceColumn"] = "A";
+			filters["targetColumn"] = "B";
+
+			var wrapper = new MsExcelWrapper(filters);
+			wrapper.OpenWorkbook(Save(wb, "Terms.xlsx"));
+			Assert.Equal(new[] { "cell: House", "comment: A noun", "cell: Terms" }, Units(wrapper).Select(u => Regex.Replace(u, "<[^>]+>", string.Empty)));
+			var cells = wrapper.CurrentWorkBook.Worksheets[0].Cells;
+			Assert.Equal("1", cells[0, 1].StringValue);
+			Assert.Equal("Auto", cells[1, 1].StringValue);
+		}
+
+		[Fact]
 		public void SpreadsheetMLHoldsWhatTheImporterReads()
 		{
 			var wb = new XSSFWorkbook();
@@ -181,6 +209,34 @@ namespace TELTATRO.Tests
 			Assert.Equal(new[] { "Costs", "Notes" }, wrapper.GetWorksheetNames(source));
 			Assert.Equal("0%", wrapper.GetTablesFormats(source)["Costs"][3][2]);
 			Assert.Empty(wrapper.GetTablesData(source));
+
+			// A table style's fonts keep their size where numbers are written with a decimal comma, and a bold struck-out font is
+			// a line-through decoration (NPOI writes no table style: it is added to the styles part).
+			var styled = new XSSFWorkbook();
+			styled.CreateSheet("Styled");
+			var styledUrl = Save(styled, "Styled.xlsx");
+			using (var zip = ZipFile.Open(styledUrl.ToFileSystemPath(), ZipArchiveMode.Update))
+			{
+				string xml;
+				using (var reader = new StreamReader(zip.GetEntry("xl/styles.xml").Open()))
+					xml = reader.ReadToEnd();
+				zip.GetEntry("xl/styles.xml").Delete();
+				using (var writer = new StreamWriter(zip.CreateEntry("xl/styles.xml").Open()))
+					writer.Write(xml.Replace("</styleSheet>", "<dxfs count=\"1\"><dxf><font><b/><strike/></font></dxf></dxfs><tableStyles count=\"1\"><tableStyle name=\"Mine\" count=\"1\"><tableStyleElement type=\"headerRow\" dxfId=\"0\"/></tableStyle></tableStyles></styleSheet>"));
+			}
+			var culture = Thread.CurrentThread.CurrentCulture;
+			Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+			try
+			{
+				var styles = Assert.Single(wrapper.GetTablesData(styledUrl)).StyleData;
+				Assert.Equal(11, styles[MsExcelInteropWrapper.TableStyleItemType.HeaderRow].Font.Size);
+				Assert.Equal(11, styles[MsExcelInteropWrapper.TableStyleItemType.WholeTable].Font.Size);
+				Assert.Equal("line-through", styles[MsExcelInteropWrapper.TableStyleItemType.HeaderRow].FontStyle.ToTableTextDecorationString());
+			}
+			finally
+			{
+				Thread.CurrentThread.CurrentCulture = culture;
+			}
 		}
 
 		[Fact]
@@ -194,8 +250,10 @@ namespace TELTATRO.Tests
 			Assert.Empty(wrapper.GetTablesData(source));
 			Assert.Empty(wrapper.GetTablesFormats(source));
 			var xml = new Url(Path.Combine(mFolder, "Book.xml"));
+			wrapper.ExecContext = new ExecContext();
 			wrapper.SaveToXml(source, xml);
 			Assert.False(xml.DoesFileExist());
+			Assert.NotNull(wrapper.LastException);
 		}
 	}
 }

@@ -214,9 +214,10 @@ namespace TELTATRO.MsExcelKit
 
             public static BorderData Create(Border border, MsExcelApplicationHandle mah)
             {
+                XlLineStyle lineStyle = XlLineStyle.xlLineStyleNone;
                 try
                 {
-                    int test = border.LineStyle;
+                    lineStyle = border.LineStyle is DBNull ? XlLineStyle.xlLineStyleNone : (XlLineStyle) border.LineStyle;
                 }
                 catch (COMException)
                 {
@@ -234,7 +235,6 @@ namespace TELTATRO.MsExcelKit
                     BorderWeight = BorderWeight.Thin
                 };
 
-                XlLineStyle lineStyle = border.LineStyle is DBNull ? XlLineStyle.xlLineStyleNone : (XlLineStyle) border.LineStyle;
                 var defaultColor = lineStyle == XlLineStyle.xlLineStyleNone ? -1 : 0;
 
                 try
@@ -337,7 +337,7 @@ namespace TELTATRO.MsExcelKit
                     if (!(tse.Font.Underline is DBNull) && tse.Font.Underline != XlUnderlineStyle.xlUnderlineStyleNone)
                         fontStyle |= FontStyle.Underline;
 
-                    tseClassData.Font = !(tse.Font.Name is DBNull) ? converter.ConvertFromInvariantString($"{tse.Font.Name}, {tse.Font.Size:F1}pt") as Font : converter.ConvertFromInvariantString($"{(tse.Application as Microsoft.Office.Interop.Excel.Application).StandardFont}, {(tse.Application as Microsoft.Office.Interop.Excel.Application).StandardFontSize:F1}pt") as Font;
+                    tseClassData.Font = !(tse.Font.Name is DBNull) ? converter.ConvertFromInvariantString(FormattableString.Invariant($"{tse.Font.Name}, {tse.Font.Size:F1}pt")) as Font : converter.ConvertFromInvariantString(FormattableString.Invariant($"{(tse.Application as Microsoft.Office.Interop.Excel.Application).StandardFont}, {(tse.Application as Microsoft.Office.Interop.Excel.Application).StandardFontSize:F1}pt")) as Font;
                     tseClassData.FontColor = tse.Font.Color is DBNull ? Color.Transparent : ((double) tse.Font.Color).ToABGRColor(0);
                     tseClassData.FontSuperscript = tse.Font.Superscript is DBNull ? (bool?) false : tse.Font.Superscript;
                     tseClassData.FontSubscript = tse.Font.Subscript is DBNull ? (bool?) false : tse.Font.Subscript;
@@ -345,7 +345,7 @@ namespace TELTATRO.MsExcelKit
                 }
                 catch (Exception)
                 {
-                    tseClassData.Font = converter.ConvertFromInvariantString($"{(tse.Application as Microsoft.Office.Interop.Excel.Application).StandardFont}, {(tse.Application as Microsoft.Office.Interop.Excel.Application).StandardFontSize:F1}pt") as Font;
+                    tseClassData.Font = converter.ConvertFromInvariantString(FormattableString.Invariant($"{(tse.Application as Microsoft.Office.Interop.Excel.Application).StandardFont}, {(tse.Application as Microsoft.Office.Interop.Excel.Application).StandardFontSize:F1}pt")) as Font;
                     tseClassData.FontColor = Color.Transparent;
                     tseClassData.FontSuperscript = false;
                     tseClassData.FontSubscript = false;
@@ -365,9 +365,9 @@ namespace TELTATRO.MsExcelKit
 
             public static TableStyleData Create(TableStyle ts, MsExcelApplicationHandle mah)
             {
-                mah.References.Add(ts);
-
                 if (ts == null) return null;
+
+                mah.References.Add(ts);
 
                 var retval = new TableStyleData();
 
@@ -508,7 +508,7 @@ namespace TELTATRO.MsExcelKit
                                     var clipData = string.Empty;
                                     TELTATRO.AppKit.Application.Shared.PrimaryEditor.Invoke(new Action(() => clipData = Clipboard.GetText()));
 
-                                    if (!Clipboard.GetText().Contains("<mml:"))
+                                    if (!clipData.Contains("<mml:") || !clipData.Contains("</mml:math>"))
                                         continue;
 
                                     clipData = clipData.Substring(0, clipData.IndexOf("</mml:math>") + "</mml:math>".Length);
@@ -528,8 +528,9 @@ namespace TELTATRO.MsExcelKit
 
                     wb.Close(false);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    ExecContext.LastException = ex;
                     wb.Close(false);
                 }
             }
@@ -604,8 +605,9 @@ namespace TELTATRO.MsExcelKit
                         if (chart != null) result.Add(chart.Name);
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    ExecContext.LastException = ex;
                 }
                 finally
                 {
@@ -658,7 +660,7 @@ namespace TELTATRO.MsExcelKit
                             var tempUrl = Url.GenerateTemporary(bmpFilePath);
                             chart.Export(tempUrl.ToFileSystemPath(), bmpFilePath, false);
 
-                            string sheetName = sheet == null ? chart.Parent.Name : sheet.Name;
+                            string sheetName = sheet == null ? chart.Name : sheet.Name;
 
                             if (tempUrl.DoesFileExist() && FileSystem.Shared.GetByteSize(tempUrl) > 0)
                             {
@@ -712,8 +714,9 @@ namespace TELTATRO.MsExcelKit
 
                         closeWb();
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        ExecContext.LastException = ex;
                         closeWb();
                     }
                 }
@@ -745,8 +748,9 @@ namespace TELTATRO.MsExcelKit
 
                     wb.Close(false);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    ExecContext.LastException = ex;
                     wb?.Close(false);
                 }
             }
@@ -793,8 +797,9 @@ namespace TELTATRO.MsExcelKit
                         }
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    ExecContext.LastException = ex;
                     closeWb();
                 }
                 finally
@@ -832,8 +837,9 @@ namespace TELTATRO.MsExcelKit
 
                     wb.Close(false);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    ExecContext.LastException = ex;
                     wb?.Close(false);
                 }
             }

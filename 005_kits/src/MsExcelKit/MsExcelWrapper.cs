@@ -135,7 +135,7 @@ namespace TELTATRO.MsExcelKit
                 {
                     fs |= FontStyle.Underline;
                 }   
-                tsid.Font = (Font)(fc.ConvertFromInvariantString(string.Format("{0}, {1:F1}pt", s.Font.Name, s.Font.Size)));
+                tsid.Font = (Font)(fc.ConvertFromInvariantString(string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}, {1:F1}pt", s.Font.Name, s.Font.Size)));
                 tsid.FontColor = s.Font.Color;
                 tsid.FontStyle = fs;
                 tsid.FontSuperscript = s.Font.IsSuperscript;
@@ -178,7 +178,7 @@ namespace TELTATRO.MsExcelKit
                         Pattern = PatternType.PatternNone,
                         PatternColor = Color.White,
                         Borders = AsposeBordersData.Default,
-                        Font = (Font)fc.ConvertFromInvariantString(string.Format("{0}, {1:F1}pt", f.Name, f.Size)),
+                        Font = (Font)fc.ConvertFromInvariantString(string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}, {1:F1}pt", f.Name, f.Size)),
                         FontColor = Color.Black,
                         FontSubscript = false,
                         FontSuperscript = false
@@ -380,6 +380,10 @@ namespace TELTATRO.MsExcelKit
             foreach (Worksheet ws in CurrentWorkBook.Worksheets)
             {
                 var rang = ws.Cells.MaxDisplayRange;
+                if (rang == null)
+                {
+                    continue;
+                }
                 CurrentWorkBook.Worksheets[0].Cells.CreateRange(rang.FirstRow + pos, rang.FirstColumn, rang.RowCount, rang.ColumnCount).Copy(rang);
                 pos += rang.RowCount + 1;
             }
@@ -715,7 +719,8 @@ namespace TELTATRO.MsExcelKit
         {
             for (int row = 0; row <= ws.Cells.MaxDataRow; row++)
             {
-                bool sourceIsEmpty = false;
+                bool sourceIsEmpty = true;
+                int sourceUnit = 0;
                 for (int doughnut = 0; doughnut < 2; doughnut++)
                 {
                     bool sourceBool = doughnut == 0;
@@ -751,10 +756,12 @@ namespace TELTATRO.MsExcelKit
                                     continue;
                                 }
                                 results.Add(create(tu, "cell", results.Count));
+                                sourceIsEmpty = false;
+                                sourceUnit = results.Count;
                             }
                             else if (!sourceBool && (restore || !sourceIsEmpty))
                             {
-                                AssignSpecificCell(sci, ws, replace(restore ? sci.StringValue : results.Count.ToString()));
+                                AssignSpecificCell(sci, ws, replace(restore ? sci.StringValue : sourceUnit.ToString()));
                                 var sciSource = ws.Cells[row, ExcelTermMappingDialog.GetColNumberFromName(mFilterSettings["sourceColumn"]) - 1];
                                 sci.SetStyle(sciSource.GetStyle());
                             }
@@ -769,7 +776,7 @@ namespace TELTATRO.MsExcelKit
                             {
                                 if (restore || !sourceIsEmpty)
                                 {
-                                    AssignSpecificCell(sci, ws, replace(restore ? sci.StringValue : results.Count.ToString()));
+                                    AssignSpecificCell(sci, ws, replace(restore ? sci.StringValue : sourceUnit.ToString()));
                                 }
                             }
                         }
@@ -997,9 +1004,9 @@ namespace TELTATRO.MsExcelKit
                         wb = new Workbook(sourceUrl.ToFileSystemPath());
                         wb.Save(targetUrl.ToFileSystemPath(), Aspose.Cells.SaveFormat.SpreadsheetML);
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
-                        // ignore
+                        ExecContext.LastException = ex;
                     }
                 }));
                 t.Start();
@@ -1085,8 +1092,9 @@ namespace TELTATRO.MsExcelKit
                 var wb = new Workbook(wbUrl.ToFileSystemPath());
                 td = AsposeTablesData.Create(wb);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                ExecContext.LastException = ex;
             }
             return td;
         }
@@ -1132,6 +1140,7 @@ namespace TELTATRO.MsExcelKit
                                 if (bmp != null)
                                 {
                                     bmp.Save(url.ToFileSystemPath(), iFormat);
+                                    bmp.Dispose();
                                 }
                             }
                             if (shape is TextBox)
@@ -1142,6 +1151,7 @@ namespace TELTATRO.MsExcelKit
                                     var bmp = shape.ToImage(new ImageOrPrintOptions() {ImageFormat = System.Drawing.Imaging.ImageFormat.Tiff});
                                     url = new Url(url.ToBaseUrl(), url.GetFileNameAndExtension().Replace(fmt, "png"));
                                     bmp.Save(url.ToFileSystemPath(), System.Drawing.Imaging.ImageFormat.Png);
+                                    bmp.Dispose();
                                     format = ShapeStorageTypes.Png;
                                 }
                             }
@@ -1164,8 +1174,9 @@ namespace TELTATRO.MsExcelKit
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                ExecContext.LastException = ex;
             }
             return sd;
         }
