@@ -202,12 +202,17 @@ namespace TELTATRO.Tests
 			var style = wb.CreateCellStyle();
 			style.DataFormat = wb.CreateDataFormat().GetFormat("0%");
 			cell.CellStyle = style;
+			var fraction = cell.Row.CreateCell(2);
+			fraction.SetCellValue(0.7);
+			fraction.CellStyle = wb.CreateCellStyle();
+			fraction.CellStyle.DataFormat = wb.CreateDataFormat().GetFormat("# ??/??");
 			wb.CreateSheet("Notes");
 			var source = Save(wb, "Costs.xlsx");
 
 			var wrapper = (MsExcelInteropWrapper)ComponentLoader.TryLoadMsExcelWrapper(true);
 			Assert.Equal(new[] { "Costs", "Notes" }, wrapper.GetWorksheetNames(source));
 			Assert.Equal("0%", wrapper.GetTablesFormats(source)["Costs"][3][2]);
+			Assert.Equal("# ??/??", wrapper.GetTablesFormats(source)["Costs"][3][3]);
 			Assert.Empty(wrapper.GetTablesData(source));
 
 			// A table style's fonts keep their size where numbers are written with a decimal comma, and a bold struck-out font is

@@ -23,6 +23,9 @@ namespace Microsoft.Office.Interop.Excel
 
 		/// <summary>The size of the standard font, in points.</summary>
 		double StandardFontSize { get; }
+
+		/// <summary>Ends Excel.</summary>
+		void Quit();
 	}
 
 	/// <summary>
@@ -51,6 +54,8 @@ namespace Microsoft.Office.Interop.Excel
 		string Application.StandardFont => throw NotRegistered();
 
 		double Application.StandardFontSize => throw NotRegistered();
+
+		void Application.Quit() => throw NotRegistered();
 
 		/// <summary>The exception the runtime raises when the COM class factory cannot be found.</summary>
 		private static COMException NotRegistered()

@@ -172,6 +172,7 @@ namespace TELTATRO.MsExcelKit
 
             public void Dispose()
             {
+                mApplication?.Quit();
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
 

@@ -1054,7 +1054,7 @@ namespace TELTATRO.MsExcelKit
             new StandardDatetimeMapEntry {Index = 10, Type = "Percentage", Format = "0.00%"},
             new StandardDatetimeMapEntry {Index = 11, Type = "Scientific", Format = "0.00E+00"},
             new StandardDatetimeMapEntry {Index = 12, Type = "Fraction", Format = "# ?/?"},
-            new StandardDatetimeMapEntry {Index = 13, Type = "Fraction", Format = "#\u00A0/"},
+            new StandardDatetimeMapEntry {Index = 13, Type = "Fraction", Format = "# ??/??"},
             new StandardDatetimeMapEntry {Index = 14, Type = "Date", Format = "m/d/yy"},
             new StandardDatetimeMapEntry {Index = 15, Type = "Date", Format = "d-mmm-yy"},
             new StandardDatetimeMapEntry {Index = 16, Type = "Date", Format = "d-mmm"},
