@@ -50,7 +50,7 @@ namespace TELTATRO.Tests
 		{
 			string install = Write("Content/Install.htm", Topic("Install", "<meta name=\"description\" content=\"How to install\" />", "<p>See <a href=\"Big.htm#top\">the reference</a>.</p>"));
 			string big = Write("Content/Big.htm", Topic("Reference", "", "<p>" + new string('x', UpsertArchive._MAX_FIELD_SIZE) + "</p>"));
-			string broken = Write("Content/Broken.htm", "<html><head><title>Broken</title></head><body><p>one<br>two</p></body></html>");
+			string broken = Write("Content/Broken.htm", "<!DOCTYPE html><html><head><title>Broken</title></head><body><p>one<br>two</p></body></html>");
 			string zip = Path.Combine(mFolder, "upsert.zip");
 
 			var archive = UpsertArchive.Create(zip);
@@ -79,6 +79,7 @@ namespace TELTATRO.Tests
 			Assert.Equal(new object[] { 1, 1, 0 }, new[] { record["IsVisibleInPkb"], record["IsVisibleInCsp"], record["IsVisibleInPrm"] });
 			Assert.Equal(1, archive.RecordsInserted);
 			Assert.Equal(new object[] { big, broken }, archive.EjectionMapList.Select(e => e["Path"]));
+			Assert.Equal("Broken", archive.EjectionMapList[1]["Title"]);
 			var page = File.ReadAllBytes(broken);
 			var inline = new MemoryStream();
 			inline.Write(page, 0, page.Length);

@@ -43,7 +43,12 @@ namespace TELTATRO.HtmlKit
 					using (var stream = File.OpenRead(file.ToFileSystemPath()))
 						encoding = html.DetectEncoding(stream, true);
 				html.Load(file.ToFileSystemPath(), encoding ?? Encoding.UTF8);
-				document.LoadXml(html.DocumentNode.OuterHtml);
+				// The html element alone (HtmlAgilityPack wraps it in a span beside a doctype), with its title as plain text
+				// (HtmlAgilityPack writes a title's text as CDATA between script comments).
+				document.LoadXml((html.DocumentNode.SelectSingleNode("/html") ?? html.DocumentNode).OuterHtml);
+				XmlNode title = document.SelectSingleNode("/html/head/title");
+				if (title != null)
+					title.InnerText = HtmlAgilityPack.HtmlEntity.DeEntitize(html.DocumentNode.SelectSingleNode("/html/head/title").InnerText);
 			}
 			if (document.DocumentElement != null && document.DocumentElement.NamespaceURI.Length > 0)
 			{
