@@ -324,7 +324,7 @@ namespace TELTATRO.SalesforceKit
 
         public string GetMimeType(string rel)
         {
-            return MimeMapping.GetMimeMapping(rel);
+            return MimeMapping.GetMimeMapping(GetAbsolutePath(rel));
         }
 
         public bool Exists(string rel)
