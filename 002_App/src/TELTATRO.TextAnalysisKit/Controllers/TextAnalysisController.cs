@@ -219,7 +219,7 @@ namespace TELTATRO.TextAnalysisKit.Controllers
 					}
 					catch
 					{
-						textAnalysis.LengthCompareStatisticallySignificant = CompareTextAnalysis.LengthCompareStatisticallySignificant = false;
+						textAnalysis.LengthCompareStatisticallySignificant = compareTextAnalysis.LengthCompareStatisticallySignificant = false;
 					}
 				}
 				else
