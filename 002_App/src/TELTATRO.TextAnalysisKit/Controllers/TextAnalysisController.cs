@@ -294,7 +294,7 @@ namespace TELTATRO.TextAnalysisKit.Controllers
 				return 0;
 			}
 
-			return Math.Round(206.835 - 1.015 * ((double)words / (double)sentences) - 84.6 * ((double)syllables / (double)words), 1);
+			return Math.Round(206.835 - 1.015 * ((double)words / sentences) - 84.6 * ((double)syllables / words), 1);
 		}
 
 		private double GetReadingLevelScore(int words, int sentences, int syllables)
@@ -304,7 +304,7 @@ namespace TELTATRO.TextAnalysisKit.Controllers
 				return 0;
 			}
 
-			return Math.Round(0.39 * ((double)words / (double)sentences) + 11.8 * ((double)syllables / (double)words) - 15.59, 1);
+			return Math.Round(0.39 * ((double)words / sentences) + 11.8 * ((double)syllables / words) - 15.59, 1);
 		}
 
 		private List<Tuple<string, string>> GetFileText(Url file)
