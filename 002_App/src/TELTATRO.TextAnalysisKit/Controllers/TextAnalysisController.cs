@@ -528,7 +528,7 @@ namespace TELTATRO.TextAnalysisKit.Controllers
 
 		private bool IgnoredNodeStyleOrCondition(XmlNode node, CssComputedStylesheet stylesheet)
 		{
-			string nodevalue = XmlNodeWrapper.GetAttributeString(node, "class", string.Empty);
+			string className = XmlNodeWrapper.GetAttributeString(node, "class", string.Empty);
 			string id = XmlNodeWrapper.GetAttributeString(node, "id");
 
 			//Get Conditions For Node
@@ -547,13 +547,13 @@ namespace TELTATRO.TextAnalysisKit.Controllers
 
 			if (IgnoredStyles.Contains(id) ||
 				IgnoredStyles.Contains(node.Name) ||
-				(!string.IsNullOrEmpty(nodevalue) && (IgnoredStyles.Contains(nodevalue) || IgnoredStyles.Contains($"{node.Name}.{nodevalue}"))))
+				(!string.IsNullOrEmpty(className) && (IgnoredStyles.Contains(className) || IgnoredStyles.Contains($"{node.Name}.{className}"))))
 			{
 				return true;
 			}
-			nodevalue = XmlNodeWrapper.GetAttributeString(node, "xhtml:class", string.Empty);
+			className = XmlNodeWrapper.GetAttributeString(node, "xhtml:class", string.Empty);
 			if (IgnoredStyles.Contains(node.Name) ||
-				(!string.IsNullOrEmpty(nodevalue) && (IgnoredStyles.Contains(nodevalue) || IgnoredStyles.Contains($"{node.Name.Replace("xhtml:", string.Empty)}.{nodevalue}"))))
+				(!string.IsNullOrEmpty(className) && (IgnoredStyles.Contains(className) || IgnoredStyles.Contains($"{node.Name.Replace("xhtml:", string.Empty)}.{className}"))))
 			{
 				return true;
 			}
