@@ -219,7 +219,7 @@ namespace TELTATRO.TextAnalysisKit.Controllers
 					}
 					catch
 					{
-						textAnalysis.LengthCompareStatisticallySignificant = CompareTextAnalysis.LengthCompareStatisticallySignificant = false;
+						textAnalysis.LengthCompareStatisticallySignificant = compareTextAnalysis.LengthCompareStatisticallySignificant = false;
 					}
 				}
 				else
@@ -294,7 +294,7 @@ namespace TELTATRO.TextAnalysisKit.Controllers
 				return 0;
 			}
 
-			return Math.Round(206.835 - 1.015 * ((double)words / (double)sentences) - 84.6 * ((double)syllables / (double)words), 1);
+			return Math.Round(206.835 - 1.015 * ((double)words / sentences) - 84.6 * ((double)syllables / words), 1);
 		}
 
 		private double GetReadingLevelScore(int words, int sentences, int syllables)
@@ -304,7 +304,7 @@ namespace TELTATRO.TextAnalysisKit.Controllers
 				return 0;
 			}
 
-			return Math.Round(0.39 * ((double)words / (double)sentences) + 11.8 * ((double)syllables / (double)words) - 15.59, 1);
+			return Math.Round(0.39 * ((double)words / sentences) + 11.8 * ((double)syllables / words) - 15.59, 1);
 		}
 
 		private List<Tuple<string, string>> GetFileText(Url file)
@@ -528,7 +528,7 @@ namespace TELTATRO.TextAnalysisKit.Controllers
 
 		private bool IgnoredNodeStyleOrCondition(XmlNode node, CssComputedStylesheet stylesheet)
 		{
-			string nodevalue = XmlNodeWrapper.GetAttributeString(node, "class", string.Empty);
+			string className = XmlNodeWrapper.GetAttributeString(node, "class", string.Empty);
 			string id = XmlNodeWrapper.GetAttributeString(node, "id");
 
 			//Get Conditions For Node
@@ -547,13 +547,13 @@ namespace TELTATRO.TextAnalysisKit.Controllers
 
 			if (IgnoredStyles.Contains(id) ||
 				IgnoredStyles.Contains(node.Name) ||
-				(!string.IsNullOrEmpty(nodevalue) && (IgnoredStyles.Contains(nodevalue) || IgnoredStyles.Contains($"{node.Name}.{nodevalue}"))))
+				(!string.IsNullOrEmpty(className) && (IgnoredStyles.Contains(className) || IgnoredStyles.Contains($"{node.Name}.{className}"))))
 			{
 				return true;
 			}
-			nodevalue = XmlNodeWrapper.GetAttributeString(node, "xhtml:class", string.Empty);
+			className = XmlNodeWrapper.GetAttributeString(node, "xhtml:class", string.Empty);
 			if (IgnoredStyles.Contains(node.Name) ||
-				(!string.IsNullOrEmpty(nodevalue) && (IgnoredStyles.Contains(nodevalue) || IgnoredStyles.Contains($"{node.Name.Replace("xhtml:", string.Empty)}.{nodevalue}"))))
+				(!string.IsNullOrEmpty(className) && (IgnoredStyles.Contains(className) || IgnoredStyles.Contains($"{node.Name.Replace("xhtml:", string.Empty)}.{className}"))))
 			{
 				return true;
 			}
