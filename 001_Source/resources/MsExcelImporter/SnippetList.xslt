@@ -1,6 +1,6 @@
 <?xml version="1.0" encoding="utf-8"?>
 <!--
-	MS Excel importer, snippet mode with "Create a topic with snippets": the workbook's master topic (MsExcelImporting.Import, after
+	MS Excel importer, snippet mode with "Create a topic with snippets": the workbook's master topic (MsExcelImporter.Import, after
 	Workbook.xslt). Input: the workbook. urn:importer = the MsExcelImporter (CurrentTopicUrl = this topic, CurrentStyleUrl = the
 	workbook CSS), urn:common = its CommonTableFunctions.
 	Output: a topic with the workbook's title and one MadCap:snippetBlock per snippet written for the workbook, in order (every chunk of
