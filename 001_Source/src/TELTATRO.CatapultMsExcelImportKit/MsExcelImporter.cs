@@ -222,7 +222,7 @@ namespace TELTATRO.CatapultMsExcelImportKit
 				doc.LoadXml("<TableStyle><ColumnStyles/><BodyStyles/><HeadStyles/><FootStyles/></TableStyle>");
 				table.Load(doc);
 
-				var temp = new Dictionary<MsExcelInteropWrapper.TableStyleItemType, Tuple<XmlNode, Dictionary<string, string>>>();
+				var itemStyles = new Dictionary<MsExcelInteropWrapper.TableStyleItemType, Tuple<XmlNode, Dictionary<string, string>>>();
 				Dictionary<MsExcelInteropWrapper.TableStyleItemType, string> names = new Dictionary<MsExcelInteropWrapper.TableStyleItemType, string>();
 				Dictionary<MsExcelInteropWrapper.TableStyleItemType, string> ids = new Dictionary<MsExcelInteropWrapper.TableStyleItemType, string>();
 				names[MsExcelInteropWrapper.TableStyleItemType.WholeTable] = d.Name;
@@ -266,15 +266,15 @@ namespace TELTATRO.CatapultMsExcelImportKit
 						root = table.BodyStyles;
 					}
 
-					if (!temp.ContainsKey(t))
+					if (!itemStyles.ContainsKey(t))
 					{
-						temp[t] = new Tuple<XmlNode, Dictionary<string, string>>(root, new Dictionary<string, string>());
+						itemStyles[t] = new Tuple<XmlNode, Dictionary<string, string>>(root, new Dictionary<string, string>());
 					}
 
-					temp[t].Item2["Name"] = names[t];
+					itemStyles[t].Item2["Name"] = names[t];
 					if (ids.ContainsKey(t))
 					{
-						temp[t].Item2["Id"] = ids[t];
+						itemStyles[t].Item2["Id"] = ids[t];
 					}
 
 					// Start bamming out some data...
@@ -297,50 +297,50 @@ namespace TELTATRO.CatapultMsExcelImportKit
 						{
 							if (Color.Transparent != data.Color)
 							{
-								temp[t].Item2["BackgroundColor"] = string.Format("#{0:X6}", data.Color.ToArgb() & 0xFFFFFF);
+								itemStyles[t].Item2["BackgroundColor"] = string.Format("#{0:X6}", data.Color.ToArgb() & 0xFFFFFF);
 							}
 							else if (Color.Transparent != whole)
 							{
-								temp[t].Item2["BackgroundColor"] = string.Format("#{0:X6}", whole.ToArgb() & 0xFFFFFF);
+								itemStyles[t].Item2["BackgroundColor"] = string.Format("#{0:X6}", whole.ToArgb() & 0xFFFFFF);
 							}
 						}
 
-						if (t != MsExcelInteropWrapper.TableStyleItemType.WholeTable) { temp[t].Item2["Span"] = "1"; }
+						if (t != MsExcelInteropWrapper.TableStyleItemType.WholeTable) { itemStyles[t].Item2["Span"] = "1"; }
 
 						if (data.Font != null)
 						{
 							if (Color.Transparent != data.FontColor)
 							{
-								temp[t].Item2["Color"] = string.Format("#{0:X6}", data.FontColor.ToArgb() & 0xFFFFFF);
+								itemStyles[t].Item2["Color"] = string.Format("#{0:X6}", data.FontColor.ToArgb() & 0xFFFFFF);
 							}
 							else if (Color.Transparent != fcolor)
 							{
-								temp[t].Item2["Color"] = string.Format("#{0:X6}", fcolor.ToArgb() & 0xFFFFFF);
+								itemStyles[t].Item2["Color"] = string.Format("#{0:X6}", fcolor.ToArgb() & 0xFFFFFF);
 							}
 							else if (dark(c))
 							{
-								temp[t].Item2["Color"] = string.Format("#{0:X6}", Color.White.ToArgb() & 0xFFFFFF);
+								itemStyles[t].Item2["Color"] = string.Format("#{0:X6}", Color.White.ToArgb() & 0xFFFFFF);
 							}
 							else
 							{
-								temp[t].Item2["Color"] = string.Format("#{0:X6}", Color.Black.ToArgb() & 0xFFFFFF);
+								itemStyles[t].Item2["Color"] = string.Format("#{0:X6}", Color.Black.ToArgb() & 0xFFFFFF);
 							}
 
-							temp[t].Item2["FontFamily"] = data.Font.Name;
-							temp[t].Item2["FontSize"] = string.Format("{0}", data.Font.Size);
-							temp[t].Item2["FontStyle"] = MsExcelKit.FontStyleExtension.ToTableFontStyleString(data.FontStyle);
-							temp[t].Item2["FontWeight"] = MsExcelKit.FontStyleExtension.ToTableFontWeightString(data.FontStyle);
+							itemStyles[t].Item2["FontFamily"] = data.Font.Name;
+							itemStyles[t].Item2["FontSize"] = string.Format("{0}", data.Font.Size);
+							itemStyles[t].Item2["FontStyle"] = MsExcelKit.FontStyleExtension.ToTableFontStyleString(data.FontStyle);
+							itemStyles[t].Item2["FontWeight"] = MsExcelKit.FontStyleExtension.ToTableFontWeightString(data.FontStyle);
 						}
 						else if (font != null)
 						{
 							if (Color.Transparent != fcolor)
 							{
-								temp[t].Item2["Color"] = string.Format("#{0:X6}", fcolor.ToArgb() & 0xFFFFFF);
+								itemStyles[t].Item2["Color"] = string.Format("#{0:X6}", fcolor.ToArgb() & 0xFFFFFF);
 							}
-							temp[t].Item2["FontFamily"] = font.Name;
-							temp[t].Item2["FontSize"] = string.Format("{0}", font.Size);
-							temp[t].Item2["FontStyle"] = MsExcelKit.FontStyleExtension.ToTableFontStyleString(style);
-							temp[t].Item2["FontWeight"] = MsExcelKit.FontStyleExtension.ToTableFontWeightString(style);
+							itemStyles[t].Item2["FontFamily"] = font.Name;
+							itemStyles[t].Item2["FontSize"] = string.Format("{0}", font.Size);
+							itemStyles[t].Item2["FontStyle"] = MsExcelKit.FontStyleExtension.ToTableFontStyleString(style);
+							itemStyles[t].Item2["FontWeight"] = MsExcelKit.FontStyleExtension.ToTableFontWeightString(style);
 						}
 
 						// Possibly do a column separator
@@ -352,9 +352,9 @@ namespace TELTATRO.CatapultMsExcelImportKit
 								{
 									if (Color.Transparent != data.Borders[b].Color)
 									{
-										temp[t].Item2["SeparatorStyle"] = MsExcelKit.LineStyleExtension.ToTableLineStyleString(data.Borders[b].LineStyle);
-										temp[t].Item2["SeparatorWidth"] = MsExcelKit.BorderWeightExtension.ToTableStyleWidthString(data.Borders[b].BorderWeight);
-										temp[t].Item2["SeparatorColor"] = string.Format("#{0:X6}", data.Borders[b].Color.ToArgb() & 0xFFFFFF);
+										itemStyles[t].Item2["SeparatorStyle"] = MsExcelKit.LineStyleExtension.ToTableLineStyleString(data.Borders[b].LineStyle);
+										itemStyles[t].Item2["SeparatorWidth"] = MsExcelKit.BorderWeightExtension.ToTableStyleWidthString(data.Borders[b].BorderWeight);
+										itemStyles[t].Item2["SeparatorColor"] = string.Format("#{0:X6}", data.Borders[b].Color.ToArgb() & 0xFFFFFF);
 									}
 								}
 							}
@@ -365,9 +365,9 @@ namespace TELTATRO.CatapultMsExcelImportKit
 								{
 									if (Color.Transparent != data.Borders[b].Color)
 									{
-										temp[t].Item2["SeparatorStyle"] = MsExcelKit.LineStyleExtension.ToTableLineStyleString(data.Borders[b].LineStyle);
-										temp[t].Item2["SeparatorWidth"] = MsExcelKit.BorderWeightExtension.ToTableStyleWidthString(data.Borders[b].BorderWeight);
-										temp[t].Item2["SeparatorColor"] = string.Format("#{0:X6}", data.Borders[b].Color.ToArgb() & 0xFFFFFF);
+										itemStyles[t].Item2["SeparatorStyle"] = MsExcelKit.LineStyleExtension.ToTableLineStyleString(data.Borders[b].LineStyle);
+										itemStyles[t].Item2["SeparatorWidth"] = MsExcelKit.BorderWeightExtension.ToTableStyleWidthString(data.Borders[b].BorderWeight);
+										itemStyles[t].Item2["SeparatorColor"] = string.Format("#{0:X6}", data.Borders[b].Color.ToArgb() & 0xFFFFFF);
 									}
 								}
 							}
@@ -375,16 +375,16 @@ namespace TELTATRO.CatapultMsExcelImportKit
 
 						if (t == MsExcelInteropWrapper.TableStyleItemType.WholeTable)
 						{
-							temp[t].Item2["MaxId"] = "1";
+							itemStyles[t].Item2["MaxId"] = "1";
 
 							// Do the borders one time
 							foreach (MsExcelInteropWrapper.BorderType b in new MsExcelInteropWrapper.BorderType[] { MsExcelInteropWrapper.BorderType.Right, MsExcelInteropWrapper.BorderType.Left, MsExcelInteropWrapper.BorderType.Top, MsExcelInteropWrapper.BorderType.Bottom })
 							{
 								if (Color.Transparent != data.Borders[b].Color || Color.Transparent != data.Borders[b].ThemeColor)
 								{
-									temp[t].Item2[$"Border{b}Style"] = MsExcelKit.LineStyleExtension.ToTableLineStyleString(data.Borders[b].LineStyle);
-									temp[t].Item2[$"Border{b}Width"] = MsExcelKit.BorderWeightExtension.ToTableStyleWidthString(data.Borders[b].BorderWeight);
-									temp[t].Item2[$"Border{b}Color"] = string.Format("#{0:X6}", data.Borders[b].Color.ToArgb() & 0xFFFFFF);
+									itemStyles[t].Item2[$"Border{b}Style"] = MsExcelKit.LineStyleExtension.ToTableLineStyleString(data.Borders[b].LineStyle);
+									itemStyles[t].Item2[$"Border{b}Width"] = MsExcelKit.BorderWeightExtension.ToTableStyleWidthString(data.Borders[b].BorderWeight);
+									itemStyles[t].Item2[$"Border{b}Color"] = string.Format("#{0:X6}", data.Borders[b].Color.ToArgb() & 0xFFFFFF);
 								}
 							}
 
@@ -409,10 +409,10 @@ namespace TELTATRO.CatapultMsExcelImportKit
 
 									foreach (MsExcelInteropWrapper.TableStyleItemType t1 in applyTo)
 									{
-										temp[t1] = new Tuple<XmlNode, Dictionary<string, string>>(node, new Dictionary<string, string>());
-										temp[t1].Item2["SeparatorStyle"] = MsExcelKit.LineStyleExtension.ToTableLineStyleString(data.Borders[b].LineStyle);
-										temp[t1].Item2["SeparatorWidth"] = MsExcelKit.BorderWeightExtension.ToTableStyleWidthString(data.Borders[b].BorderWeight);
-										temp[t1].Item2["SeparatorColor"] = string.Format("#{0:X6}", data.Borders[b].Color.ToArgb() & 0xFFFFFF);
+										itemStyles[t1] = new Tuple<XmlNode, Dictionary<string, string>>(node, new Dictionary<string, string>());
+										itemStyles[t1].Item2["SeparatorStyle"] = MsExcelKit.LineStyleExtension.ToTableLineStyleString(data.Borders[b].LineStyle);
+										itemStyles[t1].Item2["SeparatorWidth"] = MsExcelKit.BorderWeightExtension.ToTableStyleWidthString(data.Borders[b].BorderWeight);
+										itemStyles[t1].Item2["SeparatorColor"] = string.Format("#{0:X6}", data.Borders[b].Color.ToArgb() & 0xFFFFFF);
 									}
 								}
 							}
@@ -420,17 +420,17 @@ namespace TELTATRO.CatapultMsExcelImportKit
 					}
 				}
 
-				foreach (MsExcelInteropWrapper.TableStyleItemType t in temp.Keys)
+				foreach (MsExcelInteropWrapper.TableStyleItemType t in itemStyles.Keys)
 				{
-					XmlNode root = temp[t].Item1;
-					XmlNode rt = root;
+					XmlNode root = itemStyles[t].Item1;
+					XmlNode parent = root;
 					if (t != MsExcelInteropWrapper.TableStyleItemType.WholeTable)
 					{
 						root = XmlDocumentWrapper.CreateElement(root.OwnerDocument, "Style");
-						rt.AppendChild(root);
+						parent.AppendChild(root);
 					}
 
-					foreach (var key in temp[t].Item2)
+					foreach (var key in itemStyles[t].Item2)
 					{
 						XmlNodeWrapper.SetAttribute(root, key.Key, key.Value);
 					}
