@@ -877,29 +877,29 @@ namespace TELTATRO.CatapultMsExcelImportKit
 		/// <returns></returns>
 		protected int CalculateHeaderRow(XmlDocument ws)
 		{
-			int hiddenColumnOffset = -1;
+			int headerRow = -1;
 			for (int r = 1; r <= MaxRows; r++)
 			{
-				bool hiddenColumn = false;
+				bool hiddenRow = false;
 				int pos = CalculateRowPosition(ws, r);
 				if (pos != -1)
 				{
 					XmlNamespaceManager nsmgr = new XmlNamespaceManager(ws.NameTable);
 					nsmgr.AddNamespace("ss", "urn:schemas-microsoft-com:office:spreadsheet");
-					XmlAttribute attribute_hidden = ws.SelectNodes("ss:Table/ss:Row", nsmgr)[pos - 1].Attributes["ss:Hidden"];
-					hiddenColumn = attribute_hidden != null && attribute_hidden.Value == "1";
+					XmlAttribute hiddenAttribute = ws.SelectNodes("ss:Table/ss:Row", nsmgr)[pos - 1].Attributes["ss:Hidden"];
+					hiddenRow = hiddenAttribute != null && hiddenAttribute.Value == "1";
 				}
 
 				if (!ExcludeRow(mCommonFunctions.CurrentWorksheet, r))
 				{
-					if (!hiddenColumn || mCommonFunctions.ImportHiddenRowsColumns)
+					if (!hiddenRow || mCommonFunctions.ImportHiddenRowsColumns)
 					{
-						hiddenColumnOffset = r;
+						headerRow = r;
 						break;
 					}
 				}
 			}
-			return hiddenColumnOffset;
+			return headerRow;
 		}
 
 		/// <summary>
