@@ -183,15 +183,15 @@ namespace TELTATRO.CatapultMsExcelImportKit
 
 		public static void PatchIfRootNSMissing(IUrl xml)
 		{
-			String xmText = FileSystem.Shared.ReadStringFromDisk(xml);
-			XmlDocument xml1 = new XmlDocument();
-			xml1.XmlResolver = null;
-			xml1.LoadXml(xmText);
-			if (String.IsNullOrEmpty(XmlNodeWrapper.GetAttributeString(xml1.DocumentElement, "xmlns", string.Empty)))
+			String xmlText = FileSystem.Shared.ReadStringFromDisk(xml);
+			XmlDocument doc = new XmlDocument();
+			doc.XmlResolver = null;
+			doc.LoadXml(xmlText);
+			if (String.IsNullOrEmpty(XmlNodeWrapper.GetAttributeString(doc.DocumentElement, "xmlns", string.Empty)))
 			{
-				XmlNodeWrapper.SetAttribute(xml1.DocumentElement, "xmlns", "urn:schemas-microsoft-com:office:spreadsheet");
+				XmlNodeWrapper.SetAttribute(doc.DocumentElement, "xmlns", "urn:schemas-microsoft-com:office:spreadsheet");
 			}
-			FileSystem.Shared.WriteToDisk(xml1.OuterXml, xml, Encoding.UTF8);
+			FileSystem.Shared.WriteToDisk(doc.OuterXml, xml, Encoding.UTF8);
 		}
 
 		/// <summary>
@@ -589,8 +589,8 @@ namespace TELTATRO.CatapultMsExcelImportKit
 
 						if (SaveWorksheetsAsSnippets)
 						{
-							IUrl snipDirectoryBase2 = base.TemporaryProject.ContentFolder.AddFolder("x");
-							mCommonFunctions.SnippetDirectory = CurrentTopicUrl.ToBaseUrl().ToRelative(snipDirectoryBase2).ToString();
+							IUrl snippetDirectoryBase = base.TemporaryProject.ContentFolder.AddFolder("x");
+							mCommonFunctions.SnippetDirectory = CurrentTopicUrl.ToBaseUrl().ToRelative(snippetDirectoryBase).ToString();
 						}
 
 						/*
@@ -653,12 +653,12 @@ namespace TELTATRO.CatapultMsExcelImportKit
 		protected bool Excluded(IUrl input)
 		{
 			bool hasExclusions = false;
-			IEnumerable<Url> types = new UrlList((ImportDocument as CatapultImportExcelFile).ExclusionFilters, '|').Where(excluded => CurrentInputFileOrigin.ToFileSystemPath().Equals(excluded.ToFileSystemPath()));
+			IEnumerable<Url> filters = new UrlList((ImportDocument as CatapultImportExcelFile).ExclusionFilters, '|').Where(excluded => CurrentInputFileOrigin.ToFileSystemPath().Equals(excluded.ToFileSystemPath()));
 
-			if (types.Count() > 0)
+			if (filters.Count() > 0)
 			{
-				hasExclusions = string.IsNullOrEmpty(types.First().GetArgument("Worksheets", string.Empty)) &&
-					string.IsNullOrEmpty(types.First().GetArgument("Worksheet", string.Empty));
+				hasExclusions = string.IsNullOrEmpty(filters.First().GetArgument("Worksheets", string.Empty)) &&
+					string.IsNullOrEmpty(filters.First().GetArgument("Worksheet", string.Empty));
 			}
 			return hasExclusions;
 		}
@@ -696,11 +696,11 @@ namespace TELTATRO.CatapultMsExcelImportKit
 		protected bool Excluded(string sheet, int row, int col)
 		{
 			bool hasExclusions = false;
-			IEnumerable<Url> types = new UrlList((ImportDocument as CatapultImportExcelFile).ExclusionFilters, '|').Where(excluded => CurrentInputFileOrigin.ToFileSystemPath().EqualsIgnoreCase(excluded.ToFileSystemPath()));
+			IEnumerable<Url> filters = new UrlList((ImportDocument as CatapultImportExcelFile).ExclusionFilters, '|').Where(excluded => CurrentInputFileOrigin.ToFileSystemPath().EqualsIgnoreCase(excluded.ToFileSystemPath()));
 
-			if (types.Count() > 0)
+			if (filters.Count() > 0)
 			{
-				foreach (var item in types)
+				foreach (var item in filters)
 				{
 					if (item.GetArgument("Worksheets", string.Empty).Split(new string[] { "," }, StringSplitOptions.RemoveEmptyEntries).Contains(sheet))
 					{
@@ -743,13 +743,13 @@ namespace TELTATRO.CatapultMsExcelImportKit
 			if (seek.Count > 0)
 			{
 				Dictionary<string, string> info = new Dictionary<string, string>();
-				foreach (string m in SHEET_REGEX.GetGroupNames())
+				foreach (string groupName in SHEET_REGEX.GetGroupNames())
 				{
-					foreach (Match n in seek)
+					foreach (Match match in seek)
 					{
-						if (!string.IsNullOrEmpty(n.Groups[m].Value))
+						if (!string.IsNullOrEmpty(match.Groups[groupName].Value))
 						{
-							info[m] = n.Groups[m].Value;
+							info[groupName] = match.Groups[groupName].Value;
 						}
 					}
 				}
