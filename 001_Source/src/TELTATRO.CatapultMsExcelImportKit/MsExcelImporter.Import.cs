@@ -108,7 +108,7 @@ namespace TELTATRO.CatapultMsExcelImportKit
 					}
 
 					testUrl = GetUniqueFilename(testUrl);
-					mCommonFunctions.AnticipatedTocUrls[source.GetFileName()][title] = testUrl.ToRelative(TemporaryProject.BaseUrl) as IUrl;
+					mCommonFunctions.AnticipatedTocUrls[source.GetFileName()][title] = testUrl.ToRelative(TemporaryProject.BaseUrl);
 
 					topicFilesToCreate.Add(testUrl.ToUrl());
 				}
@@ -210,7 +210,7 @@ namespace TELTATRO.CatapultMsExcelImportKit
 
 				if (!Excluded((source.Tag as Url)))
 				{
-					// Z1 - Import table styles directly
+					// Import table styles directly
 					if ((ImportDocument as CatapultImportExcelFile).PreserveSourceStyles)
 					{
 						UrlList temporaryUrls = GenerateTableStyles(excel, CurrentInputFileOrigin, TemporaryProject.TableStyleFolder, false, mCommonFunctions.PersistFirstRowAsHeader, mCommonFunctions.KeepSourceLinks);
@@ -229,7 +229,7 @@ namespace TELTATRO.CatapultMsExcelImportKit
 						}
 					}
 
-					// Z2 - Import msi
+					// Import charts
 					String msiType = ((ImportDocument as CatapultImportExcelFile).SaveChartsAsType);
 					MsExcelInteropWrapper.ShapeStorageTypes shapeType = (MsExcelInteropWrapper.ShapeStorageTypes)Enum.Parse(typeof(MsExcelInteropWrapper.ShapeStorageTypes), msiType);
 					if ((ImportDocument as CatapultImportExcelFile).SaveChartsAs)
@@ -253,7 +253,7 @@ namespace TELTATRO.CatapultMsExcelImportKit
 						}
 					}
 
-					// Z3 - Import equations
+					// Import equations
 					if ((ImportDocument as CatapultImportExcelFile).ConvertEquations)
 					{
 						string sourceDocument = (mCommonFunctions.KeepSourceLinks) ? $@"sourceDocument=""{HttpUtility.HtmlEncode(CurrentInputPath).Replace("{", "{{").Replace("}", "}}")}""" : string.Empty;
