@@ -221,34 +221,34 @@ namespace TELTATRO.CatapultMsExcelImportKit
 							temporaryUrl.Extension = "away";
 							FileSystem.Shared.MoveFile(temp, temporaryUrl);
 
-							Url tu2 = GetUniqueFilename(temp);
-							FileSystem.Shared.Move(temporaryUrl, tu2);
-							mTableCssRef[(temp.Tag).ToString()] = tu2;
+							Url uniqueUrl = GetUniqueFilename(temp);
+							FileSystem.Shared.Move(temporaryUrl, uniqueUrl);
+							mTableCssRef[(temp.Tag).ToString()] = uniqueUrl;
 
-							OutputUrls.Add(tu2);
+							OutputUrls.Add(uniqueUrl);
 						}
 					}
 
 					// Import charts
-					String msiType = ((ImportDocument as CatapultImportExcelFile).SaveChartsAsType);
-					MsExcelInteropWrapper.ShapeStorageTypes shapeType = (MsExcelInteropWrapper.ShapeStorageTypes)Enum.Parse(typeof(MsExcelInteropWrapper.ShapeStorageTypes), msiType);
+					String storageTypeName = ((ImportDocument as CatapultImportExcelFile).SaveChartsAsType);
+					MsExcelInteropWrapper.ShapeStorageTypes shapeType = (MsExcelInteropWrapper.ShapeStorageTypes)Enum.Parse(typeof(MsExcelInteropWrapper.ShapeStorageTypes), storageTypeName);
 					if ((ImportDocument as CatapultImportExcelFile).SaveChartsAs)
 					{
 						ExecContext.LogOutput(ImportStrings.Get(5, "Gathering chart information."));
-						foreach (MsExcelInteropWrapper.ShapeData msi in excel.GetShapesData(CurrentInputFileOrigin, MsExcelInteropWrapper.ShapeTypes.Chart, shapeType))
+						foreach (MsExcelInteropWrapper.ShapeData shapeData in excel.GetShapesData(CurrentInputFileOrigin, MsExcelInteropWrapper.ShapeTypes.Chart, shapeType))
 						{
-							if (!Excluded(msi.Sheet) && !Excluded(msi.ShapeName))
+							if (!Excluded(shapeData.Sheet) && !Excluded(shapeData.ShapeName))
 							{
 								IUrl media = TemporaryProject.ImagesFolder.AddFolder(CurrentImportName);
-								IUrl chart = media.AddFile(string.Format("{0}.{1}", msi.Name, msi.ExportType.ToString().ToLower()));
+								IUrl chart = media.AddFile(string.Format("{0}.{1}", shapeData.Name, shapeData.ExportType.ToString().ToLower()));
 								chart = GetUniqueFilename(chart);
-								FileSystem.Shared.WriteToDisk(msi.Stream, chart);
+								FileSystem.Shared.WriteToDisk(shapeData.Stream, chart);
 								OutputUrls.Add(chart.ToUrl());
 
 								// Insert the item link we wrote out in our link collection using the
 								// CurrentInputFileOrigin as the file system handle to determine all
 								// images we output for import when we need hyperlinks later.
-								InsertAttachment(CurrentInputFileOrigin, msi.Sheet, chart);
+								InsertAttachment(CurrentInputFileOrigin, shapeData.Sheet, chart);
 							}
 						}
 					}
@@ -260,28 +260,28 @@ namespace TELTATRO.CatapultMsExcelImportKit
 						string eq = $@"<?xml version=""1.0"" encoding=""utf-8""?><html xmlns:MadCap=""http://www.madcapsoftware.com/Schemas/MadCap.xsd"" {sourceDocument}><head></head><body><p><MadCap:equation>" + "{0}</MadCap:equation></p></body></html>";
 
 						ExecContext.LogOutput(ImportStrings.Get(6, "Gathering shape information."));
-						foreach (MsExcelInteropWrapper.ShapeData msi in excel.GetShapesData(CurrentInputFileOrigin, MsExcelInteropWrapper.ShapeTypes.Equation, shapeType))
+						foreach (MsExcelInteropWrapper.ShapeData shapeData in excel.GetShapesData(CurrentInputFileOrigin, MsExcelInteropWrapper.ShapeTypes.Equation, shapeType))
 						{
-							if (!Excluded(msi.Sheet))
+							if (!Excluded(shapeData.Sheet))
 							{
 								IUrl media = TemporaryProject.ImagesFolder.AddFolder(CurrentImportName);
-								IUrl shape = media.AddFile(string.Format("{0}.{1}", msi.Name, msi.ExportType.ToString().ToLower()));
+								IUrl shape = media.AddFile(string.Format("{0}.{1}", shapeData.Name, shapeData.ExportType.ToString().ToLower()));
 
-								if (msi.ExportType == MsExcelInteropWrapper.ShapeStorageTypes.MathML)
+								if (shapeData.ExportType == MsExcelInteropWrapper.ShapeStorageTypes.MathML)
 								{
-									shape = TemporaryProject.SnippetFolder.AddFolder(CurrentImportName).AddFile(string.Format("{0}.{1}", msi.Name, "flsnp"));
+									shape = TemporaryProject.SnippetFolder.AddFolder(CurrentImportName).AddFile(string.Format("{0}.{1}", shapeData.Name, "flsnp"));
 								}
 
 								shape = GetUniqueFilename(shape);
-								byte[] buffer = new byte[(msi.Stream as MemoryStream).Length];
-								msi.Stream.Read(buffer, 0, buffer.Length);
+								byte[] buffer = new byte[(shapeData.Stream as MemoryStream).Length];
+								shapeData.Stream.Read(buffer, 0, buffer.Length);
 
 								// Wraps the MathML in a snippet
-								if (msi.ExportType == MsExcelInteropWrapper.ShapeStorageTypes.MathML)
+								if (shapeData.ExportType == MsExcelInteropWrapper.ShapeStorageTypes.MathML)
 								{
-									string temp = Encoding.UTF8.GetString(buffer);
-									string orig = string.Format(eq, temp);
-									FileSystem.Shared.WriteToDisk(orig, shape);
+									string mathML = Encoding.UTF8.GetString(buffer);
+									string snippet = string.Format(eq, mathML);
+									FileSystem.Shared.WriteToDisk(snippet, shape);
 								}
 								else
 								{
@@ -293,7 +293,7 @@ namespace TELTATRO.CatapultMsExcelImportKit
 								// Insert the item link we wrote out in our link collection using the
 								// CurrentInputFileOrigin as the file system handle to determine all
 								// images we output for import when we need hyperlinks later.
-								InsertAttachment(CurrentInputFileOrigin, msi.Sheet, shape);
+								InsertAttachment(CurrentInputFileOrigin, shapeData.Sheet, shape);
 							}
 						}
 					}
@@ -394,13 +394,13 @@ namespace TELTATRO.CatapultMsExcelImportKit
 					{
 						XmlElement node = doc.CreateElement("TocEntry");
 
-						XmlAttribute att1 = doc.CreateAttribute("Title");
-						att1.Value = u.GetFileName();
-						node.Attributes.Append(att1);
+						XmlAttribute attribute = doc.CreateAttribute("Title");
+						attribute.Value = u.GetFileName();
+						node.Attributes.Append(attribute);
 
-						att1 = doc.CreateAttribute("Link");
-						att1.Value = string.Format("/{0}", u.ToRelative(TemporaryProject.BaseUrl).ToString());
-						node.Attributes.Append(att1);
+						attribute = doc.CreateAttribute("Link");
+						attribute.Value = string.Format("/{0}", u.ToRelative(TemporaryProject.BaseUrl).ToString());
+						node.Attributes.Append(attribute);
 
 						XmlNodeWrapper.AppendChild(doc.DocumentElement, node);
 					}
