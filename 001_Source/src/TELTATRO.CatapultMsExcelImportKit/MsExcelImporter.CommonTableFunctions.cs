@@ -186,12 +186,11 @@ namespace TELTATRO.CatapultMsExcelImportKit
 			/// <returns></returns>
 			public XPathNodeIterator Nodes(int num)
 			{
-				XmlElement span;
 				XmlElement enumeration = CurrentDoc.CreateElement("p");
 
 				for (int i = 0; i < num; i++)
 				{
-					enumeration.AppendChild(span = CurrentDoc.CreateElement("span"));
+					enumeration.AppendChild(CurrentDoc.CreateElement("span"));
 				}
 
 				return enumeration.CreateNavigator().Select("child::span");
@@ -206,7 +205,7 @@ namespace TELTATRO.CatapultMsExcelImportKit
 			public string Sanify(string path)
 			{
 				string patterns = "?*\"<>|%#^$&@";
-				string output = path.Clone().ToString();
+				string output = path;
 				foreach (char c in patterns)
 				{
 					output = output.Replace(c, '_');
