@@ -182,13 +182,13 @@ namespace TELTATRO.CatapultMsExcelImportKit
 			/// <summary>
 			/// CreateFolder nodes for the XmlDocument this source document will generate.
 			/// </summary>
-			/// <param name="num">num nodes.</param>
+			/// <param name="count">number of nodes.</param>
 			/// <returns></returns>
-			public XPathNodeIterator Nodes(int num)
+			public XPathNodeIterator Nodes(int count)
 			{
 				XmlElement enumeration = CurrentDoc.CreateElement("p");
 
-				for (int i = 0; i < num; i++)
+				for (int i = 0; i < count; i++)
 				{
 					enumeration.AppendChild(CurrentDoc.CreateElement("span"));
 				}
@@ -510,8 +510,8 @@ namespace TELTATRO.CatapultMsExcelImportKit
 				string result = string.Empty;
 				foreach (var kv in mStyleInfo[CurrentWorkbook][sel])
 				{
-					string value = kv.Value.EndsWith(";") ? string.Empty : ";";
-					result = string.IsNullOrEmpty(result) ? $"{kv.Key} : {kv.Value}{value}" : $"{result} {kv.Key} : {kv.Value}{value}";
+					string terminator = kv.Value.EndsWith(";") ? string.Empty : ";";
+					result = string.IsNullOrEmpty(result) ? $"{kv.Key} : {kv.Value}{terminator}" : $"{result} {kv.Key} : {kv.Value}{terminator}";
 				}
 
 				return result;
@@ -549,7 +549,7 @@ namespace TELTATRO.CatapultMsExcelImportKit
 						format = Formats[sheet][row][col];
 					}
 
-					Func<string, string> s = f =>
+					Func<string, string> clean = f =>
 					{
 						int i = 0;
 
@@ -591,7 +591,7 @@ namespace TELTATRO.CatapultMsExcelImportKit
 					};
 
 					/*  Clean format */
-					format = s(format);
+					format = clean(format);
 
 					if (!string.IsNullOrEmpty(format) && format != "General")
 					{
@@ -611,7 +611,7 @@ namespace TELTATRO.CatapultMsExcelImportKit
 								format = parts[1];
 							}
 
-							format = s(format);
+							format = clean(format);
 							result = double.Parse(value, System.Globalization.CultureInfo.InvariantCulture).ToString(format, System.Globalization.CultureInfo.InvariantCulture);
 						}
 						else
@@ -638,14 +638,14 @@ namespace TELTATRO.CatapultMsExcelImportKit
 				int firstChar = col / 26;
 				int secondChar = col % 26;
 
-				char a = (char)('A' + firstChar - 1);
-				char b = (char)('A' + secondChar);
+				char firstLetter = (char)('A' + firstChar - 1);
+				char secondLetter = (char)('A' + secondChar);
 
 				if (firstChar > 0)
 				{
-					return string.Format("{0}{1}", a, b);
+					return string.Format("{0}{1}", firstLetter, secondLetter);
 				}
-				return string.Format("{0}", b);
+				return string.Format("{0}", secondLetter);
 			}
 
 			/// <summary>
@@ -702,9 +702,9 @@ namespace TELTATRO.CatapultMsExcelImportKit
 			/// <returns></returns>
 			public string PopInlineStyle()
 			{
-				string a = StyleInfo;
+				string style = StyleInfo;
 				StyleInfo = string.Empty;
-				return a;
+				return style;
 			}
 
 			List<Rectangle> mMergedRegions = new List<Rectangle>();
