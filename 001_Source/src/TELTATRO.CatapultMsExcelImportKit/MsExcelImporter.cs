@@ -507,9 +507,9 @@ namespace TELTATRO.CatapultMsExcelImportKit
 						, "table{    padding:0;    margin:0;    border-spacing:0px;    border-collapse:collapse;}col {    width:65px;    padding:0;    margin:0;}tr{    height:auto;    padding:0;    margin:0;}td{    font-family: Calibri;    font-size: 11px;    background: white;    color: black;    padding:0px;    border: none;}"
 						, styles);
 
-					CssStylesheet ss = new CssStylesheet();
-					ss.TryLoad(styles);
-					ss.Save(CurrentStyleUrl, false);
+					CssStylesheet stylesheet = new CssStylesheet();
+					stylesheet.TryLoad(styles);
+					stylesheet.Save(CurrentStyleUrl, false);
 					OutputUrls.Add(CurrentStyleUrl.ToUrl());
 
 					break;
@@ -518,8 +518,8 @@ namespace TELTATRO.CatapultMsExcelImportKit
 					// Set maxrows and maxcols
 					XPathNodeIterator tableIter = iter.Current.SelectChildren("Table", iter.Current.NamespaceURI);
 					tableIter.MoveNext();
-					string erCount = tableIter.Current.GetAttribute("ExpandedRowCount", iter.Current.NamespaceURI);
-					string xcCount = tableIter.Current.GetAttribute("ExpandedColumnCount", iter.Current.NamespaceURI);
+					string expandedRowCount = tableIter.Current.GetAttribute("ExpandedRowCount", iter.Current.NamespaceURI);
+					string expandedColumnCount = tableIter.Current.GetAttribute("ExpandedColumnCount", iter.Current.NamespaceURI);
 
 					XmlDocument tableDoc = new XmlDocument();
 					tableDoc.LoadXml(tableIter.Current.OuterXml);
@@ -528,13 +528,13 @@ namespace TELTATRO.CatapultMsExcelImportKit
 					nsmgr.AddNamespace("ss", "urn:schemas-microsoft-com:office:spreadsheet");
 
 					int rows = 0;
-					if (!string.IsNullOrEmpty(erCount)) { rows = int.Parse(erCount); }
+					if (!string.IsNullOrEmpty(expandedRowCount)) { rows = int.Parse(expandedRowCount); }
 					else { rows = tableDoc.SelectNodes("ss:Table/ss:Row", nsmgr).Count; }
 
 					MaxCols = 0;
-					if (!string.IsNullOrEmpty(xcCount))
+					if (!string.IsNullOrEmpty(expandedColumnCount))
 					{
-						MaxCols = int.Parse(xcCount);
+						MaxCols = int.Parse(expandedColumnCount);
 					}
 					else
 					{
