@@ -183,15 +183,15 @@ namespace TELTATRO.CatapultMsExcelImportKit
 
 		public static void PatchIfRootNSMissing(IUrl xml)
 		{
-			String xmText = FileSystem.Shared.ReadStringFromDisk(xml);
-			XmlDocument xml1 = new XmlDocument();
-			xml1.XmlResolver = null;
-			xml1.LoadXml(xmText);
-			if (String.IsNullOrEmpty(XmlNodeWrapper.GetAttributeString(xml1.DocumentElement, "xmlns", string.Empty)))
+			String xmlText = FileSystem.Shared.ReadStringFromDisk(xml);
+			XmlDocument doc = new XmlDocument();
+			doc.XmlResolver = null;
+			doc.LoadXml(xmlText);
+			if (String.IsNullOrEmpty(XmlNodeWrapper.GetAttributeString(doc.DocumentElement, "xmlns", string.Empty)))
 			{
-				XmlNodeWrapper.SetAttribute(xml1.DocumentElement, "xmlns", "urn:schemas-microsoft-com:office:spreadsheet");
+				XmlNodeWrapper.SetAttribute(doc.DocumentElement, "xmlns", "urn:schemas-microsoft-com:office:spreadsheet");
 			}
-			FileSystem.Shared.WriteToDisk(xml1.OuterXml, xml, Encoding.UTF8);
+			FileSystem.Shared.WriteToDisk(doc.OuterXml, xml, Encoding.UTF8);
 		}
 
 		/// <summary>
@@ -222,7 +222,7 @@ namespace TELTATRO.CatapultMsExcelImportKit
 				doc.LoadXml("<TableStyle><ColumnStyles/><BodyStyles/><HeadStyles/><FootStyles/></TableStyle>");
 				table.Load(doc);
 
-				var temp = new Dictionary<MsExcelInteropWrapper.TableStyleItemType, Tuple<XmlNode, Dictionary<string, string>>>();
+				var itemStyles = new Dictionary<MsExcelInteropWrapper.TableStyleItemType, Tuple<XmlNode, Dictionary<string, string>>>();
 				Dictionary<MsExcelInteropWrapper.TableStyleItemType, string> names = new Dictionary<MsExcelInteropWrapper.TableStyleItemType, string>();
 				Dictionary<MsExcelInteropWrapper.TableStyleItemType, string> ids = new Dictionary<MsExcelInteropWrapper.TableStyleItemType, string>();
 				names[MsExcelInteropWrapper.TableStyleItemType.WholeTable] = d.Name;
@@ -266,15 +266,15 @@ namespace TELTATRO.CatapultMsExcelImportKit
 						root = table.BodyStyles;
 					}
 
-					if (!temp.ContainsKey(t))
+					if (!itemStyles.ContainsKey(t))
 					{
-						temp[t] = new Tuple<XmlNode, Dictionary<string, string>>(root, new Dictionary<string, string>());
+						itemStyles[t] = new Tuple<XmlNode, Dictionary<string, string>>(root, new Dictionary<string, string>());
 					}
 
-					temp[t].Item2["Name"] = names[t];
+					itemStyles[t].Item2["Name"] = names[t];
 					if (ids.ContainsKey(t))
 					{
-						temp[t].Item2["Id"] = ids[t];
+						itemStyles[t].Item2["Id"] = ids[t];
 					}
 
 					// Start bamming out some data...
@@ -297,50 +297,50 @@ namespace TELTATRO.CatapultMsExcelImportKit
 						{
 							if (Color.Transparent != data.Color)
 							{
-								temp[t].Item2["BackgroundColor"] = string.Format("#{0:X6}", data.Color.ToArgb() & 0xFFFFFF);
+								itemStyles[t].Item2["BackgroundColor"] = string.Format("#{0:X6}", data.Color.ToArgb() & 0xFFFFFF);
 							}
 							else if (Color.Transparent != whole)
 							{
-								temp[t].Item2["BackgroundColor"] = string.Format("#{0:X6}", whole.ToArgb() & 0xFFFFFF);
+								itemStyles[t].Item2["BackgroundColor"] = string.Format("#{0:X6}", whole.ToArgb() & 0xFFFFFF);
 							}
 						}
 
-						if (t != MsExcelInteropWrapper.TableStyleItemType.WholeTable) { temp[t].Item2["Span"] = "1"; }
+						if (t != MsExcelInteropWrapper.TableStyleItemType.WholeTable) { itemStyles[t].Item2["Span"] = "1"; }
 
 						if (data.Font != null)
 						{
 							if (Color.Transparent != data.FontColor)
 							{
-								temp[t].Item2["Color"] = string.Format("#{0:X6}", data.FontColor.ToArgb() & 0xFFFFFF);
+								itemStyles[t].Item2["Color"] = string.Format("#{0:X6}", data.FontColor.ToArgb() & 0xFFFFFF);
 							}
 							else if (Color.Transparent != fcolor)
 							{
-								temp[t].Item2["Color"] = string.Format("#{0:X6}", fcolor.ToArgb() & 0xFFFFFF);
+								itemStyles[t].Item2["Color"] = string.Format("#{0:X6}", fcolor.ToArgb() & 0xFFFFFF);
 							}
 							else if (dark(c))
 							{
-								temp[t].Item2["Color"] = string.Format("#{0:X6}", Color.White.ToArgb() & 0xFFFFFF);
+								itemStyles[t].Item2["Color"] = string.Format("#{0:X6}", Color.White.ToArgb() & 0xFFFFFF);
 							}
 							else
 							{
-								temp[t].Item2["Color"] = string.Format("#{0:X6}", Color.Black.ToArgb() & 0xFFFFFF);
+								itemStyles[t].Item2["Color"] = string.Format("#{0:X6}", Color.Black.ToArgb() & 0xFFFFFF);
 							}
 
-							temp[t].Item2["FontFamily"] = data.Font.Name;
-							temp[t].Item2["FontSize"] = string.Format("{0}", data.Font.Size);
-							temp[t].Item2["FontStyle"] = MsExcelKit.FontStyleExtension.ToTableFontStyleString(data.FontStyle);
-							temp[t].Item2["FontWeight"] = MsExcelKit.FontStyleExtension.ToTableFontWeightString(data.FontStyle);
+							itemStyles[t].Item2["FontFamily"] = data.Font.Name;
+							itemStyles[t].Item2["FontSize"] = string.Format("{0}", data.Font.Size);
+							itemStyles[t].Item2["FontStyle"] = MsExcelKit.FontStyleExtension.ToTableFontStyleString(data.FontStyle);
+							itemStyles[t].Item2["FontWeight"] = MsExcelKit.FontStyleExtension.ToTableFontWeightString(data.FontStyle);
 						}
 						else if (font != null)
 						{
 							if (Color.Transparent != fcolor)
 							{
-								temp[t].Item2["Color"] = string.Format("#{0:X6}", fcolor.ToArgb() & 0xFFFFFF);
+								itemStyles[t].Item2["Color"] = string.Format("#{0:X6}", fcolor.ToArgb() & 0xFFFFFF);
 							}
-							temp[t].Item2["FontFamily"] = font.Name;
-							temp[t].Item2["FontSize"] = string.Format("{0}", font.Size);
-							temp[t].Item2["FontStyle"] = MsExcelKit.FontStyleExtension.ToTableFontStyleString(style);
-							temp[t].Item2["FontWeight"] = MsExcelKit.FontStyleExtension.ToTableFontWeightString(style);
+							itemStyles[t].Item2["FontFamily"] = font.Name;
+							itemStyles[t].Item2["FontSize"] = string.Format("{0}", font.Size);
+							itemStyles[t].Item2["FontStyle"] = MsExcelKit.FontStyleExtension.ToTableFontStyleString(style);
+							itemStyles[t].Item2["FontWeight"] = MsExcelKit.FontStyleExtension.ToTableFontWeightString(style);
 						}
 
 						// Possibly do a column separator
@@ -352,9 +352,9 @@ namespace TELTATRO.CatapultMsExcelImportKit
 								{
 									if (Color.Transparent != data.Borders[b].Color)
 									{
-										temp[t].Item2["SeparatorStyle"] = MsExcelKit.LineStyleExtension.ToTableLineStyleString(data.Borders[b].LineStyle);
-										temp[t].Item2["SeparatorWidth"] = MsExcelKit.BorderWeightExtension.ToTableStyleWidthString(data.Borders[b].BorderWeight);
-										temp[t].Item2["SeparatorColor"] = string.Format("#{0:X6}", data.Borders[b].Color.ToArgb() & 0xFFFFFF);
+										itemStyles[t].Item2["SeparatorStyle"] = MsExcelKit.LineStyleExtension.ToTableLineStyleString(data.Borders[b].LineStyle);
+										itemStyles[t].Item2["SeparatorWidth"] = MsExcelKit.BorderWeightExtension.ToTableStyleWidthString(data.Borders[b].BorderWeight);
+										itemStyles[t].Item2["SeparatorColor"] = string.Format("#{0:X6}", data.Borders[b].Color.ToArgb() & 0xFFFFFF);
 									}
 								}
 							}
@@ -365,9 +365,9 @@ namespace TELTATRO.CatapultMsExcelImportKit
 								{
 									if (Color.Transparent != data.Borders[b].Color)
 									{
-										temp[t].Item2["SeparatorStyle"] = MsExcelKit.LineStyleExtension.ToTableLineStyleString(data.Borders[b].LineStyle);
-										temp[t].Item2["SeparatorWidth"] = MsExcelKit.BorderWeightExtension.ToTableStyleWidthString(data.Borders[b].BorderWeight);
-										temp[t].Item2["SeparatorColor"] = string.Format("#{0:X6}", data.Borders[b].Color.ToArgb() & 0xFFFFFF);
+										itemStyles[t].Item2["SeparatorStyle"] = MsExcelKit.LineStyleExtension.ToTableLineStyleString(data.Borders[b].LineStyle);
+										itemStyles[t].Item2["SeparatorWidth"] = MsExcelKit.BorderWeightExtension.ToTableStyleWidthString(data.Borders[b].BorderWeight);
+										itemStyles[t].Item2["SeparatorColor"] = string.Format("#{0:X6}", data.Borders[b].Color.ToArgb() & 0xFFFFFF);
 									}
 								}
 							}
@@ -375,16 +375,16 @@ namespace TELTATRO.CatapultMsExcelImportKit
 
 						if (t == MsExcelInteropWrapper.TableStyleItemType.WholeTable)
 						{
-							temp[t].Item2["MaxId"] = "1";
+							itemStyles[t].Item2["MaxId"] = "1";
 
 							// Do the borders one time
 							foreach (MsExcelInteropWrapper.BorderType b in new MsExcelInteropWrapper.BorderType[] { MsExcelInteropWrapper.BorderType.Right, MsExcelInteropWrapper.BorderType.Left, MsExcelInteropWrapper.BorderType.Top, MsExcelInteropWrapper.BorderType.Bottom })
 							{
 								if (Color.Transparent != data.Borders[b].Color || Color.Transparent != data.Borders[b].ThemeColor)
 								{
-									temp[t].Item2[$"Border{b}Style"] = MsExcelKit.LineStyleExtension.ToTableLineStyleString(data.Borders[b].LineStyle);
-									temp[t].Item2[$"Border{b}Width"] = MsExcelKit.BorderWeightExtension.ToTableStyleWidthString(data.Borders[b].BorderWeight);
-									temp[t].Item2[$"Border{b}Color"] = string.Format("#{0:X6}", data.Borders[b].Color.ToArgb() & 0xFFFFFF);
+									itemStyles[t].Item2[$"Border{b}Style"] = MsExcelKit.LineStyleExtension.ToTableLineStyleString(data.Borders[b].LineStyle);
+									itemStyles[t].Item2[$"Border{b}Width"] = MsExcelKit.BorderWeightExtension.ToTableStyleWidthString(data.Borders[b].BorderWeight);
+									itemStyles[t].Item2[$"Border{b}Color"] = string.Format("#{0:X6}", data.Borders[b].Color.ToArgb() & 0xFFFFFF);
 								}
 							}
 
@@ -409,10 +409,10 @@ namespace TELTATRO.CatapultMsExcelImportKit
 
 									foreach (MsExcelInteropWrapper.TableStyleItemType t1 in applyTo)
 									{
-										temp[t1] = new Tuple<XmlNode, Dictionary<string, string>>(node, new Dictionary<string, string>());
-										temp[t1].Item2["SeparatorStyle"] = MsExcelKit.LineStyleExtension.ToTableLineStyleString(data.Borders[b].LineStyle);
-										temp[t1].Item2["SeparatorWidth"] = MsExcelKit.BorderWeightExtension.ToTableStyleWidthString(data.Borders[b].BorderWeight);
-										temp[t1].Item2["SeparatorColor"] = string.Format("#{0:X6}", data.Borders[b].Color.ToArgb() & 0xFFFFFF);
+										itemStyles[t1] = new Tuple<XmlNode, Dictionary<string, string>>(node, new Dictionary<string, string>());
+										itemStyles[t1].Item2["SeparatorStyle"] = MsExcelKit.LineStyleExtension.ToTableLineStyleString(data.Borders[b].LineStyle);
+										itemStyles[t1].Item2["SeparatorWidth"] = MsExcelKit.BorderWeightExtension.ToTableStyleWidthString(data.Borders[b].BorderWeight);
+										itemStyles[t1].Item2["SeparatorColor"] = string.Format("#{0:X6}", data.Borders[b].Color.ToArgb() & 0xFFFFFF);
 									}
 								}
 							}
@@ -420,17 +420,17 @@ namespace TELTATRO.CatapultMsExcelImportKit
 					}
 				}
 
-				foreach (MsExcelInteropWrapper.TableStyleItemType t in temp.Keys)
+				foreach (MsExcelInteropWrapper.TableStyleItemType t in itemStyles.Keys)
 				{
-					XmlNode root = temp[t].Item1;
-					XmlNode rt = root;
+					XmlNode root = itemStyles[t].Item1;
+					XmlNode parent = root;
 					if (t != MsExcelInteropWrapper.TableStyleItemType.WholeTable)
 					{
 						root = XmlDocumentWrapper.CreateElement(root.OwnerDocument, "Style");
-						rt.AppendChild(root);
+						parent.AppendChild(root);
 					}
 
-					foreach (var key in temp[t].Item2)
+					foreach (var key in itemStyles[t].Item2)
 					{
 						XmlNodeWrapper.SetAttribute(root, key.Key, key.Value);
 					}
@@ -507,9 +507,9 @@ namespace TELTATRO.CatapultMsExcelImportKit
 						, "table{    padding:0;    margin:0;    border-spacing:0px;    border-collapse:collapse;}col {    width:65px;    padding:0;    margin:0;}tr{    height:auto;    padding:0;    margin:0;}td{    font-family: Calibri;    font-size: 11px;    background: white;    color: black;    padding:0px;    border: none;}"
 						, styles);
 
-					CssStylesheet ss = new CssStylesheet();
-					ss.TryLoad(styles);
-					ss.Save(CurrentStyleUrl, false);
+					CssStylesheet stylesheet = new CssStylesheet();
+					stylesheet.TryLoad(styles);
+					stylesheet.Save(CurrentStyleUrl, false);
 					OutputUrls.Add(CurrentStyleUrl.ToUrl());
 
 					break;
@@ -518,8 +518,8 @@ namespace TELTATRO.CatapultMsExcelImportKit
 					// Set maxrows and maxcols
 					XPathNodeIterator tableIter = iter.Current.SelectChildren("Table", iter.Current.NamespaceURI);
 					tableIter.MoveNext();
-					string erCount = tableIter.Current.GetAttribute("ExpandedRowCount", iter.Current.NamespaceURI);
-					string xcCount = tableIter.Current.GetAttribute("ExpandedColumnCount", iter.Current.NamespaceURI);
+					string expandedRowCount = tableIter.Current.GetAttribute("ExpandedRowCount", iter.Current.NamespaceURI);
+					string expandedColumnCount = tableIter.Current.GetAttribute("ExpandedColumnCount", iter.Current.NamespaceURI);
 
 					XmlDocument tableDoc = new XmlDocument();
 					tableDoc.LoadXml(tableIter.Current.OuterXml);
@@ -528,13 +528,13 @@ namespace TELTATRO.CatapultMsExcelImportKit
 					nsmgr.AddNamespace("ss", "urn:schemas-microsoft-com:office:spreadsheet");
 
 					int rows = 0;
-					if (!string.IsNullOrEmpty(erCount)) { rows = int.Parse(erCount); }
+					if (!string.IsNullOrEmpty(expandedRowCount)) { rows = int.Parse(expandedRowCount); }
 					else { rows = tableDoc.SelectNodes("ss:Table/ss:Row", nsmgr).Count; }
 
 					MaxCols = 0;
-					if (!string.IsNullOrEmpty(xcCount))
+					if (!string.IsNullOrEmpty(expandedColumnCount))
 					{
-						MaxCols = int.Parse(xcCount);
+						MaxCols = int.Parse(expandedColumnCount);
 					}
 					else
 					{
@@ -589,8 +589,8 @@ namespace TELTATRO.CatapultMsExcelImportKit
 
 						if (SaveWorksheetsAsSnippets)
 						{
-							IUrl snipDirectoryBase2 = base.TemporaryProject.ContentFolder.AddFolder("x");
-							mCommonFunctions.SnippetDirectory = CurrentTopicUrl.ToBaseUrl().ToRelative(snipDirectoryBase2).ToString();
+							IUrl snippetDirectoryBase = base.TemporaryProject.ContentFolder.AddFolder("x");
+							mCommonFunctions.SnippetDirectory = CurrentTopicUrl.ToBaseUrl().ToRelative(snippetDirectoryBase).ToString();
 						}
 
 						/*
@@ -653,12 +653,12 @@ namespace TELTATRO.CatapultMsExcelImportKit
 		protected bool Excluded(IUrl input)
 		{
 			bool hasExclusions = false;
-			IEnumerable<Url> types = new UrlList((ImportDocument as CatapultImportExcelFile).ExclusionFilters, '|').Where(excluded => CurrentInputFileOrigin.ToFileSystemPath().Equals(excluded.ToFileSystemPath()));
+			IEnumerable<Url> filters = new UrlList((ImportDocument as CatapultImportExcelFile).ExclusionFilters, '|').Where(excluded => CurrentInputFileOrigin.ToFileSystemPath().Equals(excluded.ToFileSystemPath()));
 
-			if (types.Count() > 0)
+			if (filters.Count() > 0)
 			{
-				hasExclusions = string.IsNullOrEmpty(types.First().GetArgument("Worksheets", string.Empty)) &&
-					string.IsNullOrEmpty(types.First().GetArgument("Worksheet", string.Empty));
+				hasExclusions = string.IsNullOrEmpty(filters.First().GetArgument("Worksheets", string.Empty)) &&
+					string.IsNullOrEmpty(filters.First().GetArgument("Worksheet", string.Empty));
 			}
 			return hasExclusions;
 		}
@@ -696,11 +696,11 @@ namespace TELTATRO.CatapultMsExcelImportKit
 		protected bool Excluded(string sheet, int row, int col)
 		{
 			bool hasExclusions = false;
-			IEnumerable<Url> types = new UrlList((ImportDocument as CatapultImportExcelFile).ExclusionFilters, '|').Where(excluded => CurrentInputFileOrigin.ToFileSystemPath().EqualsIgnoreCase(excluded.ToFileSystemPath()));
+			IEnumerable<Url> filters = new UrlList((ImportDocument as CatapultImportExcelFile).ExclusionFilters, '|').Where(excluded => CurrentInputFileOrigin.ToFileSystemPath().EqualsIgnoreCase(excluded.ToFileSystemPath()));
 
-			if (types.Count() > 0)
+			if (filters.Count() > 0)
 			{
-				foreach (var item in types)
+				foreach (var item in filters)
 				{
 					if (item.GetArgument("Worksheets", string.Empty).Split(new string[] { "," }, StringSplitOptions.RemoveEmptyEntries).Contains(sheet))
 					{
@@ -743,13 +743,13 @@ namespace TELTATRO.CatapultMsExcelImportKit
 			if (seek.Count > 0)
 			{
 				Dictionary<string, string> info = new Dictionary<string, string>();
-				foreach (string m in SHEET_REGEX.GetGroupNames())
+				foreach (string groupName in SHEET_REGEX.GetGroupNames())
 				{
-					foreach (Match n in seek)
+					foreach (Match match in seek)
 					{
-						if (!string.IsNullOrEmpty(n.Groups[m].Value))
+						if (!string.IsNullOrEmpty(match.Groups[groupName].Value))
 						{
-							info[m] = n.Groups[m].Value;
+							info[groupName] = match.Groups[groupName].Value;
 						}
 					}
 				}
@@ -877,29 +877,29 @@ namespace TELTATRO.CatapultMsExcelImportKit
 		/// <returns></returns>
 		protected int CalculateHeaderRow(XmlDocument ws)
 		{
-			int hiddenColumnOffset = -1;
+			int headerRow = -1;
 			for (int r = 1; r <= MaxRows; r++)
 			{
-				bool hiddenColumn = false;
+				bool hiddenRow = false;
 				int pos = CalculateRowPosition(ws, r);
 				if (pos != -1)
 				{
 					XmlNamespaceManager nsmgr = new XmlNamespaceManager(ws.NameTable);
 					nsmgr.AddNamespace("ss", "urn:schemas-microsoft-com:office:spreadsheet");
-					XmlAttribute attribute_hidden = ws.SelectNodes("ss:Table/ss:Row", nsmgr)[pos - 1].Attributes["ss:Hidden"];
-					hiddenColumn = attribute_hidden != null && attribute_hidden.Value == "1";
+					XmlAttribute hiddenAttribute = ws.SelectNodes("ss:Table/ss:Row", nsmgr)[pos - 1].Attributes["ss:Hidden"];
+					hiddenRow = hiddenAttribute != null && hiddenAttribute.Value == "1";
 				}
 
 				if (!ExcludeRow(mCommonFunctions.CurrentWorksheet, r))
 				{
-					if (!hiddenColumn || mCommonFunctions.ImportHiddenRowsColumns)
+					if (!hiddenRow || mCommonFunctions.ImportHiddenRowsColumns)
 					{
-						hiddenColumnOffset = r;
+						headerRow = r;
 						break;
 					}
 				}
 			}
-			return hiddenColumnOffset;
+			return headerRow;
 		}
 
 		/// <summary>
