@@ -972,10 +972,3 @@ namespace TELTATRO.SalesforceKit.Salesforce.Metadata {
     public partial class TouchMobileSettings {
     }
 }
-
-// Framework namespaces that the generated files above import without using anything from them.
-namespace TELTATRO.Xml {
-}
-
-namespace TELTATRO.CoreKit.EventLog {
-}

@@ -2,10 +2,8 @@ using System;
 using System.Diagnostics;
 using System.Xml.Serialization;
 using System.Xml.Schema;
-using TELTATRO.Xml;
 
 using TELTATRO.CoreKit;
-using TELTATRO.CoreKit.EventLog;
 
 namespace TELTATRO.SalesforceKit.Salesforce.Metadata {
 	/// <remarks/>
