@@ -55,7 +55,7 @@ namespace TELTATRO.SalesforceKit
 			}
 
 			// Append arguments
-			var triplexArgs = new XsltArgumentList();
+			var arguments = new XsltArgumentList();
 
 			if (ParameterProvider != null)
 			{
@@ -64,12 +64,12 @@ namespace TELTATRO.SalesforceKit
 					if (param.StartsWith("urn:"))
 					{
 						// Add the object into the stylesheet as an extension object.
-						triplexArgs.AddExtensionObject(param, ParameterProvider[param]);
+						arguments.AddExtensionObject(param, ParameterProvider[param]);
 					}
 				    else
 				    {
                         // Add the parameter value as a simple string parameter.
-                        triplexArgs.AddParam(param, String.Empty, ParameterProvider[param]);
+                        arguments.AddParam(param, String.Empty, ParameterProvider[param]);
 				    }
 
 				}
@@ -87,7 +87,7 @@ namespace TELTATRO.SalesforceKit
 				try
 				{
 					// Do the transform
-					CompiledTransform.Transform(xr, triplexArgs, XmlWriter.Create(stream));
+					CompiledTransform.Transform(xr, arguments, XmlWriter.Create(stream));
 				}
 				catch (XmlException)
 				{
