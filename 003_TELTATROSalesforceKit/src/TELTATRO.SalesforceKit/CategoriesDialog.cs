@@ -32,20 +32,19 @@ namespace TELTATRO.SalesforceKit
                 Func<Category, List<Category>> topSelectedNodes = null;
                 topSelectedNodes = cat =>
                 {
-                    Category c = cat;
-                    List<Category> l = new List<Category>();
-                    if (c.Selected == true)
+                    List<Category> topNodes = new List<Category>();
+                    if (cat.Selected)
                     {
-                        l.Add(c);
+                        topNodes.Add(cat);
                     }
                     else
                     {
-                        foreach (Category child in c.Categories)
+                        foreach (Category child in cat.Categories)
                         {
-                            l.AddRange(topSelectedNodes(child));
+                            topNodes.AddRange(topSelectedNodes(child));
                         }
                     }
-                    return l;
+                    return topNodes;
                 };
                 foreach (CategoryGroup group in Groups)
                 {
@@ -68,11 +67,11 @@ namespace TELTATRO.SalesforceKit
                 };
                 foreach (var item in selectedItems)
                 {
-                    string[] groupAndCatgory = item.Split(new string[] { ":" }, StringSplitOptions.RemoveEmptyEntries);
-                    var group = Groups.Where(c => groupAndCatgory[0] == c.FullName).FirstOrDefault();
+                    string[] groupAndCategory = item.Split(new string[] { ":" }, StringSplitOptions.RemoveEmptyEntries);
+                    var group = Groups.Where(c => groupAndCategory[0] == c.FullName).FirstOrDefault();
                     try
                     {
-                        recursiveSelect(group[groupAndCatgory[1]]);
+                        recursiveSelect(group[groupAndCategory[1]]);
                     }
                     catch (Exception)
                     {
@@ -96,18 +95,16 @@ namespace TELTATRO.SalesforceKit
         public CategoriesDialog()
         {
             InitializeComponent();
-            mCategoryTree.BeforeCheck += (object o, TreeViewCancelEventArgs tvcea) =>
+            mCategoryTree.BeforeCheck += (object o, TreeViewCancelEventArgs e) =>
             {
-                TreeViewCancelEventArgs e = tvcea;
                 if (e.Node.Parent != null)
                 {
                     //a checked node stays checked while its parent is checked.
                     e.Cancel = e.Node.Checked && e.Node.Parent.Checked;
                 }
             };
-            mCategoryTree.AfterCheck += (object o, TreeViewEventArgs tvea) =>
+            mCategoryTree.AfterCheck += (object o, TreeViewEventArgs e) =>
                 {
-                    TreeViewEventArgs e = tvea;
                     (e.Node.Tag as Category).Selected = e.Node.Checked;
                     //check all the Child nodes
                     RecursiveCheck(e.Node.Nodes, e.Node.Checked);
