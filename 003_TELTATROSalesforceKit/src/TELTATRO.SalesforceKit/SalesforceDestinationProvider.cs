@@ -144,9 +144,8 @@ namespace TELTATRO.SalesforceKit
 					d.MinimumSize = new Size() {Width = d.Width = 471, Height = d.Height = 674};
 					d.Text = S.Get(41, "Salesforce Login");
 				};
-				control.Navigating += (o, wbnea) =>
+				control.Navigating += (o, nevent) =>
 				{
-					WebBrowserNavigatingEventArgs nevent = wbnea;
 					var url = nevent.Url;
 					nevent.Cancel = false;
 					if(!isSandbox && url.Host == GetHostName(true))
@@ -164,10 +163,10 @@ namespace TELTATRO.SalesforceKit
 					if(url.ToString().StartsWith(ocb))
 					{
 						nevent.Cancel = true;
-						foreach(var o2 in url.Fragment.Split(new string[] { "#", "&" }, StringSplitOptions.RemoveEmptyEntries))
+						foreach(var pair in url.Fragment.Split(new string[] { "#", "&" }, StringSplitOptions.RemoveEmptyEntries))
 						{
-							var o3 = o2.Split(new string[] { "=" }, StringSplitOptions.RemoveEmptyEntries);
-							frags[o3[0]] = HttpUtility.UrlDecode(o3[1]);
+							var keyAndValue = pair.Split(new string[] { "=" }, StringSplitOptions.RemoveEmptyEntries);
+							frags[keyAndValue[0]] = HttpUtility.UrlDecode(keyAndValue[1]);
 						}
 
 						if(url.Query.Contains("access_denied"))
