@@ -54,7 +54,7 @@ namespace TELTATRO.SalesforceKit
                 Backer = new Dictionary<string, SalesforceApiNavigator>();
                 if (Endpoint.Equals(Identity.Id))
                 {
-                    foreach (string[] l in new string[][] {
+                    foreach (string[] entry in new string[][] {
                         new string[] { "enterprise", Identity.Urls.Enterprise },
                         new string[] { "feedelements", Identity.Urls.FeedElements },
                         new string[] { "feeditems", Identity.Urls.FeedItems },
@@ -71,15 +71,15 @@ namespace TELTATRO.SalesforceKit
                         new string[] { "users", Identity.Urls.Users }
                     })
                     {
-                        Backer[l[0]] = new SalesforceApiNavigator() { Session = Session, Identity = Identity, CurrentEndpoint = l[1].Replace("{version}", "37.0") };
+                        Backer[entry[0]] = new SalesforceApiNavigator() { Session = Session, Identity = Identity, CurrentEndpoint = entry[1].Replace("{version}", "37.0") };
                     }
                 }
                 else
                 {
-                    Dictionary<string, string> version = Get<Dictionary<string, string>>();
-                    foreach (string key in version.Keys)
+                    Dictionary<string, string> resources = Get<Dictionary<string, string>>();
+                    foreach (string key in resources.Keys)
                     {
-                        string literal = version[key].ToString();
+                        string literal = resources[key].ToString();
                         literal = literal.Replace("{version}", "37.0");
                         try
                         {
@@ -119,14 +119,14 @@ namespace TELTATRO.SalesforceKit
         {
             bool ok = true;
             var next = this;
-            string tmp = Id;
+            string savedId = Id;
             Id = string.Empty;
             foreach (var p in path)
             {
                 try { next = next[p]; }
                 catch (KeyNotFoundException) { ok = false; break; }
             }
-            Id = tmp;
+            Id = savedId;
             if (ok) { CurrentEndpoint = next.CurrentEndpoint; Backer = null; }
             return ok;
         }
