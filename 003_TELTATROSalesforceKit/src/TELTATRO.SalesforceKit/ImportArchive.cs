@@ -50,7 +50,7 @@ namespace TELTATRO.SalesforceKit
              */
             var import = CSVFile.Create(fields.ToArray());
             var xref = new Dictionary<string, string>();
-            var path = new List<string>(); 
+            var paths = new List<string>(); 
             var baseUri = new Uri(BaseFolder + "\\");
 
             foreach (var key in Files.Keys)
@@ -65,16 +65,16 @@ namespace TELTATRO.SalesforceKit
                 var row = import.New();
                 row["Title"] = title;
                 xref[key] = row[Files[key]] = HttpUtility.UrlDecode(rel.ToString());
-                path.Add(key);
+                paths.Add(key);
 
                 var collection = GetMedia(key);
                 foreach (var media in collection)
                 {
                     rel = baseUri.MakeRelativeUri(new Uri(media));
                     xref[media] = rel.ToString();
-                    if (!path.Contains(media))
+                    if (!paths.Contains(media))
                     {
-                        path.Add(media);
+                        paths.Add(media);
                     }
                 }
             }
@@ -104,7 +104,7 @@ namespace TELTATRO.SalesforceKit
             /**
              * Attached Documents
              */
-            foreach (var file in path)
+            foreach (var file in paths)
             {
                 try
                 {

@@ -82,7 +82,7 @@ namespace TELTATRO.SalesforceKit
                 var articleBody = string.Empty;
                 var articleTitle = string.Empty;
                 var articleSummary = string.Empty;
-                var fi = default(Uri);
+                var uri = default(Uri);
                 CurrentPath = key;
 
                 if (File.Exists(key))
@@ -92,7 +92,7 @@ namespace TELTATRO.SalesforceKit
                     articleTitle = GetTitle(key);
                     articleSummary = GetDescription(key);
 
-                    fi = new Uri(key);
+                    uri = new Uri(key);
                     var bytes = File.ReadAllBytes(key);
 
                     using (var stream = new MemoryStream())
@@ -102,7 +102,7 @@ namespace TELTATRO.SalesforceKit
 
                         foreach (var filter in Filters)
                         {
-                            if (filter.Relevant(fi))
+                            if (filter.Relevant(uri))
                             {
                                 filter.FilterInline(stream);
                             }
