@@ -300,22 +300,22 @@ namespace TELTATRO.CatapultMsExcelImportUserInterfaceKit
         /// <param name="targetFolder">The target folder.</param>
         protected override void WriteImportDocument(string targetFolder)
         {
-            ImportDocument.SaveWorkbookToFolder =  (bool)PropertyBag.GetBoolean("attribute_SaveWorkbookToFolder", false);
+            ImportDocument.SaveWorkbookToFolder = PropertyBag.GetBoolean("attribute_SaveWorkbookToFolder", false);
             ImportDocument.WorksheetImportType = PropertyBag.GetString("attribute_WorksheetImportType", "topic");
-            ImportDocument.PersistFirstRowAsHeader = (bool)PropertyBag.GetBoolean("attribute_PersistFirstRowAsHeader", false);
-            ImportDocument.ImportHiddenRowsColumns = (bool)PropertyBag.GetBoolean("attribute_ImportHiddenRowsColumns", false);
-            ImportDocument.ConvertEquations = (bool)PropertyBag.GetBoolean("attribute_ConvertEquations", true);
-            ImportDocument.LimitRows = (bool)PropertyBag.GetBoolean("attribute_LimitRows", false);
-            ImportDocument.LimitRowsCount = (int)PropertyBag.GetInt("attribute_LimitRowsCount", 30);
-            ImportDocument.SaveChartsAs = (bool)PropertyBag.GetBoolean("attribute_SaveChartsAs", false);
+            ImportDocument.PersistFirstRowAsHeader = PropertyBag.GetBoolean("attribute_PersistFirstRowAsHeader", false);
+            ImportDocument.ImportHiddenRowsColumns = PropertyBag.GetBoolean("attribute_ImportHiddenRowsColumns", false);
+            ImportDocument.ConvertEquations = PropertyBag.GetBoolean("attribute_ConvertEquations", true);
+            ImportDocument.LimitRows = PropertyBag.GetBoolean("attribute_LimitRows", false);
+            ImportDocument.LimitRowsCount = PropertyBag.GetInt("attribute_LimitRowsCount", 30);
+            ImportDocument.SaveChartsAs = PropertyBag.GetBoolean("attribute_SaveChartsAs", false);
             ImportDocument.SaveChartsAsType = PropertyBag.GetString("attribute_SaveChartsAsType", "Png");
-            ImportDocument.KeepSourceLinks = (bool)PropertyBag.GetBoolean("attribute_KeepSourceLinks", true);
-            ImportDocument.IncludeWorksheetTitlesAsHeadings = (bool)PropertyBag.GetBoolean("attribute_IncludeWorksheetTitlesAsHeadings", false);
-            ImportDocument.CreateMasterTopic = (bool)PropertyBag.GetBoolean("attribute_CreateMasterTopic", false);
+            ImportDocument.KeepSourceLinks = PropertyBag.GetBoolean("attribute_KeepSourceLinks", true);
+            ImportDocument.IncludeWorksheetTitlesAsHeadings = PropertyBag.GetBoolean("attribute_IncludeWorksheetTitlesAsHeadings", false);
+            ImportDocument.CreateMasterTopic = PropertyBag.GetBoolean("attribute_CreateMasterTopic", false);
 
-            ImportDocument.AutoSync = (bool)PropertyBag.GetBoolean("attribute_AutoSync", true);
+            ImportDocument.AutoSync = PropertyBag.GetBoolean("attribute_AutoSync", true);
             ImportDocument.Stylesheet = new Url(PropertyBag.GetString("attribute_Stylesheet", System.String.Empty));
-            ImportDocument.PreserveSourceStyles = (bool)PropertyBag.GetBoolean("attribute_PreserveSourceStyles", true);
+            ImportDocument.PreserveSourceStyles = PropertyBag.GetBoolean("attribute_PreserveSourceStyles", true);
 
             ImportDocument.ExclusionFilters = PropertyBag.GetString("attribute_ExclusionFilters", System.String.Empty);
 
