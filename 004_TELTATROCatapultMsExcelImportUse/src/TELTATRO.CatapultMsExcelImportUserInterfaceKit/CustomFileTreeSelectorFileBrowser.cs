@@ -187,7 +187,7 @@ namespace TELTATRO.CatapultMsExcelImportUserInterfaceKit
                         {
                             Url dimensionUrl = new Url(master);
                             dimensionUrl.SetArgument("Worksheet", wsName);
-                            dimensionUrl.SetArgument(Convert.ToString(d), (((int)d == (int)SheetDimension.Column) ? GetColumnName(dimension) : (dimension + 1).ToString()));
+                            dimensionUrl.SetArgument(Convert.ToString(d), ((d == SheetDimension.Column) ? GetColumnName(dimension) : (dimension + 1).ToString()));
                             dimensionUrl.SetArgument(string.Format("{0}Number", d), (dimension + 1));
 
                             // 12/17/16: Add header argument if any header text is available

@@ -72,7 +72,7 @@ namespace TELTATRO.CatapultMsExcelImportUserInterfaceKit
             Browser = new CustomFileTreeSelectorFileBrowser();
 
             Browser.FilesOfConcern = new UrlList(RootDialog.PropertyBag.GetString("attribute_SourceFiles"),
-                    '|');;
+                    '|');
 
             UpdateFilesOfConcern();
                         
@@ -327,7 +327,7 @@ namespace TELTATRO.CatapultMsExcelImportUserInterfaceKit
                 {
                     var curNode = e.Node as GenericFileBrowserNode;
                     //Get the current checked node
-                    string ws = (curNode as GenericFileBrowserNode).Url.GetArgument("Worksheet", string.Empty);
+                    string ws = curNode.Url.GetArgument("Worksheet", string.Empty);
 
                     //if we are checking a node and it IS the page we're on, invalidate any value that might have been set before changing the pages.
                     if (e.Node.Checked && !mAutomatedToggle && !mInitializingExclusions && !string.IsNullOrEmpty(ws))
@@ -335,7 +335,7 @@ namespace TELTATRO.CatapultMsExcelImportUserInterfaceKit
 
                     //If we are unchecking a node, and the node is a worksheet then make sure that any contained rows or columns are unchecked as well.
                     //This is necessary to make all nodes uncheck in the treeview.
-                    if (!mAutomatedToggle && !e.Node.Checked && !string.IsNullOrEmpty((curNode as GenericFileBrowserNode).Url.GetArgument("Worksheet", string.Empty)))
+                    if (!mAutomatedToggle && !e.Node.Checked && !string.IsNullOrEmpty(curNode.Url.GetArgument("Worksheet", string.Empty)))
                     {
                         for (int i = 0; i < mMaxCols; i++)
                             mExcludedRowsAndColumns.AddUnique(GetUrl(GetExcelColumnID(i + 1)));
@@ -398,7 +398,7 @@ namespace TELTATRO.CatapultMsExcelImportUserInterfaceKit
 
 
                     //When this functions has been called within itself it should be stopped if a child is disabled.
-                    if (this.mAutomatedToggle && !string.IsNullOrEmpty((curNode as GenericFileBrowserNode).Url.GetArgument("Worksheet", string.Empty)))
+                    if (this.mAutomatedToggle && !string.IsNullOrEmpty(curNode.Url.GetArgument("Worksheet", string.Empty)))
                         this.mAutomatedToggle = false;
                     
 

@@ -63,7 +63,7 @@ namespace TELTATRO.CatapultMsExcelImportUserInterfaceKit {
         if (WizardDialog.IsGoingBack) {
           base.OnValidateInput(e);
           return;
-        } else if (((Dialog)WizardDialog).InClosing)
+        } else if (WizardDialog.InClosing)
           return;
       }
 
