@@ -36,8 +36,8 @@ namespace TELTATRO.CatapultMsExcelImportUserInterfaceKit
 			{
 				foreach(Url url in DeleteFiles)
 				{
-					bool	part		= CatapultProject != null && CatapultProject.SourceUrl.ToBaseUrl().IsPrefixOf(url);
-					if(FileSystem.Shared.DoesFileExist(url) && !mSourceFiles.Contains(url) && !part)
+					bool	inProject	= CatapultProject != null && CatapultProject.SourceUrl.ToBaseUrl().IsPrefixOf(url);
+					if(FileSystem.Shared.DoesFileExist(url) && !mSourceFiles.Contains(url) && !inProject)
 					{
 						FileSystem.Shared.Delete(url);
 					}
@@ -143,16 +143,16 @@ namespace TELTATRO.CatapultMsExcelImportUserInterfaceKit
 							
 							try
 							{
-								TELTATRO.CommonInterfacesKit.IMsExcelWrapper witner = 
+								TELTATRO.CommonInterfacesKit.IMsExcelWrapper excelWrapper = 
 									TELTATRO.CommonInterfacesKit.ComponentLoader.TryLoadMsExcelWrapper(Registry.Shared.GetBool("Office/DontUseExcel", false));
-								if(witner != null)
+								if(excelWrapper != null)
 								{
-									(witner as IController).ExecContext		= tpd.ExecContext;
+									(excelWrapper as IController).ExecContext		= tpd.ExecContext;
 									if(newUrl.DoesFileExist() && !file.Equals(newUrl))
 									{
 										FileSystem.Shared.DeleteFile(newUrl);
 									}
-									witner.SaveToXml(file, newUrl);
+									excelWrapper.SaveToXml(file, newUrl);
 									Url		newUrlAway	= new Url(newUrl);
 											newUrlAway.Extension = "away";
 									if(FileSystem.Shared.DoesFileExist(newUrlAway))
