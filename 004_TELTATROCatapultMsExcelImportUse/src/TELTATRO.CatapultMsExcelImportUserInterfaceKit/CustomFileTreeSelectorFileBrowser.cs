@@ -365,17 +365,17 @@ namespace TELTATRO.CatapultMsExcelImportUserInterfaceKit
         /// <returns></returns>
         public UrlList GetUnselectedFiles()
         {
-            UrlList activeList = new UrlList();
+            UrlList inactiveList = new UrlList();
 
             foreach (FileBrowserNode node in TreeView.GetAllNodes())
             {
                 if (!node.Checked)
                 {
-                    activeList.Add(node.Url.ToUrl());
+                    inactiveList.Add(node.Url.ToUrl());
                 }
             }
 
-            return activeList;
+            return inactiveList;
         }
 
         /// <summary>
