@@ -192,9 +192,9 @@ namespace TELTATRO.CatapultMsExcelImportUserInterfaceKit
                 //Get and store the basic size of the page
                 SetMaxBounds(doc, workSheet);
 
-                Url tempUrl2 = nodeUrl.Tag != null ? (nodeUrl.Tag as Url) : new Url(nodeUrl);
-                if (tempUrl2.Extension != "xml")
-                    tempUrl2.Extension = "xml";
+                Url xmlUrl = nodeUrl.Tag != null ? (nodeUrl.Tag as Url) : new Url(nodeUrl);
+                if (xmlUrl.Extension != "xml")
+                    xmlUrl.Extension = "xml";
                                 
                 if (!this.mGeneratedStyles.ContainsKey(cacheNodeUrlPath))
                 {
@@ -207,7 +207,7 @@ namespace TELTATRO.CatapultMsExcelImportUserInterfaceKit
 
                     //Run the canned css transform and store the resulting css file.
                     this.Transform(styleDoc, cssUrl, new Url("resources:MsExcelImporter/Styles.xslt"), new object[][] {
-                            new object[] {"urn:common", new MsExcelImporter.CommonTableFunctions { CurrentDoc = doc, CurrentWorkbook = tempUrl2.GetFileName()} }
+                            new object[] {"urn:common", new MsExcelImporter.CommonTableFunctions { CurrentDoc = doc, CurrentWorkbook = xmlUrl.GetFileName()} }
                     });
 
                     mGeneratedStyles[cacheNodeUrlPath] = cssUrl;
@@ -222,7 +222,7 @@ namespace TELTATRO.CatapultMsExcelImportUserInterfaceKit
                                         
                     IUrl generatedPage = Url.GenerateTemporary("htm");
                     
-                    this.Transform(tempUrl2, generatedPage, new Url("resources:ExcelUITransforms/Worksheet.xslt"), new object[][] {
+                    this.Transform(xmlUrl, generatedPage, new Url("resources:ExcelUITransforms/Worksheet.xslt"), new object[][] {
                            new object[] {"defaultcss", new Url("resources:/ExcelUIPages/Default.css").ToFileSystemPath()},
                            new object[] {"cannedcss", mGeneratedStyles[cacheNodeUrlPath].ToFileSystemPath()},
                            new object[] {"worksheet", workSheet},
@@ -233,11 +233,11 @@ namespace TELTATRO.CatapultMsExcelImportUserInterfaceKit
                                    LimitRows = false, CurrentDoc = doc} }
                     });
 
-                    XmlDocument d = new XmlDocument();
-                    d.Load(generatedPage.ToFileSystemPath());
+                    XmlDocument pageDoc = new XmlDocument();
+                    pageDoc.Load(generatedPage.ToFileSystemPath());
 
                     //This piece of code makes sure that worksheets with no content show up instead of default page.
-                    var tables = d.SelectNodes("//table");
+                    var tables = pageDoc.SelectNodes("//table");
                     if (tables.Count > 0)
                         mGeneratedPages[cacheNodeUrlPath][workSheet] = generatedPage;
                     else
@@ -454,9 +454,9 @@ namespace TELTATRO.CatapultMsExcelImportUserInterfaceKit
                 UrlList urls = new UrlList(Browser.GetUnselectedFiles());
                 urls.AddRange(mExcludedRowsAndColumns.Select(url => (TELTATRO.CoreKit.Url)url));
 
-                UrlList urls2 = AggregateArguments(urls);
+                UrlList filters = AggregateArguments(urls);
                 
-                return String.Join("|", urls2.Select(item => item.ToString()));
+                return String.Join("|", filters.Select(item => item.ToString()));
             }
             return base.GetControl1(c);
         }
@@ -591,10 +591,10 @@ namespace TELTATRO.CatapultMsExcelImportUserInterfaceKit
                         url.Tag = tempUrl;
 
 
-                        var wb = ComponentLoader.TryLoadMsExcelWrapper(Registry.Shared.GetBool("Office/DontUseExcel", false));
-                        if (wb != null)
+                        var excelWrapper = ComponentLoader.TryLoadMsExcelWrapper(Registry.Shared.GetBool("Office/DontUseExcel", false));
+                        if (excelWrapper != null)
                         {
-                            wb.SaveToXml(url, tempUrl);
+                            excelWrapper.SaveToXml(url, tempUrl);
 
                             MsExcelImporter.PatchIfRootNSMissing(tempUrl);
                         }
@@ -621,10 +621,10 @@ namespace TELTATRO.CatapultMsExcelImportUserInterfaceKit
             {
 
                 //select those items in the excludedRowsAndColumnsUrlList that has the appropriate url part and where the arguments are worksheets (i.e. is of a worksheet function)
-                var check = from url in exclusions
-                            where url.ToFileSystemPath().Equals(currentFile.ToFileSystemPath()) &&
-                                !string.IsNullOrEmpty(url.GetArgument("Worksheet", string.Empty))
-                            select url;
+                var worksheetExclusions = from url in exclusions
+                                          where url.ToFileSystemPath().Equals(currentFile.ToFileSystemPath()) &&
+                                              !string.IsNullOrEmpty(url.GetArgument("Worksheet", string.Empty))
+                                          select url;
 
 
                 if (exclusions.Count(url => url.ToFileSystemPath().Equals(currentFile.ToFileSystemPath()) && string.IsNullOrEmpty(url.GetArgument("Worksheet", string.Empty))) == 1)
@@ -637,14 +637,14 @@ namespace TELTATRO.CatapultMsExcelImportUserInterfaceKit
                     //Log the worksheets that were completely excluded
                     //This list is used to filter away all excluded fields so that they don't show up later on in BundleMaker
                     List<string> worksheets = new List<string>();
-                    foreach (Url url in check.Where(url => string.IsNullOrEmpty(url.GetArgument("Row", string.Empty)) &&
+                    foreach (Url url in worksheetExclusions.Where(url => string.IsNullOrEmpty(url.GetArgument("Row", string.Empty)) &&
                                                            string.IsNullOrEmpty(url.GetArgument("Column", string.Empty))))
                     {
                         string worksheet = url.GetArgument("Worksheet", string.Empty);
                         worksheets.Add(worksheet);
                     }
 
-                    var selectedItems = (from url in check
+                    var selectedItems = (from url in worksheetExclusions
                                          where url.ToFileSystemPath().Equals(currentFile.ToFileSystemPath()) &&
                                           !string.IsNullOrEmpty(url.GetArgument("Row", string.Empty)) ||
                                           !string.IsNullOrEmpty(url.GetArgument("Column", string.Empty)) && !worksheets.Contains(url.GetArgument("Worksheet", string.Empty))
@@ -730,10 +730,10 @@ namespace TELTATRO.CatapultMsExcelImportUserInterfaceKit
             foreach (Url entry in exclusions)
             {
                 string worksheets = entry.GetArgument("Worksheets", string.Empty);
-                string worksheetUrl = entry.GetArgument("Worksheet", string.Empty);
+                string worksheetName = entry.GetArgument("Worksheet", string.Empty);
 
                 //go through all urls with the fully described path and add them to the result.
-                if (string.IsNullOrEmpty(worksheets) && string.IsNullOrEmpty(worksheetUrl))
+                if (string.IsNullOrEmpty(worksheets) && string.IsNullOrEmpty(worksheetName))
                 {
                     foreach(Url item in Browser.GeneratedUrls)
                     {
@@ -786,7 +786,7 @@ namespace TELTATRO.CatapultMsExcelImportUserInterfaceKit
                 }
 
                 //Lastly include all cells of interest.
-                if(!string.IsNullOrEmpty(worksheetUrl))
+                if(!string.IsNullOrEmpty(worksheetName))
                 {                    
                     string worksheet = entry.GetArgument("Worksheet", string.Empty);
                     string rows = entry.GetArgument("RowNumbers", string.Empty);
