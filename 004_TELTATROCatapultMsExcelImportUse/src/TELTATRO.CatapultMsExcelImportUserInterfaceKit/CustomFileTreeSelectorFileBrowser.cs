@@ -187,7 +187,7 @@ namespace TELTATRO.CatapultMsExcelImportUserInterfaceKit
                         {
                             Url dimensionUrl = new Url(master);
                             dimensionUrl.SetArgument("Worksheet", wsName);
-                            dimensionUrl.SetArgument(Convert.ToString(d), (((int)d == (int)SheetDimension.Column) ? GetColumnName(dimension) : (dimension + 1).ToString()));
+                            dimensionUrl.SetArgument(Convert.ToString(d), ((d == SheetDimension.Column) ? GetColumnName(dimension) : (dimension + 1).ToString()));
                             dimensionUrl.SetArgument(string.Format("{0}Number", d), (dimension + 1));
 
                             // 12/17/16: Add header argument if any header text is available
@@ -365,17 +365,17 @@ namespace TELTATRO.CatapultMsExcelImportUserInterfaceKit
         /// <returns></returns>
         public UrlList GetUnselectedFiles()
         {
-            UrlList activeList = new UrlList();
+            UrlList inactiveList = new UrlList();
 
             foreach (FileBrowserNode node in TreeView.GetAllNodes())
             {
                 if (!node.Checked)
                 {
-                    activeList.Add(node.Url.ToUrl());
+                    inactiveList.Add(node.Url.ToUrl());
                 }
             }
 
-            return activeList;
+            return inactiveList;
         }
 
         /// <summary>
