@@ -35,18 +35,18 @@ namespace TELTATRO.MsExcelKit
                 foreach (Aspose.Cells.Tables.TableStyle ts in wb.Worksheets.TableStyles)
                 {
                     var atd = (AsposeTableData.Create(ts));
-                    var s = string.Empty;
+                    var ownerSheet = string.Empty;
                     foreach (Worksheet sheet in wb.Worksheets)
                     {
                         foreach (Aspose.Cells.Tables.ListObject listObject in sheet.ListObjects)
                         {
                             if (listObject.TableStyleName.Equals(ts.Name))
                             {
-                                s = sheet.Name;
+                                ownerSheet = sheet.Name;
                             }
                         }
                     }
-                    atd.OwnerSheet = s;
+                    atd.OwnerSheet = ownerSheet;
                     td.Add(atd);
                 }
                 return td;
@@ -629,11 +629,11 @@ namespace TELTATRO.MsExcelKit
         /// <seealso cref="CellDirection.LeftToRightTopDown"/>
         private void LoadLeftToRightTopDown(Worksheet ws, ref IList<object> results, bool restore, ReplaceString replace, CreateUnit create)
         {
-            foreach (Cell sci in ws.Cells)
+            foreach (Cell cell in ws.Cells)
             {
-                if ((!ws.Cells.Rows[sci.Row].IsHidden && !ws.Cells.Columns[sci.Column].IsHidden) || (mFilterSettings == null || (mFilterSettings != null && bool.Parse(mFilterSettings["includeHiddenRowAndColumn"]))))
+                if ((!ws.Cells.Rows[cell.Row].IsHidden && !ws.Cells.Columns[cell.Column].IsHidden) || (mFilterSettings == null || (mFilterSettings != null && bool.Parse(mFilterSettings["includeHiddenRowAndColumn"]))))
                 {
-                    ProcessCell(ws, sci, ref results, restore, replace, create);
+                    ProcessCell(ws, cell, ref results, restore, replace, create);
                 }
             }
         }
@@ -697,8 +697,8 @@ namespace TELTATRO.MsExcelKit
                     {
                         if (mFilterSettings == null || (mFilterSettings != null && bool.Parse(mFilterSettings["includeHiddenRowAndColumn"])) || !ws.Cells.Rows[row].IsHidden)
                         {
-                            Cell sci = ws.Cells[row, column];
-                            ProcessCell(ws, sci, ref results, restore, replace, create);
+                            Cell cell = ws.Cells[row, column];
+                            ProcessCell(ws, cell, ref results, restore, replace, create);
                         }
                     }
                 }
@@ -721,33 +721,33 @@ namespace TELTATRO.MsExcelKit
             {
                 bool sourceIsEmpty = true;
                 int sourceUnit = 0;
-                for (int doughnut = 0; doughnut < 2; doughnut++)
+                for (int pass = 0; pass < 2; pass++)
                 {
-                    bool sourceBool = doughnut == 0;
-                    int columnToCheck = sourceBool ? ExcelTermMappingDialog.GetColNumberFromName(mFilterSettings["sourceColumn"]) - 1 : ExcelTermMappingDialog.GetColNumberFromName(mFilterSettings["targetColumn"]) - 1;
-                    Cell sci = ws.Cells[row, columnToCheck];
-                    if (!sci.IsFormula || (mFilterSettings != null && bool.Parse(mFilterSettings["includeCellContainingFormula"]) && !GlobalVariables.InTrial))
+                    bool isSource = pass == 0;
+                    int columnToCheck = isSource ? ExcelTermMappingDialog.GetColNumberFromName(mFilterSettings["sourceColumn"]) - 1 : ExcelTermMappingDialog.GetColNumberFromName(mFilterSettings["targetColumn"]) - 1;
+                    Cell cell = ws.Cells[row, columnToCheck];
+                    if (!cell.IsFormula || (mFilterSettings != null && bool.Parse(mFilterSettings["includeCellContainingFormula"]) && !GlobalVariables.InTrial))
                     {
-                        if (sci.Type == CellValueType.IsString || sci.IsFormula)
+                        if (cell.Type == CellValueType.IsString || cell.IsFormula)
                         {
-                            if (sourceBool && !restore)
+                            if (isSource && !restore)
                             {
                                 ITokenizedString tu = null;
-                                if (sci.IsFormula)
+                                if (cell.IsFormula)
                                 {
-                                    tu = TokenizedString.CreateFromTagged(sci.Formula);
+                                    tu = TokenizedString.CreateFromTagged(cell.Formula);
                                 }
-                                else if (!string.IsNullOrWhiteSpace(sci.StringValue))
+                                else if (!string.IsNullOrWhiteSpace(cell.StringValue))
                                 {
                                     XmlNodeCreator xnc = new XmlNodeCreator("temp");
-                                    xnc.Node.InnerXml = sci.HtmlString;
+                                    xnc.Node.InnerXml = cell.HtmlString;
                                     if (xnc.Node.ChildNodes.Count == 1)
                                     {
                                         tu = TokenizedString.CreateFromTagged(xnc.Node.FirstChild.InnerXml);
                                     }
                                     else
                                     {
-                                        tu = TokenizedString.CreateFromTagged(sci.HtmlString);
+                                        tu = TokenizedString.CreateFromTagged(cell.HtmlString);
                                     }
                                 }
                                 if (tu == null)
@@ -759,28 +759,28 @@ namespace TELTATRO.MsExcelKit
                                 sourceIsEmpty = false;
                                 sourceUnit = results.Count;
                             }
-                            else if (!sourceBool && (restore || !sourceIsEmpty))
+                            else if (!isSource && (restore || !sourceIsEmpty))
                             {
-                                AssignSpecificCell(sci, ws, replace(restore ? sci.StringValue : sourceUnit.ToString()));
-                                var sciSource = ws.Cells[row, ExcelTermMappingDialog.GetColNumberFromName(mFilterSettings["sourceColumn"]) - 1];
-                                sci.SetStyle(sciSource.GetStyle());
+                                AssignSpecificCell(cell, ws, replace(restore ? cell.StringValue : sourceUnit.ToString()));
+                                var sourceCell = ws.Cells[row, ExcelTermMappingDialog.GetColNumberFromName(mFilterSettings["sourceColumn"]) - 1];
+                                cell.SetStyle(sourceCell.GetStyle());
                             }
                         }
-                        else if (sci.Type == CellValueType.IsDateTime)
+                        else if (cell.Type == CellValueType.IsDateTime)
                         {
-                            if (sourceBool && !restore)
+                            if (isSource && !restore)
                             {
                                 sourceIsEmpty = true;
                             }
-                            if (!sourceBool)
+                            if (!isSource)
                             {
                                 if (restore || !sourceIsEmpty)
                                 {
-                                    AssignSpecificCell(sci, ws, replace(restore ? sci.StringValue : sourceUnit.ToString()));
+                                    AssignSpecificCell(cell, ws, replace(restore ? cell.StringValue : sourceUnit.ToString()));
                                 }
                             }
                         }
-                        LoadComment(ws, sci, ref results, restore, replace, create);
+                        LoadComment(ws, cell, ref results, restore, replace, create);
                     }
                 }
             }
@@ -923,14 +923,14 @@ namespace TELTATRO.MsExcelKit
         /// <summary>
         /// Assigns the replacing text to the given cell.
         /// </summary>
-        /// <param name="sci">The <see cref="Cell"/> to work on.</param>
+        /// <param name="cell">The <see cref="Cell"/> to work on.</param>
         /// <param name="sheet">The <see cref="Worksheet"/> to work on.</param>
         /// <param name="replacingText">The replacing text.</param>
         /// <see cref="Cell"/>
         /// <see cref="Worksheet"/>
-        private void AssignSpecificCell(Cell sci, Worksheet sheet, string replacingText)
+        private void AssignSpecificCell(Cell cell, Worksheet sheet, string replacingText)
         {
-            var dest = sheet.Cells[sci.Row, sci.Column]; 
+            var dest = sheet.Cells[cell.Row, cell.Column]; 
             var style = dest.GetStyle();
 			if(replacingText.StartsWith("=") && replacingText != "=")
 			{
@@ -1192,22 +1192,22 @@ namespace TELTATRO.MsExcelKit
             var res = new Dictionary<string, Dictionary<int, Dictionary<int, string>>>();
             foreach (Worksheet sheet in wb.Worksheets)
             {
-                var s = res[sheet.Name] = new Dictionary<int, Dictionary<int, string>>();
+                var sheetFormats = res[sheet.Name] = new Dictionary<int, Dictionary<int, string>>();
                 foreach (Cell cell in sheet.Cells)
                 {
-                    if (!s.ContainsKey(cell.Row + 1))
+                    if (!sheetFormats.ContainsKey(cell.Row + 1))
                     {
-                        s[cell.Row + 1] = new Dictionary<int, string>();
+                        sheetFormats[cell.Row + 1] = new Dictionary<int, string>();
                     }
                     var number = cell.GetStyle().Number;
-                    IEnumerable<StandardDatetimeMapEntry> sub = StandardEntries.Where(item => item.Index == number);
-                    if (string.IsNullOrEmpty(cell.GetStyle().Custom) && sub.Count() > 0)
+                    IEnumerable<StandardDatetimeMapEntry> entries = StandardEntries.Where(item => item.Index == number);
+                    if (string.IsNullOrEmpty(cell.GetStyle().Custom) && entries.Count() > 0)
                     {
-                        s[cell.Row + 1][cell.Column + 1] = sub.First().Format;
+                        sheetFormats[cell.Row + 1][cell.Column + 1] = entries.First().Format;
                     }
                     else
                     {
-                        s[cell.Row + 1][cell.Column + 1] = cell.GetStyle().Custom;
+                        sheetFormats[cell.Row + 1][cell.Column + 1] = cell.GetStyle().Custom;
                     }                   
                 }
             }
