@@ -657,9 +657,9 @@ namespace TELTATRO.MsExcelKit
 
                         Action<Chart, Worksheet> addNewShapeData = (chart, sheet) =>
                         {
-                            var bmpFilePath = OpaqueImageTypes[(int)format].ToString();
-                            var tempUrl = Url.GenerateTemporary(bmpFilePath);
-                            chart.Export(tempUrl.ToFileSystemPath(), bmpFilePath, false);
+                            var imageType = OpaqueImageTypes[(int)format].ToString();
+                            var tempUrl = Url.GenerateTemporary(imageType);
+                            chart.Export(tempUrl.ToFileSystemPath(), imageType, false);
 
                             string sheetName = sheet == null ? chart.Name : sheet.Name;
 
