@@ -340,8 +340,8 @@ namespace TELTATRO.MsExcelKit
 
                     tseClassData.Font = !(tse.Font.Name is DBNull) ? converter.ConvertFromInvariantString(FormattableString.Invariant($"{tse.Font.Name}, {tse.Font.Size:F1}pt")) as Font : converter.ConvertFromInvariantString(FormattableString.Invariant($"{(tse.Application as Microsoft.Office.Interop.Excel.Application).StandardFont}, {(tse.Application as Microsoft.Office.Interop.Excel.Application).StandardFontSize:F1}pt")) as Font;
                     tseClassData.FontColor = tse.Font.Color is DBNull ? Color.Transparent : ((double) tse.Font.Color).ToABGRColor(0);
-                    tseClassData.FontSuperscript = tse.Font.Superscript is DBNull ? (bool?) false : tse.Font.Superscript;
-                    tseClassData.FontSubscript = tse.Font.Subscript is DBNull ? (bool?) false : tse.Font.Subscript;
+                    tseClassData.FontSuperscript = tse.Font.Superscript is DBNull ? false : tse.Font.Superscript;
+                    tseClassData.FontSubscript = tse.Font.Subscript is DBNull ? false : tse.Font.Subscript;
                     tseClassData.FontStyle = fontStyle;
                 }
                 catch (Exception)

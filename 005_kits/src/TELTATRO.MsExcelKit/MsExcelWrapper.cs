@@ -112,11 +112,10 @@ namespace TELTATRO.MsExcelKit
                 FontStyle fs = FontStyle.Regular;
                 Style s = tset.GetElementStyle();
                 Color c = s.BackgroundColor;
-                Color pc = c;
                 var tsid = new AsposeTableStyleItemData();
                 tsid.Color = c.A == Color.Transparent.A ? Color.White : c;
                 tsid.Pattern = (PatternType)s.Pattern;
-                tsid.PatternColor = pc;
+                tsid.PatternColor = c;
                 tsid.Borders = AsposeBordersData.Create(s.Borders);
                 var fc = new System.Drawing.FontConverter();
                 if (s.Font.IsItalic)
@@ -362,7 +361,7 @@ namespace TELTATRO.MsExcelKit
             mWorkBook = new Workbook();
             mWorkBook.Worksheets.Add();
             TxtLoadOptions opts = new TxtLoadOptions();
-            if (sep != (char)0x0)
+            if (sep != '\0')
             {
                 opts.Separator = sep;
             }
@@ -1130,7 +1129,7 @@ namespace TELTATRO.MsExcelKit
                                 case ShapeStorageTypes.Bmp: iFormat = System.Drawing.Imaging.ImageFormat.Bmp; break;
                                 default: iFormat = System.Drawing.Imaging.ImageFormat.Jpeg; break;
                             }
-                            format = (ShapeStorageTypes)(iFormat == System.Drawing.Imaging.ImageFormat.Bmp ? 0 : iFormat == System.Drawing.Imaging.ImageFormat.Gif ? 1 : iFormat == System.Drawing.Imaging.ImageFormat.Png ? 2 : 3);
+                            format = iFormat == System.Drawing.Imaging.ImageFormat.Bmp ? ShapeStorageTypes.Bmp : iFormat == System.Drawing.Imaging.ImageFormat.Gif ? ShapeStorageTypes.Gif : iFormat == System.Drawing.Imaging.ImageFormat.Png ? ShapeStorageTypes.Png : ShapeStorageTypes.Jpeg;
                             var fmt = MsExcelInteropWrapper.OpaqueImageTypes[(int)format].ToString();
                             var url = Url.GenerateTemporary(fmt);
                             FileSystem.Shared.CreateFile(url);
