@@ -440,9 +440,9 @@ namespace TELTATRO.MsExcelKit
                         retval.Add(td);
                     }
 
-                    foreach (var o2 in ws.PivotTables())
+                    foreach (var pivotObject in ws.PivotTables())
                     {
-                        var pt = (PivotTable)o2;
+                        var pt = (PivotTable)pivotObject;
                         TableStyle ts = pt.TableStyle2;
 
                         if (ts == null)
