@@ -340,8 +340,8 @@ namespace TELTATRO.MsExcelKit
 
                     tseClassData.Font = !(tse.Font.Name is DBNull) ? converter.ConvertFromInvariantString(FormattableString.Invariant($"{tse.Font.Name}, {tse.Font.Size:F1}pt")) as Font : converter.ConvertFromInvariantString(FormattableString.Invariant($"{(tse.Application as Microsoft.Office.Interop.Excel.Application).StandardFont}, {(tse.Application as Microsoft.Office.Interop.Excel.Application).StandardFontSize:F1}pt")) as Font;
                     tseClassData.FontColor = tse.Font.Color is DBNull ? Color.Transparent : ((double) tse.Font.Color).ToABGRColor(0);
-                    tseClassData.FontSuperscript = tse.Font.Superscript is DBNull ? (bool?) false : tse.Font.Superscript;
-                    tseClassData.FontSubscript = tse.Font.Subscript is DBNull ? (bool?) false : tse.Font.Subscript;
+                    tseClassData.FontSuperscript = tse.Font.Superscript is DBNull ? false : tse.Font.Superscript;
+                    tseClassData.FontSubscript = tse.Font.Subscript is DBNull ? false : tse.Font.Subscript;
                     tseClassData.FontStyle = fontStyle;
                 }
                 catch (Exception)
@@ -440,9 +440,9 @@ namespace TELTATRO.MsExcelKit
                         retval.Add(td);
                     }
 
-                    foreach (var o2 in ws.PivotTables())
+                    foreach (var pivotObject in ws.PivotTables())
                     {
-                        var pt = (PivotTable)o2;
+                        var pt = (PivotTable)pivotObject;
                         TableStyle ts = pt.TableStyle2;
 
                         if (ts == null)
@@ -657,9 +657,9 @@ namespace TELTATRO.MsExcelKit
 
                         Action<Chart, Worksheet> addNewShapeData = (chart, sheet) =>
                         {
-                            var bmpFilePath = OpaqueImageTypes[(int)format].ToString();
-                            var tempUrl = Url.GenerateTemporary(bmpFilePath);
-                            chart.Export(tempUrl.ToFileSystemPath(), bmpFilePath, false);
+                            var imageType = OpaqueImageTypes[(int)format].ToString();
+                            var tempUrl = Url.GenerateTemporary(imageType);
+                            chart.Export(tempUrl.ToFileSystemPath(), imageType, false);
 
                             string sheetName = sheet == null ? chart.Name : sheet.Name;
 
